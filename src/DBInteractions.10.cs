@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Welrero.Planning.Graphs.Class;
-using Welrero.Planning.Graphs.Controls;
 
 using S3SchedulerInteractor;
 using System.Security.Policy;
@@ -11,10 +9,7 @@ using System.Net.NetworkInformation;
 using System.Data.SqlClient;
 using System.Configuration;
 using System.Net.Mail;
-using gemini_interactor;
-using ILOG.Gantt;
 using System.Diagnostics;
-using static S3SchedulerInteractor.Scheduler;
 
 namespace SylaZo
 {

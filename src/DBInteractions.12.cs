@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using Gantt;
-using ErpSchedulerInteractor30;
 
 using System.Linq;
 

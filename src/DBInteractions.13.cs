@@ -3,14 +3,10 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using ILOG.Gantt;
 using System.Data.OracleClient;
-using ILOG.Gantt.Model;
-using ResourceFilter;
 using System.Data.Common;
 using ERPSchedulerInteractor;
 using System.Diagnostics;
-using SchedulerCommunications;
 
 namespace SylaZo
 {

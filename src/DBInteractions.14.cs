@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using ILOG.Gantt.Model;
 using System.Data.Odbc;
 using System.Data.OracleClient;
-using Schedule;
 using System.Windows.Forms;
 using System.Data.Common;
 

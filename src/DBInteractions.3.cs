@@ -580,7 +580,7 @@ namespace SylaZo
                     sSQL1 += " ( tssoc210.pstm IS NULL or ";
                 }
 
-                if (General.Platform == SS24_PLATFORM.OracleClient)
+                if (General.Platform == SS24_PLATFORM.Oracle)
                 {
                     sSQL1 = sSQL1 + " tssoc210.pstm >= " + m_sqlTs + "'";
                 }
@@ -590,7 +590,7 @@ namespace SylaZo
                 }
                 sSQL1 += sSTTMa;
 
-                if (General.Platform == SS24_PLATFORM.OracleClient)
+                if (General.Platform == SS24_PLATFORM.Oracle)
                 {
                     sSQL1 += " 00:00:00'" + m_sqlCloseBraces;
                 }
@@ -623,7 +623,7 @@ namespace SylaZo
                 {
                     sSQL1 += " and ( tssoc210.pstm IS NULL  or ";
 
-                    if (General.Platform == SS24_PLATFORM.OracleClient)
+                    if (General.Platform == SS24_PLATFORM.Oracle)
                     {
                         sSQL1 = sSQL1 + "  tssoc210.pstm <= " + m_sqlTs + " '";
                     }
@@ -634,7 +634,7 @@ namespace SylaZo
                 }
                 else if (General.IsValidDate(STime.ToString()))
                 {
-                    if (General.Platform == SS24_PLATFORM.OracleClient)
+                    if (General.Platform == SS24_PLATFORM.Oracle)
                     {
                         sSQL1 = sSQL1 + " and tssoc210.pstm <= " + m_sqlTs + "'";
                     }
@@ -643,7 +643,7 @@ namespace SylaZo
                         sSQL1 = sSQL1 + " and " + m_sqld + "tssoc210.pstm " + m_sqlCloseBraces + "<= '";
                     }
                 }
-                else if (General.Platform == SS24_PLATFORM.OracleClient)
+                else if (General.Platform == SS24_PLATFORM.Oracle)
                 {
                     sSQL1 = sSQL1 + " tssoc210.pstm <= " + m_sqlTs + "'";
                 }
@@ -655,7 +655,7 @@ namespace SylaZo
 
                 // The end date is taken to 23:59:59 so the whole end day is included; for example
                 // an end of 5 March keeps a start at 17:30 that day.
-                if (General.Platform == SS24_PLATFORM.OracleClient)
+                if (General.Platform == SS24_PLATFORM.Oracle)
                 {
                     sSQL1 += " 23:59:59'" + m_sqlCloseBraces;
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using IDS;
 using System.Windows.Forms;
 
 namespace SylaZo

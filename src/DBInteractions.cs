@@ -1,4 +1,3 @@
-using ILOG.Scheduling;
 using System;
 using System.Data;
 using System.Diagnostics;

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ILOG.Views;
 using ILOG.Views.Gantt.Windows.Forms;
-using ILOG.Views.Gantt.Model;
 using System.Drawing.Drawing2D;
 
 namespace SylaZo {

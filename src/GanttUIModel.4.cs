@@ -3,8 +3,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using ILOG.Views.Gantt.Windows.Forms;
 using ILOG.Views.Gantt;
-using ILOG.Diagrams;
-using GeneralInteractions;
 using System.Drawing.Drawing2D;
 
 namespace SylaZo

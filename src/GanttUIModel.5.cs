@@ -1,9 +1,5 @@
-using ILOG.Views;
 using ILOG.Views.Gantt;
 using ILOG.Views.Gantt.Windows.Forms;
-using ILOG.Views.Windows.Forms;
-using SylaZo.ERP;
-using SylaZo.S3;
 using System;
 using System.Data;
 using System.Drawing;

@@ -4,7 +4,6 @@ using ILOG.Views.Gantt.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using SchedulerUIModel = ERPTransactionSchedulerInteractor.UI;
 using System.Data;
 namespace SylaZo
 {

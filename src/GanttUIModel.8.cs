@@ -1,11 +1,6 @@
 using ILOG.Views.Gantt;
 using ILOG.Views.Gantt.Data;
 using ILOG.Views.Gantt.Windows.Forms;
-using SylaZo.FOPlanning;
-using SylaZo.FOPlanning.Constraints.Bool;
-using SylaZo.FOPlanning.Constraints.Int;
-using SylaZo.FOPlanning.Constraints.String;
-using SylaZo.Post;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -2,11 +2,7 @@ using System;
 
 using System.Data;
 using System.Drawing;
-using ILOG.Gantt;
-using ILOG.Gantt.Data;
-using ILOG.Views;
 using ILOG.Views.Gantt;
-using ILOG.Diagrammer;
 using ILOG.Views.Gantt.Data;
 
 namespace SylaZo

@@ -97,7 +97,8 @@ namespace SylaZo
         PLANNEDACTIVITIESBYCONFIGURATION,
         PLANNEDACTIVITIESBYOBJECTS,
         ACTIVITIESBYORDER,
-        NONE
+        NONE,
+        ACTIVITIESBYCONFIGURATION
     } //enum SS24_UserView
 
     //Status definition

@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Text;
 using System.ComponentModel;
 
-using ILOG.Views;
 using ILOG.Views.Gantt;
 using ILOG.Views.Gantt.Data;
 using ILOG.Views.Gantt.Windows.Forms;
@@ -470,7 +469,7 @@ namespace SylaZo
 							sLatestFinish = dbGridView["lftm", e.RowIndex].Value.ToString();
 							sEstimatedFinish = dbGridView["estm", e.RowIndex].Value.ToString();
 							
-							GeneralHelper.GetBrushColorAndCellCaption(sORNO, "", sStatus, sCstp, sCManpwr, sPreStart, sPreFinish, sLatestFinish, sEstimatedFinish, out cellBrushColor, out sCellCaption);
+							GeneralHelper.GetBrushColorAndCellCaption(sORNO, "", sStatus, sCstp, sCManpwr, sPreStart, sPreFinish, sLatestFinish, sEstimatedFinish, ref cellBrushColor, ref sCellCaption);
 							oCustomCell.Color = cellBrushColor;
 							oCustomCell.CellText = sCellCaption;
 							break;
@@ -494,7 +493,7 @@ namespace SylaZo
 								sLatestFinish = dbGridView["lftm", e.RowIndex].Value.ToString();
 								sEstimatedFinish = dbGridView["estm", e.RowIndex].Value.ToString();
 
-								GeneralHelper.GetBrushColorAndCellCaption(sORNO, sActLine, sStatus, sCstp, sCManpwr, sPreStart, sPreFinish, sLatestFinish, sEstimatedFinish, out cellBrushColor, out sCellCaption);
+								GeneralHelper.GetBrushColorAndCellCaption(sORNO, sActLine, sStatus, sCstp, sCManpwr, sPreStart, sPreFinish, sLatestFinish, sEstimatedFinish, ref cellBrushColor, ref sCellCaption);
 								oCustomCell.Color = cellBrushColor;
 								oCustomCell.CellText = sCellCaption;
 							}
@@ -693,7 +692,7 @@ namespace SylaZo
 						General.ERPInteractor.ShowEngineerDetails(clickInfo.Param1, out sReportFile);
 						break;
 					case SS24AvailableMenuActions.ShowSkillsByEmployeeSession:
-						General.ERPInteractor.ShowSkillsByEmno(clickInfo.Param1, out sReportFile);
+						General.ERPInteractor.ShowSkillsByEmno(clickInfo.Param1, ref sReportFile);
 						break;
 					case SS24AvailableMenuActions.ShowHoursAccountingSession:
 						General.ERPInteractor.ShowHoursAccountingByEmno(clickInfo.Param1, out sReportFile);
@@ -724,21 +723,21 @@ namespace SylaZo
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderActivitiesSession:
-						General.ERPInteractor.ShowActivities(clickInfo.Param1, out sReportFile);
+						General.ERPInteractor.ShowActivities(clickInfo.Param1, ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderMaterialCostsSession:
 						// "-1" is passed as the activity line when costs are shown for the whole
 						// order. The activity branch passes the real line from Param2.
-						General.ERPInteractor.ShowEstimatedMaterialLines(clickInfo.Param1, "-1", out sReportFile);
+						General.ERPInteractor.ShowEstimatedMaterialLines(clickInfo.Param1, "-1", ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderLabourCostsSession:
-						General.ERPInteractor.ShowActualLaborLines(clickInfo.Param1, "-1", out sReportFile);
+						General.ERPInteractor.ShowActualLaborLines(clickInfo.Param1, "-1", ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderOtherCostsSession:
-						General.ERPInteractor.ShowActualOtherLines(clickInfo.Param1, "-1", out sReportFile);
+						General.ERPInteractor.ShowActualOtherLines(clickInfo.Param1, "-1", ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderEngineerAssignments:
@@ -800,7 +799,7 @@ namespace SylaZo
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderActivitiesSession:
-						General.ERPInteractor.ShowActivities(clickInfo.Param1, out sReportFile);					
+						General.ERPInteractor.ShowActivities(clickInfo.Param1, ref sReportFile);					
 						break;
 
 					case SS24AvailableMenuActions.ShowHoursAccountingSession:
@@ -808,15 +807,15 @@ namespace SylaZo
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderMaterialCostsSession:
-						General.ERPInteractor.ShowEstimatedMaterialLines(clickInfo.Param1, clickInfo.Param2, out sReportFile);
+						General.ERPInteractor.ShowEstimatedMaterialLines(clickInfo.Param1, clickInfo.Param2, ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderLabourCostsSession:
-						General.ERPInteractor.ShowActualLaborLines(clickInfo.Param1, clickInfo.Param2, out sReportFile);
+						General.ERPInteractor.ShowActualLaborLines(clickInfo.Param1, clickInfo.Param2, ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderOtherCostsSession:
-						General.ERPInteractor.ShowActualOtherLines(clickInfo.Param1, clickInfo.Param2, out sReportFile);
+						General.ERPInteractor.ShowActualOtherLines(clickInfo.Param1, clickInfo.Param2, ref sReportFile);
 						break;
 
 					case SS24AvailableMenuActions.ShowOrderEngineerAssignments:
@@ -1204,7 +1203,7 @@ namespace SylaZo
 				|| General.SS24CurrentView == SS24_UserView.ORDERSBYCONFIGURATION)
 			{
 				// Get full order details from erp database
-				sReceivedString = General.ERPInteractor.GetFullOrderDetails(sORNO, out htOrderDetails, out sCode).ToString();
+				sReceivedString = General.ERPInteractor.GetFullOrderDetails(sORNO, ref htOrderDetails, ref sCode).ToString();
 
 				//show the error message if any
 				if (sReceivedString == "-1")
@@ -3164,7 +3163,7 @@ namespace SylaZo
 			string sDBPassword = "";
 			string sFilePath = "";
 
-			General.GetDBUserAndPassword(out sDBUser, out sDBPassword);
+			General.GetDBUserAndPassword(ref sDBUser, ref sDBPassword);
 			sbArgs.Append("S24SubView");
 			sbArgs.Append("{}");
 			sbArgs.Append(sDBPassword);
@@ -3792,7 +3791,7 @@ namespace SylaZo
 			if (sCCAL == "") return;
 
 			tblUnavailableWorkingHours = new DataTable();
-			if (DBInteractions.GetUnavailableWorkingHours(sCCAL, dtRescheduleTime, out tblUnavailableWorkingHours))
+			if (DBInteractions.GetUnavailableWorkingHours(sCCAL, dtRescheduleTime, ref tblUnavailableWorkingHours))
 			{
 			    if (tblUnavailableWorkingHours.Rows.Count > 0)
 				{

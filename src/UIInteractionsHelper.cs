@@ -297,7 +297,7 @@ namespace SylaZo
                 if (bFound && oSimpleActivity != null)
                 {
                     //Die Auswählung visuell darstellen
-                    oSimpleActivity["UserBarStyle"] = SS24_UserBarStyle.SELECTED.ToString();
+                    oSimpleActivity["UserBarStyle"] = ((int)GanttUserBarStyle.BarStyle_FOUND).ToString();
                 }
             }
             catch (Exception ex)

@@ -6,12 +6,10 @@ using System.Web;
 using System.Windows.Forms;
 using System.Management;
 using ILOG.Views.Gantt;
-using ILOG.Views.Gantt.Graphic;
 using ILOG.Views.Gantt.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Collections.Generic;
-using ILOG.Decision2.Gantt;
 using System.Linq;
 using S3SchedulerInteractor;
 namespace SylaZo

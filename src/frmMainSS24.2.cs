@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
 using System.Runtime.Remoting;
-using ILOG.Gantt.Data;
-using ILOG.Windows;
 using ILOG.Windows.Gantt;
 using S3SchedulerInteractor;
 using ERPSchedulerInteractor;

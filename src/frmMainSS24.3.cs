@@ -11,7 +11,6 @@ using System.Linq.Expressions;
 using System.Management;
 using System.Resources;
 using Microsoft.Win32;
-using ILOG.Gantt.Model;
 using ERPSchedulerInteractor;
 
 namespace SylaZo

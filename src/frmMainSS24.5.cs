@@ -3,22 +3,8 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using ERPSchedulerInteractor.Helpers;
-using ALSAZO.Scheduler.Employees.Contracts;
 using ILOG.Views.Gantt;
-using ALSAZO.Scheduler.Activities;
-using ILOG.Views.Gantt.Graphic;
-using ILOG.Views;
-using ALSAZO.Port.Shared;
-using ALSAZO.Common.Logging;
-using ERPSchedulerInteractor.Interactions;
-using Core.Infrastructure.MonitoredCall.ExceptionHandlers;
-using ERPSchedulerInteractor.UI;
-using Service.models;
-using ALSAZO.Common.Enumerations;
 using ERPSchedulerInteractor;
-using ALSAZO.Common.Pocos;
-using ALSAZO.Scheduler.Helpers;
 namespace SylaZo
 {
     public partial class frmMainSS24 : Form

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ILOG.Views.Gantt.Windows.Forms;
-using ILOG.Gantt.Model.Enums;
 
 
 namespace SylaZo

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IS.SS24.BusinessClasses;
-using IS.Generic;
 
 
 namespace SylaZo

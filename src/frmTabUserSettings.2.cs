@@ -16,14 +16,6 @@ namespace SylaZo
     {
         #region Global Declaration
 
-        enum UserSettingsAction
-        {
-            /// <summary>
-            /// ShowColors is handled the same as ShowUserSettings when the selected user changes.
-            /// </summary>
-            ShowUserSettings = 1, NewUserSettings = 2, ShowColors = 3
-        }
-
         #endregion
 
         #region Public Functions

@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
-using IS.Generic;
-using IS.Generic.Business.ReplicationTransfer.StaticData;
-using IS.Generic.DatabaseLayer;
-using IS.SS24.BusinessClasses;
-using ILOG.Gantt.Model;
-using ILOG.Gantt.Data;
 using SylaZo.Properties;
-using IQS.Data.DBLayer;
 
 namespace SylaZo
 {

@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using ILOG.Views.Gantt;
+using ILOG.Views.Gantt.Data;
+using ILOG.Views.Gantt.Windows.Forms;
+
+namespace SylaZo
+{
+	public partial class frmFilters : Form
+	{
+		public void Initialize(int p0) { throw new NotImplementedException(); }
+	}
+}
