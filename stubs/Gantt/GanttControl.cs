@@ -85,6 +85,11 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		public object ActivityBarStyles { get; set; }
 		public DateTime FirstVisibleTime { get; set; }
 		public IList TimeGrids { get; } = new ArrayList();
+		public event EventHandler<ILOG.Views.Gantt.TimeLineChangeEventArgs> TimeLineChanged, TimeLineChanging;
+		public event EventHandler<BeforeEditActivityEventArgs> BeforeEditActivity;
+		public event EventHandler<BeforeMoveReservationEventArgs> BeforeMoveReservation;
+		public event MouseEventHandler GanttSheetMouseDown, GanttSheetMouseMove, GanttSheetMouseUp;
+		public event EventHandler GanttSheetClick, GanttTableClick, GanttSheetDoubleClick, GanttTableDoubleClick, VisibleWidthChanged;
 	}
 
 	public class DefaultTimeGrid { }
