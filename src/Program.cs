@@ -135,8 +135,9 @@ namespace SylaZo
 
 			// The first argument holds the fields joined by "{}": view name at index 0, the value
 			// passed to BuildConnectionString at 1, the user view name at 2, and the ID passed to
-			// SetCurrentUser at 3. Fewer than four fields throws here.
+			// SetCurrentUser at 3. Only a sub-view argument is read on; with fewer than four fields it throws.
 			ssArguments = sCommandLine[0].Split(sStringSeperator, StringSplitOptions.None);
+			if (ssArguments[0] != "S24SubView") return ssArguments[0];
 
 			htLoginInfo = General.GetLoginInfo();
 

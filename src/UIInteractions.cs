@@ -3179,7 +3179,7 @@ namespace SylaZo
 			oStartInfo.Arguments = sbArgs.ToString();
 			oStartInfo.WorkingDirectory = General.ApplicationPath;
 			sFilePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-			oStartInfo.FileName = Path.GetFileName(sFilePath);
+			oStartInfo.FileName = sFilePath;
 
 			oProc = Process.Start(oStartInfo);
 			oProc.EnableRaisingEvents = true;

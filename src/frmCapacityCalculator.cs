@@ -1,17 +1,79 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
-using ILOG.Views.Gantt;
-using ILOG.Views.Gantt.Data;
-using ILOG.Views.Gantt.Windows.Forms;
 
 namespace SylaZo
 {
+	/// <summary>
+	/// Capacity against planned work per week: the engineers' available hours from their calendar
+	/// lines per availability type, against the durations and travel of the open service orders and
+	/// of the orders made from planned activities (tsspc200); frmWeeklyAnalysis shows the result.
+	/// </summary>
 	public partial class frmCapacityCalculator : Form
 	{
+		private const string PLANNED_ACTIVITY = " EXISTS (SELECT tsspc200.orno FROM tsspc200 WHERE tsspc200.orno = tssoc210.orno AND tsspc200.acln = tssoc210.acln)";
 
+		public frmCapacityCalculator()
+		{
+			InitializeComponent();
+			dtPickerFrom.Value = DateTime.Today;
+		}
+
+		private void btnCalculate_Click(object sender, EventArgs e)
+		{
+			DateTime dtFrom = dtPickerFrom.Value.Date.AddDays(-(((int)dtPickerFrom.Value.DayOfWeek + 6) % 7));
+			int iWeeks = (int)numWeeks.Value;
+			DateTime dtTo = dtFrom.AddDays(7 * iWeeks);
+			List<Availability> lstAvailability = new List<Availability>();
+			string[] arrWeeks = new string[iWeeks], arrOrder = new string[iWeeks], arrPlan = new string[iWeeks], arrOrderTravel = new string[iWeeks], arrPlanTravel = new string[iWeeks];
+			double dTravel = 0;
+
+			if (DBInteractions.tblEmployees == null)
+				return;
+			General.ShowStatusMessage("", true);
+			for (int i = 0; i < iWeeks; i++)
+			{
+				DateTime dtWeek = dtFrom.AddDays(7 * i), dtWeekEnd = dtWeek.AddDays(7).AddSeconds(-1);
+				arrWeeks[i] = "W" + CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(dtWeek, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday).ToString("00") + " " + dtWeek.ToShortDateString();
+				arrOrder[i] = DBInteractions.GetCumulativeActivityDuration(dtWeek, dtWeekEnd, " AND NOT" + PLANNED_ACTIVITY).ToString();
+				arrPlan[i] = DBInteractions.GetCumulativeActivityDuration(dtWeek, dtWeekEnd, " AND" + PLANNED_ACTIVITY).ToString();
+				DBInteractions.GetCumulativeTravelDuration(dtWeek, dtWeekEnd, ref dTravel, " AND NOT" + PLANNED_ACTIVITY);
+				arrOrderTravel[i] = dTravel.ToString();
+				DBInteractions.GetCumulativeTravelDuration(dtWeek, dtWeekEnd, ref dTravel, " AND" + PLANNED_ACTIVITY);
+				arrPlanTravel[i] = dTravel.ToString();
+			}
+
+			foreach (DataRow oEmployee in DBInteractions.tblEmployees.Rows)
+			{
+				string sCCAL = oEmployee["ccal"].ToString().Trim();
+				if (sCCAL.Length == 0 && oEmployee.Table.Columns.Contains("ccal1"))
+					sCCAL = oEmployee["ccal1"].ToString().Trim();
+				DataTable tblLines = sCCAL.Length == 0 ? null : DBInteractions.LoadCalendarLines(sCCAL, dtFrom, dtTo);
+				if (tblLines == null)
+					continue;
+				// Hours of each line within each week, per availability type.
+				foreach (IGrouping<string, DataRow> oType in tblLines.Rows.Cast<DataRow>().GroupBy(r => r["ract"].ToString().Trim()))
+				{
+					Availability oAvailability = new Availability();
+					oAvailability.sEMNO = oEmployee["emno"].ToString().Trim();
+					oAvailability.sDSCA = oEmployee["dsca"].ToString().Trim();
+					oAvailability.sAVLB = oType.Key;
+					oAvailability.sWeekInfo = string.Join(General.SEPERATOR_Char2.ToString(), Enumerable.Range(0, iWeeks).Select(i => oType.Sum(r =>
+						Math.Max(0, (Min((DateTime)r["uftm"], dtFrom.AddDays(7 * i + 7)) - Max((DateTime)r["ustm"], dtFrom.AddDays(7 * i))).TotalHours)).ToString()).ToArray());
+					lstAvailability.Add(oAvailability);
+				}
+			}
+			General.ShowStatusMessage("", false);
+
+			new frmWeeklyAnalysis(string.Join(General.SEPERATOR_Char2.ToString(), arrWeeks), lstAvailability, string.Join(General.SEPERATOR_Char1.ToString(), arrOrder),
+				string.Join(General.SEPERATOR_Char1.ToString(), arrPlan), string.Join(General.SEPERATOR_Char1.ToString(), arrOrderTravel), string.Join(General.SEPERATOR_Char1.ToString(), arrPlanTravel)).ShowDialog(this);
+		}
+
+		private static DateTime Min(DateTime dt1, DateTime dt2) { return dt1 < dt2 ? dt1 : dt2; }
+
+		private static DateTime Max(DateTime dt1, DateTime dt2) { return dt1 > dt2 ? dt1 : dt2; }
 	}
 }

@@ -1,17 +1,44 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
-using ILOG.Views.Gantt;
-using ILOG.Views.Gantt.Data;
-using ILOG.Views.Gantt.Windows.Forms;
 
 namespace SylaZo
 {
+	/// <summary>
+	/// Changes the password of the logged-in settings ID after checking the old one.
+	/// </summary>
 	public partial class frmChangeUserSettingPassword : Form
 	{
+		public frmChangeUserSettingPassword()
+		{
+			InitializeComponent();
+		}
 
+		private void frmChangeUserSettingPassword_Load(object sender, EventArgs e)
+		{
+			txtUserSettingsID.Text = General.CurrentUser;
+		}
+
+		private void btnOK_Click(object sender, EventArgs e)
+		{
+			string sMessage = "";
+			DataRow[] arrRows = DBInteractions.GetUserSettingIDs().Select("seco = '" + DBInteractions.SQLDELIMIT(General.CurrentUser.Trim()) + "'");
+
+			if (arrRows.Length == 0 || arrRows[0]["spwd"].ToString() != txtOldPassword.Text)
+				sMessage = "The old password is not correct.";
+			else if (txtNewPassword.Text.Length == 0)
+				sMessage = "Please enter a new password.";
+			else if (txtNewPassword.Text != txtConfirmPassword.Text)
+				sMessage = "The new password and its confirmation differ.";
+
+			if (sMessage.Length > 0)
+			{
+				General.ShowMessageBox(sMessage, MessageBoxIcon.Warning);
+				return;
+			}
+			DBInteractions.ChangeUserSettingsPassword(General.CurrentUser.Trim(), General.Encrypt(General.CurrentUser.Trim(), txtNewPassword.Text));
+			DialogResult = DialogResult.OK;
+			Close();
+		}
 	}
 }

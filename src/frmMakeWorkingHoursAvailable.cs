@@ -1,17 +1,42 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
-using ILOG.Views.Gantt;
-using ILOG.Views.Gantt.Data;
-using ILOG.Views.Gantt.Windows.Forms;
 
 namespace SylaZo
 {
+	/// <summary>
+	/// Lists the unavailable calendar lines (tcccp030, avlb = 0) of a calendar at a time; the
+	/// checked ones are deleted, which makes their working hours available again.
+	/// </summary>
 	public partial class frmMakeWorkingHoursAvailable : Form
 	{
-		public frmMakeWorkingHoursAvailable(string p0, DateTime p1, out DataTable p2) { throw new NotImplementedException(); }
+		private string sCCAL;
+		private DataTable tblLines = new DataTable();
+
+		public frmMakeWorkingHoursAvailable(string sCCAL, DateTime dtTime, out DataTable tblUnavailableLines)
+		{
+			InitializeComponent();
+			this.sCCAL = sCCAL;
+			DBInteractions.GetUnavailableWorkingHours(sCCAL, dtTime, ref tblLines);
+			tblUnavailableLines = tblLines;
+			foreach (DataRow oRow in tblLines.Rows)
+				chkLstLines.Items.Add(oRow["ract"].ToString().Trim() + "   " + oRow["ustm"] + " - " + oRow["uftm"] + "   " + oRow["dsca"].ToString().Trim());
+		}
+
+		private void btnOK_Click(object sender, EventArgs e)
+		{
+			if (chkLstLines.CheckedIndices.Count == 0)
+			{
+				General.ShowMessageBox("Please check the calendar lines to make available.", MessageBoxIcon.Exclamation);
+				return;
+			}
+			foreach (int iIndex in chkLstLines.CheckedIndices)
+			{
+				DataRow oRow = tblLines.Rows[iIndex];
+				DBInteractions.DeleteUnavailableCalendarLine(sCCAL, oRow["ract"].ToString(), (DateTime)oRow["ustm"], (DateTime)oRow["uftm"]);
+			}
+			UIInteractions.ReloadCalendar(sCCAL);
+			DialogResult = DialogResult.OK;
+		}
 	}
 }

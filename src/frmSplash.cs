@@ -1,17 +1,12 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
-using ILOG.Views.Gantt;
-using ILOG.Views.Gantt.Data;
-using ILOG.Views.Gantt.Windows.Forms;
 
 namespace SylaZo
 {
 	public partial class frmSplash : Form
 	{
-
+		public frmSplash()
+		{
+			InitializeComponent();
+		}
 	}
 }

@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using System.Data.Odbc;
+
+namespace SylaZo
+{
+	static partial class DBInteractions
+	{
+		/// <summary>
+		/// Adds one calendar line (tcccp030) to the calendar sCCAL; avlb 1 = available, 0 = unavailable.
+		/// </summary>
+		public static bool InsertCalendarLine(string sCCAL, string sRACT, string sDSCA, DateTime dtStart, DateTime dtEnd, int iAvlb)
+		{
+			return ExecuteWithParameters("INSERT INTO tcccp030 (ccal, ract, dsca, ustm, uftm, stdt, endt, avlb) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+				sCCAL, sRACT, sDSCA.Length == 0 ? " " : sDSCA, dtStart, dtEnd, dtStart.Date, dtEnd.Date, iAvlb) > 0;
+		}
+
+		/// <summary>
+		/// Deletes an unavailable calendar line (as read by GetUnavailableWorkingHours), which makes its
+		/// working hours available again.
+		/// </summary>
+		public static bool DeleteUnavailableCalendarLine(string sCCAL, string sRACT, DateTime dtStart, DateTime dtEnd)
+		{
+			return ExecuteWithParameters("DELETE FROM tcccp030 WHERE ccal = ? AND ract = ? AND ustm = ? AND uftm = ? AND avlb = 0",
+				sCCAL, sRACT, dtStart, dtEnd) > 0;
+		}
+
+		/// <summary>
+		/// Sum of the durations (acdu) of the activities not yet finished (asta &lt;= 15) starting between
+		/// STime and ETime; query narrows the activities as in GetCumulativeTravelDuration.
+		/// </summary>
+		public static double GetCumulativeActivityDuration(DateTime STime, DateTime ETime, string query)
+		{
+			object oSum = null;
+
+			try
+			{
+				using (OdbcCommand oCommand = CreateCommand("SELECT SUM(tssoc210.acdu) FROM tssoc210 WHERE tssoc210.pstm >= ? AND tssoc210.pstm <= ? AND tssoc210.asta <= 15 " + query, STime, ETime))
+					oSum = oCommand.ExecuteScalar();
+			}
+			catch (Exception ex)
+			{
+				General.WriteToLog("Error in GetCumulativeActivityDuration, " + ex.Message + Environment.NewLine + ex.StackTrace, SS24_LogType.EXCEPTION);
+			}
+			return General.TryParseDouble(Convert.ToString(oSum));
+		}
+
+		private static OdbcCommand CreateCommand(string sSQL, params object[] arrValues)
+		{
+			OdbcCommand oCommand = new OdbcCommand(sSQL, General.GetDatabaseConnection() as OdbcConnection);
+
+			foreach (object oValue in arrValues)
+				oCommand.Parameters.Add(new OdbcParameter { Value = oValue, OdbcType = oValue is DateTime ? OdbcType.DateTime : oValue is int ? OdbcType.Int : OdbcType.NVarChar });
+			return oCommand;
+		}
+
+		private static int ExecuteWithParameters(string sSQL, params object[] arrValues)
+		{
+			try
+			{
+				using (OdbcCommand oCommand = CreateCommand(sSQL, arrValues))
+					return oCommand.ExecuteNonQuery();
+			}
+			catch (Exception ex)
+			{
+				General.WriteToLog("Error in ExecuteWithParameters, " + ex.Message + Environment.NewLine + ex.StackTrace, SS24_LogType.EXCEPTION);
+				return -1;
+			}
+		}
+	}
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SylaZo.Tests
+{
+	public class DialogTests
+	{
+		private static T Get<T>(object oForm, string sField)
+		{
+			return (T)oForm.GetType().GetField(sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
+		}
+
+		private static void Click(object oForm, string sMethod)
+		{
+			oForm.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void AFilterMadeInTheDialogIsSavedWithItsConditionsAndApplied()
+		{
+			General.Platform = SS24_PLATFORM.SqlServer;
+			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
+			General.CurrentUser = General.ExecuteQueryForDataTable("SELECT MIN(seco) FROM tsbss001").Rows[0][0].ToString().Trim();
+			DBInteractions.FillUserSettings(General.CurrentUser);
+			General.SS24CurrentView = SS24_UserView.ORDERSBYENGINEER;
+			DataTable tblPane = new DataTable();
+			tblPane.Columns.Add("orno", typeof(string));
+			tblPane.Rows.Add("O1");
+			tblPane.Rows.Add("O2");
+			DBInteractions.tblUnassignedPaneData = tblPane;
+			DBInteractions.bsUnassingnedPane = new BindingSource { DataSource = tblPane };
+			UIModel.UnassignedFilterColumns = UIModel.InitOrderListInfo().Skip(2).ToArray();
+			DBInteractions.ReloadFilters(General.SS24CurrentView);
+			string sName = "DLG" + DateTime.Now.Ticks % 100000;
+
+			using (frmFilters oForm = new frmFilters())
+			{
+				oForm.Initialize(1);
+				Get<ComboBox>(oForm, "cbField").SelectedIndex = Array.FindIndex(UIModel.UnassignedFilterColumns, oColumn => oColumn.columnID == "orno");
+				Get<ComboBox>(oForm, "cbOperator").SelectedIndex = 0;
+				Get<TextBox>(oForm, "txtValue").Text = "O2";
+				Click(oForm, "btnAdd_Click");
+				Get<ComboBox>(oForm, "cbFilter").Text = sName;
+				Click(oForm, "btnOK_Click");
+				Assert.Equal(DialogResult.OK, oForm.DialogResult);
+			}
+			DBInteractions.ReloadFilters(General.SS24CurrentView);
+			DataRow oFilter = DBInteractions.tblFilters.Select().Single(oRow => oRow["fltr"].ToString().Trim() == sName);
+			string sCflt = oFilter["cflt"].ToString();
+			try
+			{
+				DataTable tblConditions = DBInteractions.LoadFilterConditions(sCflt);
+				Assert.Equal(1, tblConditions.Rows.Count);
+				Assert.Equal("O2", tblConditions.Rows[0]["valu"].ToString().Trim());
+				Assert.True(DataGridHelper.ApplyFilter(sCflt));
+				Assert.Equal(new[] { "O2" }, DBInteractions.bsUnassingnedPane.Cast<DataRowView>().Select(oRow => oRow["orno"].ToString()).ToArray());
+			}
+			finally
+			{
+				DBInteractions.DeleteFilterAndConditions(sCflt);
+			}
+		}
+	}
+}

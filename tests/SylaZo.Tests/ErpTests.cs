@@ -1,0 +1,164 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ILOG.Views.Gantt.Data;
+using Xunit;
+
+namespace SylaZo.Tests
+{
+	/// <summary>
+	/// ERP jobs through UIInteractions' own chains on the activities-by-engineer chart. Each test works on a copy
+	/// ("T" + order) of a sample order that has a bar, removed afterwards.
+	/// </summary>
+	public class ErpTests : IDisposable
+	{
+		readonly frmMainSS24 oForm;
+		readonly string sORNO, sACLN, sASLN;
+
+		public ErpTests()
+		{
+			General.Platform = SS24_PLATFORM.SqlServer;
+			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
+			General.CurrentUser = General.ExecuteQueryForDataTable("SELECT MIN(seco) FROM tsbss001").Rows[0][0].ToString().Trim();
+			DBInteractions.dsCommonData = DBInteractions.GetDataSetForUserSettingsUI();
+			DBInteractions.FillUserSettings(General.CurrentUser);
+			General.ERPInteractor = new ERPSchedulerInteractor.ERPInteractor(General.ConnectionString);
+			oForm = new frmMainSS24();
+			General.ofrmMainSS24 = oForm;
+			oForm.ScheduleChart.Parent = null;
+			oForm.ScheduleChart.Bounds = new Rectangle(0, 0, 1000, 600);
+			oForm.ScheduleChart.CreateControl();
+			General.SS24CurrentView = SS24_UserView.ACTIVITIESBYENGINEER;
+			ShowChart();
+			SimpleActivity oSample = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First(a => a["asta"].ToString() == "10");
+			sORNO = "T" + oSample["orno"].ToString().Trim();
+			sACLN = oSample["acln"].ToString();
+			sASLN = oSample["asln"].ToString();
+			RemoveCopy();
+			foreach (string sTable in new[] { "tssoc200", "tssoc210", "tssoc206" })
+				General.ExecuteNonQuery("CREATE TEMP TABLE tcopy AS SELECT * FROM " + sTable + " WHERE orno = '" + oSample["orno"].ToString().Trim() + "'; UPDATE tcopy SET orno = '" + sORNO + "'; INSERT INTO " + sTable + " SELECT * FROM tcopy; DROP TABLE tcopy");
+			ShowChart();
+		}
+
+		void ShowChart()
+		{
+			DBInteractions.tblEmployees = null;
+			GanttUIInteractions.ShowGanttForView(SS24_UserView.ACTIVITIESBYENGINEER);
+		}
+
+		void RemoveCopy()
+		{
+			foreach (string sTable in new[] { "tssoc206", "tssoc210", "tssoc200", "tssoc206_audit", "tssoc210_audit", "tssoc200_audit" })
+				General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE orno = '" + sORNO + "'");
+		}
+
+		public void Dispose()
+		{
+			RemoveCopy();
+			oForm.Dispose();
+		}
+
+		SimpleActivity Bar()
+		{
+			return GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, sASLN);
+		}
+
+		DataRow Activity()
+		{
+			return General.ExecuteQueryForDataTable("SELECT * FROM tssoc210 WHERE orno = '" + sORNO + "' AND acln = " + sACLN).Rows[0];
+		}
+
+		Hashtable ErpActivity()
+		{
+			Hashtable htActivity;
+			string sCode;
+			General.ERPInteractor.GetFullActivityData(sORNO, sACLN, sASLN, out htActivity, out sCode);
+			return htActivity;
+		}
+
+		/// <summary>Runs the action and closes the message boxes it shows; returns how many there were.</summary>
+		static int MessagesShownBy(Action aAction)
+		{
+			int iShown = 0;
+			using (Timer oTimer = new Timer { Interval = 200 })
+			{
+				oTimer.Tick += (s, e) =>
+				{
+					foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						iShown++;
+						oDialog.Close();
+					}
+				};
+				oTimer.Start();
+				aAction();
+			}
+			return iShown;
+		}
+
+		[Fact]
+		public void ReleaseWritesTheReleasedStatusTheErpAnswersToDatabaseAndBar()
+		{
+			UIInteractions.ProcessReleaseAction("SC_RESERVATION", sORNO, sACLN, sASLN);
+
+			Assert.Equal("15", ErpActivity()["asta"]);
+			Assert.Equal("15", Activity()["asta"].ToString());
+			Assert.Equal("15", Bar()["asta"].ToString());
+		}
+
+		[Fact]
+		public void UnassignRemovesTheAssignmentAndMovesTheActivityOffTheChart()
+		{
+			UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN);
+
+			Assert.Empty(General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows);
+			Assert.Equal(ErpActivity()["asta"], Activity()["asta"].ToString());
+			Assert.Null(Bar());
+		}
+
+		[Fact]
+		public void AppointmentIsSetAndRemovedInDatabaseAndOnTheBar()
+		{
+			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESERVATION", Param1 = sORNO, Param2 = sACLN, Param3 = sASLN, Param4 = "10" };
+			UIInteractions.ProcessMenuItem("AC", SS24AvailableMenuActions.AddAppointment);
+			Assert.Equal("True", Activity()["appo"].ToString());
+			Assert.Equal("True", Bar()["appo"].ToString());
+
+			UIInteractions.ProcessMenuItem("AC", SS24AvailableMenuActions.RemoveAppointment);
+			Assert.Equal("False", Activity()["appo"].ToString());
+			Assert.Equal("False", Bar()["appo"].ToString());
+		}
+
+		[Fact]
+		public void RefusedUnassignShowsTheMessageAndLeavesTheDatabaseAsItWas()
+		{
+			// The bar still names an engineer the ERP no longer has on this assignment.
+			Bar()["emno"] = "nobody";
+			string sBefore = string.Join("|", Activity().ItemArray);
+
+			Assert.Equal(1, MessagesShownBy(() => UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN)));
+			Assert.Equal(sBefore, string.Join("|", Activity().ItemArray));
+			Assert.Single(General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows);
+		}
+
+		[Fact]
+		public void AssistantPlansTheActivityAndTheProgramShowsTheEngineerItNamed()
+		{
+			General.DSN = "SylaZo";
+			DBInteractions.tblUserSettings.Rows[0]["ssapath"] = Path.GetFullPath("stubs/bin/Debug/net48");
+			DBInteractions.tblUserSettings.Rows[0]["ssaEngineMachine"] = "";
+			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESERVATION", Param1 = sORNO, Param2 = sACLN, Param3 = sASLN };
+
+			UIInteractions.PerformAssistantAction(SSAOperations.FindBestEngineerActivity);
+
+			string[] arrAnswer = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "SSAAPI", "updates.txt"))[0].Split(';');
+			DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN).Rows.Cast<DataRow>().Single();
+			Assert.Equal(arrAnswer[4], drAssignment["emno"].ToString().Trim());
+			Assert.Equal(arrAnswer[4], GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, drAssignment["asln"].ToString())["emno"].ToString().Trim());
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+namespace SylaZo.Tests
+{
+	/// <summary>
+	/// Start-up through Program's own chain, on the database stand-in (DSN SylaZo).
+	/// </summary>
+	public class StartupTests
+	{
+		static readonly Type tProgram = typeof(General).Assembly.GetType("SylaZo.Program");
+
+		public StartupTests()
+		{
+			string sBSSFile = Path.Combine(Path.GetTempPath(), "sylazo-test-bss.ini");
+			File.WriteAllLines(sBSSFile, new[] { "login=sylazo", "dsn=SylaZo", "database=sylazo", "platform=1", "dbservername=127.0.0.1" });
+			typeof(General).GetField("sBSSFile", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, sBSSFile);
+		}
+
+		static object CallProgram(string sMethod, string sArgument)
+		{
+			return tProgram.GetMethod(sMethod, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { sArgument } });
+		}
+
+		[Fact]
+		public void SubViewArgumentSetsConnectionViewAndSettingsID()
+		{
+			General.TryLogin(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "sylazo", "127.0.0.1");
+			string sSeco = DBInteractions.GetUserSettingIDs().Rows[0]["seco"].ToString().Trim();
+			General.Platform = SS24_PLATFORM.Oracle;
+			General.ConnectionString = General.Database = General.DSN = null;
+
+			Assert.Equal("S24SubView", CallProgram("ParseCommandLine", "S24SubView{}sylazo{}ACTIVITIESBYENGINEER{}" + sSeco + "{}ExtraInfo"));
+			Assert.Equal(SS24_PLATFORM.SqlServer, General.Platform);
+			Assert.Equal(General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1"), General.ConnectionString);
+			Assert.Equal("sylazo", General.Database);
+			Assert.Equal("SylaZo", General.DSN);
+			Assert.Equal(SS24_UserView.ACTIVITIESBYENGINEER, tProgram.GetField("ApplicableUserView", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+			Assert.Equal(sSeco, General.CurrentUser);
+			Assert.Equal(sSeco, DBInteractions.tblUserSettings.Rows[0]["seco"].ToString().Trim());
+			Assert.True(General.bIsSubView);
+			General.bIsSubView = false;
+		}
+
+		[Fact]
+		public void OtherFirstFieldEndsWithoutAWindow()
+		{
+			CallProgram("Main", "S24Other{}x");
+			Assert.Null(General.ofrmSplash);
+			Assert.False(General.bIsSubView);
+		}
+
+		[Fact]
+		public void PlainSettingsPasswordIsEncryptedOnce()
+		{
+			Assert.True(General.TryLogin(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "sylazo", "127.0.0.1"));
+			General.ExecuteNonQuery("DELETE FROM tsbss001 WHERE seco = 'plainpw'");
+			General.ExecuteNonQuery("INSERT INTO tsbss001 (seco, dsca, spwd, ispe) VALUES ('plainpw', 'Test', 'secret', '0')");
+			try
+			{
+				DBInteractions.GetUserSettingIDs();
+				string sEncrypted = General.ExecuteQueryForDataTable("SELECT spwd FROM tsbss001 WHERE seco = 'plainpw'").Rows[0][0].ToString().Trim();
+				Assert.NotEqual("secret", sEncrypted);
+				Assert.Equal("secret", DBInteractions.GetUserSettingIDs().Select("seco = 'plainpw'")[0]["spwd"].ToString().Trim());
+				Assert.Equal(sEncrypted, General.ExecuteQueryForDataTable("SELECT spwd FROM tsbss001 WHERE seco = 'plainpw'").Rows[0][0].ToString().Trim());
+			}
+			finally
+			{
+				General.ExecuteNonQuery("DELETE FROM tsbss001 WHERE seco = 'plainpw'");
+			}
+		}
+	}
+}

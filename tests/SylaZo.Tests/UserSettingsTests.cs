@@ -1,0 +1,97 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SylaZo.Tests
+{
+	public class UserSettingsTests
+	{
+		private static void Connect()
+		{
+			General.Platform = SS24_PLATFORM.SqlServer;
+			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
+			General.CurrentUser = General.ExecuteQueryForDataTable("SELECT MIN(seco) FROM tsbss001").Rows[0][0].ToString().Trim();
+			DBInteractions.dsCommonData = DBInteractions.GetDataSetForUserSettingsUI();
+			DBInteractions.FillUserSettings(General.CurrentUser);
+		}
+
+		private static T Get<T>(object oForm, string sField)
+		{
+			return (T)oForm.GetType().GetField(sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
+		}
+
+		private static void Call(object oForm, string sMethod, params object[] arArgs)
+		{
+			Type[] arTypes = Array.ConvertAll(arArgs, oArg => oArg is Control ? typeof(object) : oArg.GetType());
+			if (sMethod.EndsWith("_Click")) arTypes = new[] { typeof(object), typeof(EventArgs) };
+			oForm.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, arTypes, null).Invoke(oForm, arArgs);
+		}
+
+		private static string Setting(string sSeco, string sColumn)
+		{
+			return General.ExecuteQueryForDataTable("SELECT " + sColumn + " FROM " + General.GetUserSettingsTableName(sColumn) + " WHERE seco = '" + sSeco + "'").Rows[0][0].ToString().Trim();
+		}
+
+		[Fact]
+		public void ApplyWritesTheChangedViewAndTheDialogShowsItAgain()
+		{
+			Connect();
+			int iView = 0;
+			using (frmTabUserSettings oForm = new frmTabUserSettings())
+			{
+				oForm.Show();
+				ComboBox cbView = Get<ComboBox>(oForm, "cbView");
+				iView = (cbView.SelectedIndex + 1) % cbView.Items.Count;
+				cbView.SelectedIndex = iView;
+				Call(oForm, "UserSettingFieldValidated", cbView);
+				Call(oForm, "btnApply_Click", null, EventArgs.Empty);
+			}
+			Assert.Equal(iView.ToString(), Setting(General.CurrentUser, "vidt"));
+			Assert.Equal(iView, General.TryParseInt(DBInteractions.tblUserSettings.Rows[0]["vidt"].ToString()));
+			using (frmTabUserSettings oForm = new frmTabUserSettings())
+			{
+				oForm.Show();
+				Assert.Equal(iView, Get<ComboBox>(oForm, "cbView").SelectedIndex);
+			}
+		}
+
+		[Fact]
+		public void ANewSettingsIdReceivesTheSettingsCopiedOntoIt()
+		{
+			Connect();
+			string sTarget = "COPYTEST";
+			foreach (string sTable in new[] { "tsbss001", "tsbss002", "tsbss003", "tsbss004" })
+				General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE seco = '" + sTarget + "'");
+			try
+			{
+				using (frmTabUserSettings oForm = new frmTabUserSettings())
+				{
+					oForm.SetUserSettingsAction(2);
+					oForm.Show();
+					oForm.cbUserSettings.Text = sTarget;
+					Call(oForm, "btnOK_Click", null, EventArgs.Empty);
+				}
+				Assert.Equal(sTarget, Setting(sTarget, "seco"));
+
+				string sEors = "S" + DateTime.Now.Ticks % 1000;
+				General.ExecuteNonQuery("UPDATE " + General.GetUserSettingsTableName("eors") + " SET eors = '" + sEors + "' WHERE seco = '" + General.CurrentUser + "'");
+				DBInteractions.ReloadUserSettingsTable();
+				using (frmCopyUserSettings oForm = new frmCopyUserSettings())
+				{
+					oForm.Show();
+					CheckedListBox chkTargets = Get<CheckedListBox>(oForm, "chkLstToUserSettings");
+					chkTargets.SetItemChecked(chkTargets.Items.IndexOf(sTarget), true);
+					Call(oForm, "btnOK_Click", null, EventArgs.Empty);
+					Assert.False(oForm.IsLoggedInUserSettingsChanged);
+				}
+				Assert.Equal(sEors, Setting(sTarget, "eors"));
+			}
+			finally
+			{
+				foreach (string sTable in new[] { "tsbss001", "tsbss002", "tsbss003", "tsbss004" })
+					General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE seco = '" + sTarget + "'");
+			}
+		}
+	}
+}
