@@ -385,11 +385,11 @@ namespace SylaZo
                 sStartTime = STime.ToString(m_dFormat);
                 if (type == 30) { sSQLCmd += " ( "; }
 
-                if (General.Platform == SS24_PLATFORM.SqlServer)
+                if (General.Platform != SS24_PLATFORM.SqlServer)
                     sSQLCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') < '";
                 else sSQLCmd += " tssoc200.pstm < " + m_sqld + " '";
                 sSQLCmd += sStartTime;
-                if (General.Platform == SS24_PLATFORM.SqlServer) sSQLCmd += "'";
+                if (General.Platform != SS24_PLATFORM.SqlServer) sSQLCmd += "'";
                 else sSQLCmd += "'" + m_sqlCloseBraces;
 
                 // With type 30 and no valid end time, one more parenthesis is closed here, because
@@ -408,22 +408,22 @@ namespace SylaZo
                 if (type == 30)
                 {
                     sSQLCmd += " OR ( ";
-                    if (General.Platform == SS24_PLATFORM.SqlServer)
+                    if (General.Platform != SS24_PLATFORM.SqlServer)
                         sSQLCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') > '";
                     else sSQLCmd += " tssoc200.pstm > " + m_sqld + " '";
                 }
                 else if (General.IsValidDate(STime.ToString()))
                 {
-                    if (General.Platform == SS24_PLATFORM.SqlServer)
-                        sSQLCmd += " AND tssoc200.pstm, 'yyyy-mm-dd') > '";
+                    if (General.Platform != SS24_PLATFORM.SqlServer)
+                        sSQLCmd += " AND " + m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') > '";
                     else sSQLCmd += " AND tssoc200.pstm > " + m_sqld + " '";
                 }
-                else if (General.Platform == SS24_PLATFORM.SqlServer)
+                else if (General.Platform != SS24_PLATFORM.SqlServer)
                     sSQLCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') > '";
                 else sSQLCmd += " tssoc200.pstm > " + m_sqld + " '";
 
                 sSQLCmd += sEndTime;
-                if (General.Platform == SS24_PLATFORM.SqlServer) sSQLCmd += "'";
+                if (General.Platform != SS24_PLATFORM.SqlServer) sSQLCmd += "'";
                 else sSQLCmd += "'" + m_sqlCloseBraces;
                 // Closes both the end term's own parenthesis and the outer group opened before the
                 // start term.

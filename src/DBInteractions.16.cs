@@ -25,24 +25,36 @@ namespace SylaZo
 				sCCAL, sRACT, dtStart, dtEnd) > 0;
 		}
 
-		/// <summary>
-		/// Sum of the durations (acdu) of the activities not yet finished (asta &lt;= 15) starting between
-		/// STime and ETime; query narrows the activities as in GetCumulativeTravelDuration.
-		/// </summary>
-		public static double GetCumulativeActivityDuration(DateTime STime, DateTime ETime, string query)
+		/// <summary>Sum of the durations (acdu) of the open activities (asta &lt;= 15) starting between STime and ETime.</summary>
+		public static double GetCumulativeActivityDuration(DateTime STime, DateTime ETime)
 		{
-			object oSum = null;
+			return GetSumsBetween("SELECT acdu FROM tssoc210 WHERE asta <= 15 AND pstm >= ? AND pstm <= ?", STime, ETime)[0];
+		}
+
+		/// <summary>Sums of the durations (adur) and travel times (trtm) of the planned activities without an order starting between STime and ETime.</summary>
+		public static double[] GetCumulativePlannedActivityDurations(DateTime STime, DateTime ETime)
+		{
+			return GetSumsBetween("SELECT adur, trtm FROM tsspc200 WHERE (orno = '' OR orno IS NULL) AND psct >= ? AND psct <= ?", STime, ETime);
+		}
+
+		/// <summary>Per selected column the sum of its values (numbers or numeric text); zeros if the query fails.</summary>
+		private static double[] GetSumsBetween(string sSQL, DateTime STime, DateTime ETime)
+		{
+			double[] arrSums = new double[2];
 
 			try
 			{
-				using (OdbcCommand oCommand = CreateCommand("SELECT SUM(tssoc210.acdu) FROM tssoc210 WHERE tssoc210.pstm >= ? AND tssoc210.pstm <= ? AND tssoc210.asta <= 15 " + query, STime, ETime))
-					oSum = oCommand.ExecuteScalar();
+				using (OdbcCommand oCommand = CreateCommand(sSQL, STime, ETime))
+				using (OdbcDataReader oReader = oCommand.ExecuteReader())
+					while (oReader.Read())
+						for (int i = 0; i < oReader.FieldCount; i++)
+							arrSums[i] += General.TryParseDouble(Convert.ToString(oReader[i]));
 			}
 			catch (Exception ex)
 			{
-				General.WriteToLog("Error in GetCumulativeActivityDuration, " + ex.Message + Environment.NewLine + ex.StackTrace, SS24_LogType.EXCEPTION);
+				General.WriteToLog("Error in GetSumsBetween, " + ex.Message + Environment.NewLine + ex.StackTrace, SS24_LogType.EXCEPTION);
 			}
-			return General.TryParseDouble(Convert.ToString(oSum));
+			return arrSums;
 		}
 
 		private static OdbcCommand CreateCommand(string sSQL, params object[] arrValues)

@@ -293,14 +293,14 @@ namespace SylaZo
                 if (type == 30)
                     sfCmd += " ( tssoc200.pstm IS NULL OR ";
 
-                if (General.Platform == SS24_PLATFORM.SqlServer)
+                if (General.Platform != SS24_PLATFORM.SqlServer)
                     sfCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') >= '";
                 else
                     sfCmd += " tssoc200.pstm >= " + m_sqld + " '";
 
                 sfCmd += sfrPST;
 
-                if (General.Platform == SS24_PLATFORM.SqlServer)
+                if (General.Platform != SS24_PLATFORM.SqlServer)
                     sfCmd += "'";
                 else
                     sfCmd += "'" + m_sqlCloseBraces;
@@ -318,28 +318,28 @@ namespace SylaZo
                 if (type == 30)
                 {
                     sfCmd += " AND ( tssoc200.pstm IS NULL OR ";
-                    if (General.Platform == SS24_PLATFORM.SqlServer)
+                    if (General.Platform != SS24_PLATFORM.SqlServer)
                         sfCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') <= '";
                     else
                         sfCmd += " tssoc200.pstm <= " + m_sqld + " '";
                 }
                 else if (General.IsValidDate(STime.ToString()))
                 {
-                    if (General.Platform == SS24_PLATFORM.SqlServer)
+                    if (General.Platform != SS24_PLATFORM.SqlServer)
                         sfCmd += " AND " + m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') <= '";
                     else
                         sfCmd += " AND tssoc200.pstm <= " + m_sqld + " '";
                 }
                 else
                 {
-                    if (General.Platform == SS24_PLATFORM.SqlServer)
+                    if (General.Platform != SS24_PLATFORM.SqlServer)
                         sfCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') <= '";
                     else
                         sfCmd += " tssoc200.pstm <= " + m_sqld + " '";
                 }
                 sfCmd += sftPST;
 
-                if (General.Platform == SS24_PLATFORM.SqlServer)
+                if (General.Platform != SS24_PLATFORM.SqlServer)
                     sfCmd += "'";
                 else
                     sfCmd += "'" + m_sqlCloseBraces;

@@ -11,7 +11,7 @@ namespace SylaZo
     /// </summary>
     public static class UIModel
     {
-        public static ClickInfo ClickInfo;
+        public static ClickInfo ClickInfo = new ClickInfo();
         public static UnassignedListColumnInfo[] UnassignedListColumns;
         public static UserSettingsGridColumnInfo[] UserSettingsGridColumns;
         public static UnassignedListColumnInfo[] UnassignedFilterColumns;

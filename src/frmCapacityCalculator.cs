@@ -10,12 +10,10 @@ namespace SylaZo
 	/// <summary>
 	/// Capacity against planned work per week: the engineers' available hours from their calendar
 	/// lines per availability type, against the durations and travel of the open service orders and
-	/// of the orders made from planned activities (tsspc200); frmWeeklyAnalysis shows the result.
+	/// the durations and travel of the planned activities not yet ordered; frmWeeklyAnalysis shows the result.
 	/// </summary>
 	public partial class frmCapacityCalculator : Form
 	{
-		private const string PLANNED_ACTIVITY = " EXISTS (SELECT tsspc200.orno FROM tsspc200 WHERE tsspc200.orno = tssoc210.orno AND tsspc200.acln = tssoc210.acln)";
-
 		public frmCapacityCalculator()
 		{
 			InitializeComponent();
@@ -38,12 +36,12 @@ namespace SylaZo
 			{
 				DateTime dtWeek = dtFrom.AddDays(7 * i), dtWeekEnd = dtWeek.AddDays(7).AddSeconds(-1);
 				arrWeeks[i] = "W" + CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(dtWeek, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday).ToString("00") + " " + dtWeek.ToShortDateString();
-				arrOrder[i] = DBInteractions.GetCumulativeActivityDuration(dtWeek, dtWeekEnd, " AND NOT" + PLANNED_ACTIVITY).ToString();
-				arrPlan[i] = DBInteractions.GetCumulativeActivityDuration(dtWeek, dtWeekEnd, " AND" + PLANNED_ACTIVITY).ToString();
-				DBInteractions.GetCumulativeTravelDuration(dtWeek, dtWeekEnd, ref dTravel, " AND NOT" + PLANNED_ACTIVITY);
+				arrOrder[i] = DBInteractions.GetCumulativeActivityDuration(dtWeek, dtWeekEnd).ToString();
+				DBInteractions.GetCumulativeTravelDuration(dtWeek, dtWeekEnd, ref dTravel, "");
 				arrOrderTravel[i] = dTravel.ToString();
-				DBInteractions.GetCumulativeTravelDuration(dtWeek, dtWeekEnd, ref dTravel, " AND" + PLANNED_ACTIVITY);
-				arrPlanTravel[i] = dTravel.ToString();
+				double[] arrPlanned = DBInteractions.GetCumulativePlannedActivityDurations(dtWeek, dtWeekEnd);
+				arrPlan[i] = arrPlanned[0].ToString();
+				arrPlanTravel[i] = arrPlanned[1].ToString();
 			}
 
 			foreach (DataRow oEmployee in DBInteractions.tblEmployees.Rows)

@@ -96,18 +96,8 @@ namespace SylaZo
 			}
 			if (General.ShowMessageBox("Delete the user settings " + sSeco + "?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
-			IDbConnection oConnection = (IDbConnection)General.GetDatabaseConnection();
 			foreach (string sTable in new string[] { "tsbss004", "tsbss003", "tsbss002", "tsbss001" })
-			{
-				using (IDbCommand oCommand = oConnection.CreateCommand())
-				{
-					oCommand.CommandText = "DELETE FROM " + sTable + " WHERE seco = ?";
-					IDbDataParameter oParameter = oCommand.CreateParameter();
-					oParameter.Value = sSeco;
-					oCommand.Parameters.Add(oParameter);
-					oCommand.ExecuteNonQuery();
-				}
-			}
+				General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE seco = ?", sSeco);
 			txtPassword.Text = "";
 			LoadUserSettingIDs();
 		}

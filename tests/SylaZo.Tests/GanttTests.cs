@@ -33,6 +33,7 @@ namespace SylaZo.Tests
 		private static Point PointOnBar(frmMainSS24 oForm, SimpleActivity oActivity)
 		{
 			int iRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(((SimpleReservation)oActivity.Reservations[0]).Resource);
+			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
 			oForm.ScheduleChart.FirstVisibleTime = oActivity.StartTime.AddHours(-2);
 			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = iRow;
 			return oForm.ScheduleChart.GanttSheet.PointToScreen(new Point(oForm.ScheduleChart.GetX(oActivity.StartTime) + 2, oForm.ScheduleChart.RowHeight / 2));
@@ -77,14 +78,23 @@ namespace SylaZo.Tests
 				string sOther = oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().First(r => r.ID != oActivity["emno"].ToString().Trim()).ID;
 				DateTime dtStart = DateTime.Today.AddDays(2).AddHours(9);
 
-				GanttHepler.RescheduleActivityEx("", sORNO, sACLN, sASLN, sOther, dtStart, dtStart.Add(oActivity.Duration));
+				string sEngineer = oActivity["emno"].ToString().Trim();
+				DateTime dtOldStart = oActivity.StartTime, dtOldEnd = oActivity.EndTime;
 
-				DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, pstm FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows[0];
-				Assert.Equal(sOther, drAssignment["emno"].ToString().Trim());
-				Assert.Equal(dtStart, General.TryParseDateTime(General.ConvertUTCToLocalTime(drAssignment["pstm"].ToString()).ToString()));
-				SimpleActivity oMoved = GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, sASLN);
-				Assert.Equal(sOther, ((SimpleResource)((SimpleReservation)oMoved.Reservations[0]).Resource).ID);
-				Assert.Equal(dtStart, oMoved.StartTime);
+				GanttHepler.RescheduleActivityEx("", sORNO, sACLN, sASLN, sOther, dtStart, dtStart.Add(oActivity.Duration));
+				try
+				{
+					DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, pstm FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows[0];
+					Assert.Equal(sOther, drAssignment["emno"].ToString().Trim());
+					Assert.Equal(dtStart, General.TryParseDateTime(General.ConvertUTCToLocalTime(drAssignment["pstm"].ToString()).ToString()));
+					SimpleActivity oMoved = GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, sASLN);
+					Assert.Equal(sOther, ((SimpleResource)((SimpleReservation)oMoved.Reservations[0]).Resource).ID);
+					Assert.Equal(dtStart, oMoved.StartTime);
+				}
+				finally
+				{
+					GanttHepler.RescheduleActivityEx("", sORNO, sACLN, sASLN, sEngineer, dtOldStart, dtOldEnd);
+				}
 			}
 		}
 	}

@@ -34,7 +34,7 @@ namespace SylaZo.Tests
 			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
 
 			// The filter dialog's condition grid: field (Tag = filter column index), operator (Tag = index), value.
-			DataGridView dgConditions = new DataGridView();
+			DataGridView dgConditions = new DataGridView { AllowUserToAddRows = false };
 			dgConditions.Columns.Add("attr", "attr");
 			dgConditions.Columns.Add("cond", "cond");
 			dgConditions.Columns.Add("valu", "valu");

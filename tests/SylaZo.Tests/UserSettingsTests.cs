@@ -23,8 +23,7 @@ namespace SylaZo.Tests
 
 		private static void Call(object oForm, string sMethod, params object[] arArgs)
 		{
-			Type[] arTypes = Array.ConvertAll(arArgs, oArg => oArg is Control ? typeof(object) : oArg.GetType());
-			if (sMethod.EndsWith("_Click")) arTypes = new[] { typeof(object), typeof(EventArgs) };
+			Type[] arTypes = arArgs.Length == 1 ? new[] { typeof(object) } : new[] { typeof(object), typeof(EventArgs) };
 			oForm.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, arTypes, null).Invoke(oForm, arArgs);
 		}
 
@@ -38,6 +37,7 @@ namespace SylaZo.Tests
 		{
 			Connect();
 			int iView = 0;
+			string sOldView = Setting(General.CurrentUser, "vidt");
 			using (frmTabUserSettings oForm = new frmTabUserSettings())
 			{
 				oForm.Show();
@@ -54,6 +54,7 @@ namespace SylaZo.Tests
 				oForm.Show();
 				Assert.Equal(iView, Get<ComboBox>(oForm, "cbView").SelectedIndex);
 			}
+			DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, new System.Collections.Hashtable { { "vidt", sOldView } });
 		}
 
 		[Fact]
@@ -72,7 +73,7 @@ namespace SylaZo.Tests
 					oForm.cbUserSettings.Text = sTarget;
 					Call(oForm, "btnOK_Click", null, EventArgs.Empty);
 				}
-				Assert.Equal(sTarget, Setting(sTarget, "seco"));
+				Assert.Equal(Setting(General.CurrentUser, "vidt"), Setting(sTarget, "vidt"));
 
 				string sEors = "S" + DateTime.Now.Ticks % 1000;
 				General.ExecuteNonQuery("UPDATE " + General.GetUserSettingsTableName("eors") + " SET eors = '" + sEors + "' WHERE seco = '" + General.CurrentUser + "'");
