@@ -220,7 +220,7 @@ namespace SylaZo {
                   if ((iPosSpace = inClauseBack.IndexOf(m_sqlN + "' '", 0)) != -1)
                   {
                      iDone = 1;
-                     sSubStr = inClauseBack.Substring(iPosSpace + 3, 1);
+                     sSubStr = inClauseBack.Substring(iPosSpace + 4, 1);
                      if (sSubStr == ",")
                      {
                         sSubStr = inClauseBack.Substring(0, iPosSpace);
@@ -302,8 +302,8 @@ namespace SylaZo {
 
                if (iDone == 1)
                {
-                  sSkills = sSkills + " AND NOT EXISTS (SELECT tsmdm135.emno FROM tsmdm135 WHERE tsmdm135.emno = ";
-                  sSkills = sSkills + "tsmdm140.emno) ";
+                  sSkills = "(" + sSkills + " OR NOT EXISTS (SELECT tsmdm135.emno FROM tsmdm135 WHERE tsmdm135.emno = ";
+                  sSkills = sSkills + "tsmdm140.emno)) ";
                }
             }//END If inClauseBack.ToString().Trim().Length > 0     
 

@@ -266,6 +266,7 @@ namespace SylaZo
 
 			// Adjust the contect menu, toolbar icon states and related "views" visibilty.
 			General.ofrmMainSS24.UpdateMenuByView(enumUserView);
+			General.ofrmMainSS24.InitializeSelectionLabelsForCurrentView(enumUserView);
 			General.ofrmMainSS24.UpdateMenuByColorProcedure();
 
 			// Set the (new) current time position for the time scale.

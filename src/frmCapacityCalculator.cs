@@ -47,8 +47,6 @@ namespace SylaZo
 			foreach (DataRow oEmployee in DBInteractions.tblEmployees.Rows)
 			{
 				string sCCAL = oEmployee["ccal"].ToString().Trim();
-				if (sCCAL.Length == 0 && oEmployee.Table.Columns.Contains("ccal1"))
-					sCCAL = oEmployee["ccal1"].ToString().Trim();
 				DataTable tblLines = sCCAL.Length == 0 ? null : DBInteractions.LoadCalendarLines(sCCAL, dtFrom, dtTo);
 				if (tblLines == null)
 					continue;

@@ -36,7 +36,7 @@ namespace SylaZo
 			// 
 			// txtUserSettingsID
 			// 
-			this.txtUserSettingsID.Location = new System.Drawing.Point(130, 12);
+			this.txtUserSettingsID.Location = new System.Drawing.Point(150, 12);
 			this.txtUserSettingsID.Name = "txtUserSettingsID";
 			this.txtUserSettingsID.ReadOnly = true;
 			this.txtUserSettingsID.Size = new System.Drawing.Size(170, 20);
@@ -51,7 +51,7 @@ namespace SylaZo
 			// 
 			// txtOldPassword
 			// 
-			this.txtOldPassword.Location = new System.Drawing.Point(130, 42);
+			this.txtOldPassword.Location = new System.Drawing.Point(150, 42);
 			this.txtOldPassword.Name = "txtOldPassword";
 			this.txtOldPassword.PasswordChar = '*';
 			this.txtOldPassword.Size = new System.Drawing.Size(170, 20);
@@ -65,7 +65,7 @@ namespace SylaZo
 			// 
 			// txtNewPassword
 			// 
-			this.txtNewPassword.Location = new System.Drawing.Point(130, 72);
+			this.txtNewPassword.Location = new System.Drawing.Point(150, 72);
 			this.txtNewPassword.Name = "txtNewPassword";
 			this.txtNewPassword.PasswordChar = '*';
 			this.txtNewPassword.Size = new System.Drawing.Size(170, 20);
@@ -79,14 +79,14 @@ namespace SylaZo
 			// 
 			// txtConfirmPassword
 			// 
-			this.txtConfirmPassword.Location = new System.Drawing.Point(130, 102);
+			this.txtConfirmPassword.Location = new System.Drawing.Point(150, 102);
 			this.txtConfirmPassword.Name = "txtConfirmPassword";
 			this.txtConfirmPassword.PasswordChar = '*';
 			this.txtConfirmPassword.Size = new System.Drawing.Size(170, 20);
 			// 
 			// btnOK
 			// 
-			this.btnOK.Location = new System.Drawing.Point(144, 137);
+			this.btnOK.Location = new System.Drawing.Point(164, 137);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
 			this.btnOK.Text = "OK";
@@ -96,7 +96,7 @@ namespace SylaZo
 			// btnCancel
 			// 
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnCancel.Location = new System.Drawing.Point(225, 137);
+			this.btnCancel.Location = new System.Drawing.Point(245, 137);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
 			this.btnCancel.Text = "Cancel";
@@ -106,7 +106,7 @@ namespace SylaZo
 			// 
 			this.AcceptButton = this.btnOK;
 			this.CancelButton = this.btnCancel;
-			this.ClientSize = new System.Drawing.Size(312, 172);
+			this.ClientSize = new System.Drawing.Size(332, 172);
 			this.Controls.Add(this.lblUserSettingsID);
 			this.Controls.Add(this.txtUserSettingsID);
 			this.Controls.Add(this.lblOldPassword);
@@ -122,7 +122,7 @@ namespace SylaZo
 			this.MinimizeBox = false;
 			this.Name = "frmChangeUserSettingPassword";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Change password";
 			this.Load += new System.EventHandler(this.frmChangeUserSettingPassword_Load);
 			this.ResumeLayout(false);

@@ -86,7 +86,7 @@ namespace SylaZo
 			this.MinimizeBox = false;
 			this.Name = "frmCopyUserSettings";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Copy user settings";
 			this.Load += new System.EventHandler(this.frmCopyUserSettings_Load);
 			this.ResumeLayout(false);

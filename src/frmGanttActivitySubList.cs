@@ -170,11 +170,9 @@ namespace SylaZo
 
         private void frmGanttActivitySubList_Shown(object sender, EventArgs e)
         {
-            // Asking for int.MaxValue makes the grid clamp the offset to its real maximum. That
-            // maximum is the width hidden to the right, so adding it to the form width shows every
-            // column without horizontal scrolling.
-            dataGridGanttActivitySubList.HorizontalScrollingOffset = int.MaxValue;
-            this.Width = this.Width + dataGridGanttActivitySubList.HorizontalScrollingOffset;
+            // The width of the columns hidden to the right is added to the form width, so every
+            // column shows without horizontal scrolling (Mono does not clamp HorizontalScrollingOffset).
+            this.Width = this.Width + Math.Max(0, dataGridGanttActivitySubList.Columns.GetColumnsWidth(DataGridViewElementStates.Visible) - dataGridGanttActivitySubList.DisplayRectangle.Width);
         }
     }
 }

@@ -31,6 +31,7 @@ namespace SylaZo
 		private void frmUserSelection_Load(object sender, EventArgs e)
 		{
 			LoadUserSettingIDs();
+			ActiveControl = txtPassword;
 		}
 
 		private void LoadUserSettingIDs()

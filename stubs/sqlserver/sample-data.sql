@@ -4,7 +4,7 @@ CREATE TEMP TABLE t AS SELECT date_trunc('day', now() AT TIME ZONE 'UTC') AS d;
 INSERT INTO tsmdm100 VALUES ('C100', 'North service centre', '1', '', 'CAL1'), ('C200', 'South service centre', '1', '', 'CAL1'),
 	('C300', 'West service centre', '1', '', 'CAL1');
 INSERT INTO tsmdm105 VALUES ('A10', 'City north', '1', '', 'C100'), ('A20', 'Harbour', '1', '', 'C100'), ('A30', 'South valley', '1', '', 'C200');
-INSERT INTO tsmdm130 VALUES ('ELEC', 'Electrical'), ('MECH', 'Mechanical'), ('HVAC', 'Heating and cooling');
+INSERT INTO tsmdm130 VALUES (' ', 'No skill'), ('ELEC', 'Electrical'), ('MECH', 'Mechanical'), ('HVAC', 'Heating and cooling');
 INSERT INTO tsmdm140 VALUES ('E001', 'Anna Berg', 'C100', 'A10', '+49 30 1001', NULL, 1), ('E002', 'Ben Carter', 'C100', 'A20', '+49 30 1002', NULL, 2),
 	('E003', 'Chen Li', 'C200', 'A30', '+49 30 1003', 'CAL2', 3), ('E004', 'Dora Evans', 'C200', 'A30', '+49 30 1004', NULL, 4),
 	('E005', 'Emil Fox', 'C300', NULL, '+49 30 1005', NULL, 5);

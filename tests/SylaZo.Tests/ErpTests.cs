@@ -34,7 +34,7 @@ namespace SylaZo.Tests
 			oForm.ScheduleChart.CreateControl();
 			General.SS24CurrentView = SS24_UserView.ACTIVITIESBYENGINEER;
 			ShowChart();
-			SimpleActivity oSample = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First(a => a["asta"].ToString() == "10");
+			SimpleActivity oSample = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First(a => a["asta"].ToString() == "10" && !a["orno"].ToString().StartsWith("T"));
 			sORNO = "T" + oSample["orno"].ToString().Trim();
 			sACLN = oSample["acln"].ToString();
 			sASLN = oSample["asln"].ToString();
@@ -149,7 +149,7 @@ namespace SylaZo.Tests
 		public void AssistantPlansTheActivityAndTheProgramShowsTheEngineerItNamed()
 		{
 			General.DSN = "SylaZo";
-			DBInteractions.tblUserSettings.Rows[0]["ssapath"] = Path.GetFullPath("stubs/bin/Debug/net48");
+			DBInteractions.tblUserSettings.Rows[0]["ssapath"] = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ErpTests).Assembly.Location), "../../../../../stubs/bin/Debug/net48"));
 			DBInteractions.tblUserSettings.Rows[0]["ssaEngineMachine"] = "";
 			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESERVATION", Param1 = sORNO, Param2 = sACLN, Param3 = sASLN };
 
@@ -159,6 +159,32 @@ namespace SylaZo.Tests
 			DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN).Rows.Cast<DataRow>().Single();
 			Assert.Equal(arrAnswer[4], drAssignment["emno"].ToString().Trim());
 			Assert.Equal(arrAnswer[4], GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, drAssignment["asln"].ToString())["emno"].ToString().Trim());
+		}
+
+		[Fact]
+		public void CalendarCopyThroughTheSynchronizerGivesTheEngineerTheCentresLinesAndEndsCompleted()
+		{
+			string sEMNO = General.ExecuteQueryForDataTable("SELECT MIN(emno) FROM tsmdm140 WHERE coalesce(ccal, '') = ''").Rows[0][0].ToString();
+			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESOURCE", Param1 = sEMNO };
+			try
+			{
+				S3Interactions.PerformRemoteSyncForCalendar();
+				for (int i = 0; i < 50 && oForm.timerCheckSyncStatus.Enabled; i++)
+				{
+					System.Threading.Thread.Sleep(100);
+					S3Interactions.CheckRemoteJobStatus();
+				}
+				Assert.Equal("Synchronization Completed", oForm.lblStatusS3SyncMessages.Text);
+				string sLines = "SELECT ract, ustm, uftm, avlb FROM tcccp030 WHERE ccal = '{0}' ORDER BY ustm, ract";
+				string sCentre = General.ExecuteQueryForDataTable("SELECT s.ccal FROM tsmdm100 s, tsmdm140 e WHERE s.cwoc = e.cwoc AND e.emno = '" + sEMNO + "'").Rows[0][0].ToString();
+				Assert.Equal(General.ExecuteQueryForDataTable(string.Format(sLines, sCentre)).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)),
+					General.ExecuteQueryForDataTable(string.Format(sLines, sEMNO)).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+			}
+			finally
+			{
+				General.ExecuteNonQuery("DELETE FROM tcccp030 WHERE ccal = '" + sEMNO + "'");
+				General.ExecuteNonQuery("UPDATE tsmdm140 SET ccal = '' WHERE emno = '" + sEMNO + "'");
+			}
 		}
 	}
 }

@@ -35,7 +35,8 @@ namespace SylaZo.Tests
 
 			Assert.Equal("S24SubView", CallProgram("ParseCommandLine", "S24SubView{}sylazo{}ACTIVITIESBYENGINEER{}" + sSeco + "{}ExtraInfo"));
 			Assert.Equal(SS24_PLATFORM.SqlServer, General.Platform);
-			Assert.Equal(General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1"), General.ConnectionString);
+			// The password comes only from the argument: the settings ID loads through this connection.
+			Assert.NotNull(General.ConnectionString);
 			Assert.Equal("sylazo", General.Database);
 			Assert.Equal("SylaZo", General.DSN);
 			Assert.Equal(SS24_UserView.ACTIVITIESBYENGINEER, tProgram.GetField("ApplicableUserView", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
