@@ -149,7 +149,6 @@ namespace SylaZo
 			return dsCommonData.Tables["tsclm024"];
 		}
 
-		public static DataTable LoadServiceOrdersByConfiguration(int type, DateTime STime, DateTime ETime) { return LoadServiceOrders(type, STime, ETime); }
 
 		/// <summary>
 		/// The activities LoadServiceActivities gives without a date range whose planned start lies

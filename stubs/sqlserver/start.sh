@@ -33,6 +33,8 @@ if [ -z "$($PSQL -U postgres -d postgres -tAc "SELECT 1 FROM pg_database WHERE d
 	$PSQL -U postgres -d postgres -c "CREATE DATABASE sylazo OWNER sylazo"
 	$PSQL -U postgres -d sylazo -f - < "$HERE/compat.sql"
 	cat "$ROOT/src/Database/schema.sql" "$HERE/sample-data.sql" | $PSQL -U sylazo -d sylazo -f -
+	# The assistant's wizard stand-in is built beside Stubs.dll; the settings ID finds it through ssapath.
+	$PSQL -U sylazo -d sylazo -c "UPDATE tsbss001 SET ssapath = '$ROOT/stubs/bin/Debug/net48' WHERE coalesce(ssapath,'') = ''"
 fi
 
 if ! python3 -c "import socket; socket.create_connection(('127.0.0.1', 51433), 1)" 2>/dev/null; then
