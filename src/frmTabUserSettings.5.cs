@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SylaZo
@@ -106,8 +107,9 @@ namespace SylaZo
 
         private void InitDefaultDataForOrderActivityTab()
         {
-            SetComboItems(cmbSortUnassignOrdersBy, "Order", "Priority", "Planned start");
-            SetComboItems(cmbSortUnassignActivitiesBy, "Activity", "Priority", "Planned start");
+            // dsuo/dsua index the list columns offered for sorting (DataGridHelper.GetSortColumnName).
+            SetComboItems(cmbSortUnassignOrdersBy, UIModel.InitOrderListInfo().Where(oColumn => oColumn.UsedInSortUnassignOrdersBy).Select(oColumn => oColumn.Caption).ToArray());
+            SetComboItems(cmbSortUnassignActivitiesBy, UIModel.InitActivityListInfo().Where(oColumn => oColumn.UsedInSortUnassignOrdersBy).Select(oColumn => oColumn.Caption).ToArray());
             SetComboItems(cmbOrdBlockDescription, "Order", "Description", "Customer");
             SetComboItems(cmbActivityBlockDescription, "Activity", "Description", "Customer");
             SetComboItems(cmbSortEmployeesBy, "Service center", "Name", "Custom sequence");
