@@ -486,7 +486,7 @@ namespace SylaZo
 
 		public static string LocaleToUSCulture(double dValue)
 		{
-			return dValue.ToString(CultureInfo.InvariantCulture);
+			return dValue.ToString("F02", CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>

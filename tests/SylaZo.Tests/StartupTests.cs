@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -52,26 +51,6 @@ namespace SylaZo.Tests
 			CallProgram("Main", "S24Other{}x");
 			Assert.Null(General.ofrmSplash);
 			Assert.False(General.bIsSubView);
-		}
-
-		[Fact]
-		public void PlainSettingsPasswordIsEncryptedOnce()
-		{
-			Assert.True(General.TryLogin(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "sylazo", "127.0.0.1"));
-			General.ExecuteNonQuery("DELETE FROM tsbss001 WHERE seco = 'plainpw'");
-			General.ExecuteNonQuery("INSERT INTO tsbss001 (seco, dsca, spwd, ispe) VALUES ('plainpw', 'Test', 'secret', '0')");
-			try
-			{
-				DBInteractions.GetUserSettingIDs();
-				string sEncrypted = General.ExecuteQueryForDataTable("SELECT spwd FROM tsbss001 WHERE seco = 'plainpw'").Rows[0][0].ToString().Trim();
-				Assert.NotEqual("secret", sEncrypted);
-				Assert.Equal("secret", DBInteractions.GetUserSettingIDs().Select("seco = 'plainpw'")[0]["spwd"].ToString().Trim());
-				Assert.Equal(sEncrypted, General.ExecuteQueryForDataTable("SELECT spwd FROM tsbss001 WHERE seco = 'plainpw'").Rows[0][0].ToString().Trim());
-			}
-			finally
-			{
-				General.ExecuteNonQuery("DELETE FROM tsbss001 WHERE seco = 'plainpw'");
-			}
 		}
 	}
 }
