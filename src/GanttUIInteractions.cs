@@ -97,7 +97,7 @@ namespace SylaZo
 					tblItems = null;
 					break;
 				case SS24_UserView.ORDERSBYCONFIGURATION:
-					tblItems = DBInteractions.LoadServiceOrders(30, dtBegin, dtEnd);
+					tblItems = DBInteractions.LoadServiceOrdersByConfiguration(30, dtBegin, dtEnd);
 					break;
 				case SS24_UserView.ACTIVITIESBYOBJECTS:
 					tblItems = DBInteractions.LoadServiceActivitiesByObjects(sCFSE, dtBegin, dtEnd);

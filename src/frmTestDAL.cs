@@ -42,7 +42,7 @@ namespace SylaZo
                 case "LoadServiceOrdersByConfiguration (Type, DateTime, DateTime)":
                     // txtBox must hold an integer here; int.Parse throws on empty or non-numeric
                     // text, and nothing in this handler catches it.
-                    dtGridView.DataSource = DBInteractions.LoadServiceOrders
+                    dtGridView.DataSource = DBInteractions.LoadServiceOrdersByConfiguration
                     (int.Parse(txtBox.Text), dtPicker1.Value, dtPicker2.Value);
                     break;
 

@@ -263,6 +263,16 @@ namespace ERPSchedulerInteractor
 		public object RescheduleActivity(string sORNO, string sACLN, string sASLN, string sStatus, string sReason, string sEMNO, long lStart, long lFinish, out Hashtable htActivity, out string sCode)
 		{
 			htActivity = null;
+			// No assignment line: a new assignment of the activity (line 0: the whole order) to the engineer.
+			if (sASLN.Trim().Length == 0 && lStart > 0)
+			{
+				if (Order(sORNO) == null)
+					return Fail("Service order " + sORNO + " does not exist.", out sCode);
+				oPlanner.Assign(sORNO, Line(sACLN), sEMNO.Trim(), (DateTime)StandInDb.FromVCppLong(lStart));
+				htActivity = ActivityData(sORNO, Line(sACLN), "");
+				sCode = "";
+				return "0";
+			}
 			if (oDb.Row("SELECT asln FROM tssoc206 WHERE orno = ? AND acln = ? AND asln = ?", sORNO, Line(sACLN), Line(sASLN)) == null)
 				return Fail("Assignment " + sORNO + "-" + sACLN + "-" + sASLN + " does not exist.", out sCode);
 			object oStart = StandInDb.FromVCppLong(lStart), oFinish = StandInDb.FromVCppLong(lFinish);
