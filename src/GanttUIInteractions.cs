@@ -67,6 +67,9 @@ namespace SylaZo
 					foreach (DataColumn oColumn in tblResources.Columns)
 						oResource[oColumn.ColumnName] = drResource[oColumn].ToString();
 					oResource["name"] = oResource.Name;
+					// An engineer without a calendar of their own works by their service centre's calendar.
+					if (tblResources.Columns.Contains("ccal") && tblResources.Columns.Contains("cwoc") && oResource["ccal"].ToString().Trim().Length == 0)
+						oResource["ccal"] = General.ExecuteQueryForDataTable("SELECT ccal FROM tsmdm100 WHERE cwoc = ?", drResource["cwoc"].ToString()).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "";
 					oModel.Resources.Add(oResource);
 				}
 			}
@@ -302,14 +305,28 @@ namespace SylaZo
 					tsDuration = dtStart.AddYears(1) - dtStart;
 					break;
 				case SS24_TimeScaleView.CUSTOM:
-					DateTime dtCustomStart = General.TryParseDateTime(DBInteractions.tblUserSettings.Rows[0]["cvst"].ToString());
+					DataRow drSettings = DBInteractions.tblUserSettings.Rows[0];
+					DateTime dtCustomStart = General.TryParseDateTime(drSettings["cvst"].ToString());
 					if (dtCustomStart != DateTime.MinValue)
 						dtStart = dtCustomStart;
+					// Major unit cvma (Year, Quarter, Month, Week, Day, Hour, Minute) times factor vmaf.
+					int iUnit = General.TryParseInt(drSettings["cvma"].ToString()), iFactor = General.TryParseInt(drSettings["vmaf"].ToString());
+					if (iFactor > 0 && iUnit >= 0 && iUnit < 7)
+						tsDuration = new[] { dtStart.AddYears(iFactor), dtStart.AddMonths(3 * iFactor), dtStart.AddMonths(iFactor), dtStart.AddDays(7 * iFactor),
+							dtStart.AddDays(iFactor), dtStart.AddHours(iFactor), dtStart.AddMinutes(iFactor) }[iUnit] - dtStart;
+					oChart.MajorUnitFormat = drSettings["cmjf"].ToString().Trim().Length > 0 ? drSettings["cmjf"].ToString().Trim() : null;
+					oChart.MinorUnitFormat = drSettings["cmif"].ToString().Trim().Length > 0 ? drSettings["cmif"].ToString().Trim() : null;
 					break;
 			}
+			if (enumCurrentTimeView == SS24_TimeScaleView.CUSTOM && enumTimeView != SS24_TimeScaleView.CUSTOM)
+				oChart.MajorUnitFormat = oChart.MinorUnitFormat = null;
 			enumCurrentTimeView = enumTimeView;
 			oChart.VisibleDuration = tsDuration;
 			oChart.FirstVisibleTime = dtStart;
+			// The availability dates follow the chosen period; the pickers' Tag holds their text (Text is empty before the handle exists).
+			General.ofrmMainSS24.ValidateAndUpdateAvailabilityTypeDates(dtStart, dtStart + tsDuration - TimeSpan.FromSeconds(1));
+			foreach (DateTimePicker oPicker in new[] { General.ofrmMainSS24.dtPickerAvailableFrom, General.ofrmMainSS24.dtPickerAvailableTo })
+				oPicker.Tag = oPicker.Value.ToShortDateString();
 		}
 
 		public static void MoveTimeScale(SS24_TimeScaleMovement enumTSMovement)

@@ -638,14 +638,14 @@ namespace SylaZo
                 if (dtNewStartDate >= dtPlanningBucketStartDate && dtNewStartDate <= dtPlanningBucketEndDate &&
                     dtNewEndDate >= dtPlanningBucketStartDate && dtNewEndDate <= dtPlanningBucketEndDate)
                 {
-                    General.ofrmMainSS24.dtPickerAvailableFrom.Text = dtNewStartDate.ToString();
-                    General.ofrmMainSS24.dtPickerAvailableTo.Text = dtNewEndDate.ToString();
+                    General.ofrmMainSS24.dtPickerAvailableFrom.Value = dtNewStartDate;
+                    General.ofrmMainSS24.dtPickerAvailableTo.Value = dtNewEndDate;
 
                 }
                 else
                 {
-                    General.ofrmMainSS24.dtPickerAvailableFrom.Text = dtPlanningBucketStartDate.ToString();
-                    General.ofrmMainSS24.dtPickerAvailableTo.Text = dtPlanningBucketEndDate.ToString();
+                    General.ofrmMainSS24.dtPickerAvailableFrom.Value = dtPlanningBucketStartDate;
+                    General.ofrmMainSS24.dtPickerAvailableTo.Value = dtPlanningBucketEndDate;
                 }
             }
             catch (Exception)

@@ -41,7 +41,8 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		}
 	}
 
-	/// <summary>Shades the times its calendar does not work, in ForeColor, behind the bars of each row.</summary>
+	/// <summary>Shades the times its calendar works, in ForeColor, behind the bars of each row (the program
+	/// gives its calendars the times to shade as working times).</summary>
 	public class WorkingTimesGrid
 	{
 		public object DataContext { get; set; }
@@ -121,15 +122,11 @@ namespace ILOG.Views.Gantt.Windows.Forms
 					if (calendar == null) continue;
 					using (Brush brush = new SolidBrush(grid.ForeColor))
 						for (DateTime day = Chart.FirstVisibleTime.Date; day < last; day = day.AddDays(1))
-						{
-							TimeSpan free = TimeSpan.Zero;
-							foreach (WorkingTime time in calendar.GetWorkingTimes(day).Concat(new[] { new WorkingTime(TimeSpan.FromDays(1), TimeSpan.FromDays(1)) }))
+							foreach (WorkingTime time in calendar.GetWorkingTimes(day))
 							{
-								int x1 = Chart.GetX(day + free), x2 = Chart.GetX(day + time.StartTime);
+								int x1 = Chart.GetX(day + time.StartTime), x2 = Chart.GetX(day + time.EndTime);
 								if (x2 - x1 >= grid.MinStripSize) g.FillRectangle(brush, x1, y, x2 - x1, rh);
-								if (time.EndTime > free) free = time.EndTime;
 							}
-						}
 				}
 				g.DrawLine(Pens.Gainsboro, 0, y + rh - 1, Width, y + rh - 1);
 			}
@@ -266,8 +263,9 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		public IList TimeGrids { get; } = new ArrayList();
 		public List<ActivityBarStyle> ActivityBarStyles { get; } = new List<ActivityBarStyle>();
 		public int RowHeight { get; set; } = 20;
-		/// <summary>Format of the lower time-scale row; null takes the unit's default.</summary>
+		/// <summary>Formats of the lower and upper time-scale rows; null takes the unit's default.</summary>
 		public string MinorUnitFormat { get; set; }
+		public string MajorUnitFormat { get; set; }
 		public bool ShowProgress { get; set; }
 		public Func<BaseActivity, string> ActivityToolTip { get; set; }
 
@@ -365,7 +363,7 @@ namespace ILOG.Views.Gantt.Windows.Forms
 			string minor = MinorUnit, major = minor == "Hour" ? "Day" : minor == "Day" || minor == "Week" ? "Month" : "Year";
 			g.FillRectangle(Brushes.Gainsboro, 0, 0, Width, 2 * ScaleRowHeight);
 			g.SetClip(new Rectangle(TableWidth, 0, GanttSheet.Width, 2 * ScaleRowHeight));
-			DrawScaleRow(g, major, DefaultFormat(major, true), 0);
+			DrawScaleRow(g, major, MajorUnitFormat ?? DefaultFormat(major, true), 0);
 			DrawScaleRow(g, minor, MinorUnitFormat ?? DefaultFormat(minor, false), ScaleRowHeight);
 			g.ResetClip();
 			g.DrawLine(Pens.Gray, 0, 2 * ScaleRowHeight - 1, Width, 2 * ScaleRowHeight - 1);

@@ -14,7 +14,7 @@ INSERT INTO tsclm024 VALUES (4, '4 hours'), (8, '1 day'), (24, '3 days'), (48, '
 INSERT INTO tcccp001 VALUES ('WORK', 'Working time'), ('HOLI', 'Holiday'), ('SICK', 'Sick leave');
 -- Working hours 08:00-17:00 on weekdays for both calendars; CAL2 (E003) has a holiday and a sick afternoon.
 INSERT INTO tcccp030 (ccal, ract, dsca, ustm, uftm, stdt, endt, avlb)
-	SELECT c, 'WORK', 'Working time', day + interval '8 hours', day + interval '17 hours', day, day + interval '1 day' - interval '1 second', 1
+	SELECT c, 'WORK', 'Working time', day + interval '8 hours', day + CASE WHEN c = 'CAL2' AND day = t.d THEN interval '13 hours' ELSE interval '17 hours' END, day, day + interval '1 day' - interval '1 second', 1
 	FROM t, generate_series(t.d - interval '14 days', t.d + interval '28 days', interval '1 day') AS day, (VALUES ('CAL1'), ('CAL2')) AS cal(c)
 	WHERE extract(isodow FROM day) < 6 AND NOT (c = 'CAL2' AND day = t.d + interval '2 days');
 INSERT INTO tcccp030 (ccal, ract, dsca, ustm, uftm, stdt, endt, avlb)
@@ -72,7 +72,7 @@ INSERT INTO tsbss001 (seco, dsca, spwd, ispe, vers, eors) VALUES ('PLANNER', 'Pl
 INSERT INTO tsbss002 (seco, cvst, pbst, pbet, cmjf, cmif, cfro, cplo, crlo, ccao, ccmo, ccoo, cclo, cdtm, cctm, catm, cftm, cjtm, crtm, bcna, cavb)
 	SELECT 'PLANNER', d, d - interval '7 days', d + interval '14 days 23 hours 59 minutes', ' ', ' ', '-8323073', '-16744193', '-16711936',
 		'-32944', '-5658199', '-7876885', '-3355444', '-16776961', '-65536', '-23296', '-16711681', '-8388480', '-12566464', '-4144960',
-		'|WORK~-1|HOLI~-3308225|SICK~-13447886|' FROM t;
+		'|WORK~-4144960|HOLI~-3308225|SICK~-13447886|' FROM t;
 INSERT INTO tsbss003 (seco, cfrp, crlp, cflp, ctrp, ccmp, bcrs, bcrv, bctv, bcsa, cpts, csrp, mclr, scse, sase, skse, avse, stse, cfse, eeng, cesq)
 	VALUES ('PLANNER', '-8323073', '-16711936', '-23296', '-3355444', '-5658199', '-1', '-1', '-657931', '-1',
 		'|4.00~-65536|8.00~-23296|24.00~-256|48.00~-16711936|', '|REP~-65536|MNT~-16744193|INS~-16711936|', true, '', '', '', '', '', '', '', '');
