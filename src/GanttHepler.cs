@@ -306,8 +306,6 @@ namespace SylaZo
 
 			ResetBarStlyesOfFlashActivities();
 			General.AssignedFlashList = new List<SimpleActivity>();
-			if (!General.TryParseBool(DBInteractions.tblUserSettings.Rows[0]["flyn"].ToString()))
-				return;
 			foreach (SimpleActivity oActivity in Model.AllActivities)
 				if (oActivity.EndTime >= dtFrom && oActivity.StartTime <= dtTo
 					&& (General.TryParseBool(Convert.ToString(oActivity["ityn"])) || Convert.ToString(oActivity["emer"]) == "1"))

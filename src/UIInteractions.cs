@@ -3626,10 +3626,10 @@ namespace SylaZo
 						tmpPos = DBInteractions.bsUnassingnedPane.Find("orno", strOldOrder);
 						DBInteractions.bsUnassingnedPane.Position = tmpPos;
 						// Find positions on the first row of the order, then the selection steps
-						// forward until the activity line matches.
+						// forward until order and activity line match.
 						while (inLoop)
 						{
-							if (dg.SelectedRows[0].Cells["acln"].Value.ToString().Trim() != strOldActivity)
+							if (dg.SelectedRows[0].Cells["acln"].Value.ToString().Trim() != strOldActivity || dg.SelectedRows[0].Cells["orno"].Value.ToString() != strOldOrder)
 								DBInteractions.bsUnassingnedPane.MoveNext();
 							else
 								inLoop = false;

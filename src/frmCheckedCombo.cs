@@ -94,6 +94,8 @@ namespace SylaZo
 			dbRowUserSettings[sSelectionKey] = sValue;
 			if (txtSelection != null)
 				txtSelection.Text = sValue.TrimStart(General.DELIMITER).Replace(General.DELIMITER, ',');
+			else
+				UIInteractions.ReloadServiceEmployees();
 			General.bUserSettingsChanged = true;
 			DialogResult = DialogResult.Yes;
 			Close();

@@ -2056,7 +2056,6 @@ namespace SylaZo
             this.timerBlink.Interval = 500;
             this.timerBlink.Tick += new System.EventHandler(this.tmrBlink_Tick);
             this.mnuOptionsFlashing.Name = "mnuOptionsFlashing";
-            this.mnuOptionsFlashing.CheckOnClick = true;
             this.mnuOptionsFlashing.Text = "Flashing";
             this.mnuOptionsFlashing.Click += new System.EventHandler(this.mnuOptionsFlashing_Click);
             this.mnuDebug.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {

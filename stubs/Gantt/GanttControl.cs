@@ -201,8 +201,12 @@ namespace ILOG.Views.Gantt.Windows.Forms
 			Chart.RaiseSheetMouse(GanttChart.SheetMouseMove, e);
 			HitTestInfo hit = HitTest(e.Location);
 			string text = hit.Reservation != null && Chart.ActivityToolTip != null ? Chart.ActivityToolTip(hit.Reservation.Activity) : null;
-			if (text != toolTipText) { toolTipText = text; ToolTip.SetToolTip(this, text); }
+			if (text == toolTipText) return;
+			toolTipText = text;
+			if (text == null) ToolTip.Hide(this); else ToolTip.Show(text, this, e.X, e.Y + 20, ToolTip.AutoPopDelay);
 		}
+
+		protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); toolTipText = null; ToolTip.Hide(this); }
 
 		protected override void OnDragEnter(DragEventArgs e) { Chart.RaiseDrag(0, e); }
 		protected override void OnDragOver(DragEventArgs e) { Chart.RaiseDrag(1, e); }
