@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.Odbc;
 
 namespace SylaZo
 {
@@ -44,11 +43,9 @@ namespace SylaZo
 
 			try
 			{
-				using (OdbcCommand oCommand = CreateCommand(sSQL, STime, ETime))
-				using (OdbcDataReader oReader = oCommand.ExecuteReader())
-					while (oReader.Read())
-						for (int i = 0; i < oReader.FieldCount; i++)
-							arrSums[i] += General.TryParseDouble(Convert.ToString(oReader[i]));
+				foreach (DataRow drRow in General.ExecuteQueryForDataTable(sSQL, STime, ETime).Rows)
+					for (int i = 0; i < drRow.Table.Columns.Count; i++)
+						arrSums[i] += General.TryParseDouble(Convert.ToString(drRow[i]));
 			}
 			catch (Exception ex)
 			{
@@ -57,21 +54,11 @@ namespace SylaZo
 			return arrSums;
 		}
 
-		private static OdbcCommand CreateCommand(string sSQL, params object[] arrValues)
-		{
-			OdbcCommand oCommand = new OdbcCommand(sSQL, General.GetDatabaseConnection() as OdbcConnection);
-
-			foreach (object oValue in arrValues)
-				oCommand.Parameters.Add(new OdbcParameter { Value = oValue, OdbcType = oValue is DateTime ? OdbcType.DateTime : oValue is int ? OdbcType.Int : OdbcType.NVarChar });
-			return oCommand;
-		}
-
 		private static int ExecuteWithParameters(string sSQL, params object[] arrValues)
 		{
 			try
 			{
-				using (OdbcCommand oCommand = CreateCommand(sSQL, arrValues))
-					return oCommand.ExecuteNonQuery();
+				return General.ExecuteNonQuery(sSQL, arrValues);
 			}
 			catch (Exception ex)
 			{

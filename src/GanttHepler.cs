@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ILOG.Views.Gantt;
 using ILOG.Views.Gantt.Data;
 using ILOG.Views.Gantt.Windows.Forms;
 
@@ -59,21 +58,16 @@ namespace SylaZo
 			return string.Join(General.ID_SEPARATOR.ToString(), values.Select(v => (v ?? "").ToString().Trim()).ToArray());
 		}
 
-		/// <summary>Bars whose ID is sID or starts with sID and the separator.</summary>
-		static SimpleActivity[] GetActivitiesWithIDPrefix(string sID)
-		{
-			return Model.AllActivities.Cast<SimpleActivity>().Where(a => a.ID == sID || a.ID.StartsWith(sID + General.ID_SEPARATOR)).ToArray();
-		}
-
 		public static SimpleActivity GetActivityWithID(SS24_UserView enumUserView, string sBDId1, string sBDId2, string sBDId3)
 		{
 			string sID = GetID(new object[] { sBDId1, sBDId2, sBDId3 }.Take(GetActivityKeyColumns(enumUserView).Length));
 			return Model.AllActivities.Cast<SimpleActivity>().FirstOrDefault(a => a.ID == sID);
 		}
 
+		/// <summary>Bars whose ID is sID or starts with sID and the separator.</summary>
 		public static SimpleActivity[] GetActivitiesStartingWithID(string sID)
 		{
-			return GetActivitiesWithIDPrefix(sID);
+			return Model.AllActivities.Cast<SimpleActivity>().Where(a => a.ID == sID || a.ID.StartsWith(sID + General.ID_SEPARATOR)).ToArray();
 		}
 
 		public static SimpleActivity[] GetActivitesStartingWith(string sProperty, string sValue)
@@ -138,9 +132,8 @@ namespace SylaZo
 		{
 			SimpleResource oResource = GetResourceFromPoint(pScreenPoint);
 			DataRow drItem = null;
-			string sORNO = oClickInfo.Param1, sACLN = oClickInfo.Param2, sStatus = "", sCode = "", sRetMessage;
+			string sORNO = oClickInfo.Param1, sACLN = oClickInfo.Param2, sStatus = "";
 			double dHours = 0;
-			Hashtable htActivityDetails;
 
 			if (oResource == null)
 				return;
@@ -161,10 +154,7 @@ namespace SylaZo
 				return;
 
 			DateTime dtStart = GetDateTimeFromPoint(pScreenPoint);
-			General.ShowStatusMessage("", true);
-			sRetMessage = General.ERPInteractor.RescheduleActivity(sORNO, sACLN, "", sStatus, "      ", oResource.ID, General.GetVCppLongFromDotNetDateTime(dtStart), General.GetVCppLongFromDotNetDateTime(dtStart.AddHours(dHours)), out htActivityDetails, out sCode).ToString();
-			ResyncAfterERPCall(sRetMessage, sCode, sORNO, sACLN);
-			General.ShowStatusMessage("", false);
+			RescheduleWithERP(sORNO, sACLN, "", sStatus, oResource.ID, dtStart, dtStart.AddHours(dHours));
 		}
 
 		/// <summary>After an ERP plan change: on success ("0"/"10") reload order, activities and assignments from the ERP and refresh the item; else show the ERP's message.</summary>
@@ -271,7 +261,7 @@ namespace SylaZo
 			// Empty trailing parts stand for all: an activity without assignment line is every assignment of it.
 			while (iParts > 1 && arrIDs[iParts - 1].Trim().Length == 0)
 				iParts--;
-			RemoveFromGantt(GetActivitiesWithIDPrefix(GetID(arrIDs.Take(iParts))));
+			RemoveFromGantt(GetActivitiesStartingWithID(GetID(arrIDs.Take(iParts))));
 		}
 
 		public static void RemoveFromGantt(SimpleActivity[] arrActivities)
@@ -286,7 +276,7 @@ namespace SylaZo
 
 		public static bool RemoveFromGantt(string sID)
 		{
-			SimpleActivity[] arrActivities = GetActivitiesWithIDPrefix(sID);
+			SimpleActivity[] arrActivities = GetActivitiesStartingWithID(sID);
 			RemoveFromGantt(arrActivities);
 			return arrActivities.Length > 0;
 		}

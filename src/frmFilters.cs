@@ -91,7 +91,7 @@ namespace SylaZo
 				General.ShowMessageBox("Please enter a name and at least one condition for the filter.", MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (!DBInteractions.SaveFilterAndConditions(DBInteractions.tblUserSettings.Rows[0]["seco"].ToString().Trim(), Convert.ToInt32(General.GetViewTypeForFilters(General.SS24CurrentView)), cbFilter.Text.Trim(), ref sCFLT, dgvConditions.Rows))
+			if (!DBInteractions.SaveFilterAndConditions(DBInteractions.tblUserSettings.Rows[0]["seco"].ToString().Trim(), General.GetViewTypeForFilters(General.SS24CurrentView), cbFilter.Text.Trim(), ref sCFLT, dgvConditions.Rows))
 			{
 				General.ShowMessageBox("The filter could not be saved.", MessageBoxIcon.Error);
 				return;

@@ -12,10 +12,7 @@ namespace SylaZo.Tests
 	{
 		public DatabaseTests()
 		{
-			General.Platform = SS24_PLATFORM.SqlServer;
-			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
-			General.CurrentUser = "PLANNER";
-			DBInteractions.FillUserSettings("PLANNER");
+			SampleDatabase.Connect();
 		}
 
 		static string[] Orders(DataTable tblRows)

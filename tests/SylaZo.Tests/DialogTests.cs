@@ -22,10 +22,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void AFilterMadeInTheDialogIsSavedWithItsConditionsAndApplied()
 		{
-			General.Platform = SS24_PLATFORM.SqlServer;
-			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
-			General.CurrentUser = General.ExecuteQueryForDataTable("SELECT MIN(seco) FROM tsbss001").Rows[0][0].ToString().Trim();
-			DBInteractions.FillUserSettings(General.CurrentUser);
+			SampleDatabase.Connect();
 			General.SS24CurrentView = SS24_UserView.ORDERSBYENGINEER;
 			DataTable tblPane = new DataTable();
 			tblPane.Columns.Add("orno", typeof(string));

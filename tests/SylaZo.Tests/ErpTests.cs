@@ -21,11 +21,7 @@ namespace SylaZo.Tests
 
 		public ErpTests()
 		{
-			General.Platform = SS24_PLATFORM.SqlServer;
-			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
-			General.CurrentUser = General.ExecuteQueryForDataTable("SELECT MIN(seco) FROM tsbss001").Rows[0][0].ToString().Trim();
-			DBInteractions.dsCommonData = DBInteractions.GetDataSetForUserSettingsUI();
-			DBInteractions.FillUserSettings(General.CurrentUser);
+			SampleDatabase.Connect();
 			General.ERPInteractor = new ERPSchedulerInteractor.ERPInteractor(General.ConnectionString);
 			oForm = new frmMainSS24();
 			General.ofrmMainSS24 = oForm;

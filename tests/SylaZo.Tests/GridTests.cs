@@ -30,8 +30,7 @@ namespace SylaZo.Tests
 			BindPane(new object[] { "O1", 10, "C1", false }, new object[] { "O2", 10, "C2", false }, new object[] { "O3", 5, "C1", false });
 			UIModel.UnassignedListColumns = UIModel.InitOrderListInfo();
 			UIModel.UnassignedFilterColumns = UIModel.UnassignedListColumns.Skip(2).ToArray();
-			General.Platform = SS24_PLATFORM.SqlServer;
-			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
+			SampleDatabase.Connect();
 
 			// The filter dialog's condition grid: field (Tag = filter column index), operator (Tag = index), value.
 			DataGridView dgConditions = new DataGridView { AllowUserToAddRows = false };

@@ -7,15 +7,6 @@ namespace SylaZo.Tests
 {
 	public class UserSettingsTests
 	{
-		private static void Connect()
-		{
-			General.Platform = SS24_PLATFORM.SqlServer;
-			General.ConnectionString = General.BuildConnectionString(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "127.0.0.1");
-			General.CurrentUser = General.ExecuteQueryForDataTable("SELECT MIN(seco) FROM tsbss001").Rows[0][0].ToString().Trim();
-			DBInteractions.dsCommonData = DBInteractions.GetDataSetForUserSettingsUI();
-			DBInteractions.FillUserSettings(General.CurrentUser);
-		}
-
 		private static T Get<T>(object oForm, string sField)
 		{
 			return (T)oForm.GetType().GetField(sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
@@ -35,7 +26,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void ApplyWritesTheChangedViewAndTheDialogShowsItAgain()
 		{
-			Connect();
+			SampleDatabase.Connect();
 			int iView = 0;
 			string sOldView = Setting(General.CurrentUser, "vidt");
 			using (frmTabUserSettings oForm = new frmTabUserSettings())
@@ -60,7 +51,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void ANewSettingsIdReceivesTheSettingsCopiedOntoIt()
 		{
-			Connect();
+			SampleDatabase.Connect();
 			string sTarget = "COPYTEST";
 			foreach (string sTable in new[] { "tsbss001", "tsbss002", "tsbss003", "tsbss004" })
 				General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE seco = '" + sTarget + "'");
