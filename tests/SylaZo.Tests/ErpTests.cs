@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,15 +20,7 @@ namespace SylaZo.Tests
 
 		public ErpTests()
 		{
-			SampleDatabase.Connect();
-			General.ERPInteractor = new ERPSchedulerInteractor.ERPInteractor(General.ConnectionString);
-			oForm = new frmMainSS24();
-			General.ofrmMainSS24 = oForm;
-			oForm.ScheduleChart.Parent = null;
-			oForm.ScheduleChart.Bounds = new Rectangle(0, 0, 1000, 600);
-			oForm.ScheduleChart.CreateControl();
-			General.SS24CurrentView = SS24_UserView.ACTIVITIESBYENGINEER;
-			ShowChart();
+			oForm = SampleDatabase.ShowActivitiesByEngineer();
 			SimpleActivity oSample = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First(a => a["asta"].ToString() == "10" && !a["orno"].ToString().StartsWith("T"));
 			sORNO = "T" + oSample["orno"].ToString().Trim();
 			sACLN = oSample["acln"].ToString();
@@ -37,13 +28,7 @@ namespace SylaZo.Tests
 			RemoveCopy();
 			foreach (string sTable in new[] { "tssoc200", "tssoc210", "tssoc206" })
 				General.ExecuteNonQuery("CREATE TEMP TABLE tcopy AS SELECT * FROM " + sTable + " WHERE orno = '" + oSample["orno"].ToString().Trim() + "'; UPDATE tcopy SET orno = '" + sORNO + "'; INSERT INTO " + sTable + " SELECT * FROM tcopy; DROP TABLE tcopy");
-			ShowChart();
-		}
-
-		void ShowChart()
-		{
-			DBInteractions.tblEmployees = null;
-			GanttUIInteractions.ShowGanttForView(SS24_UserView.ACTIVITIESBYENGINEER);
+			SampleDatabase.ShowChart();
 		}
 
 		void RemoveCopy()

@@ -9,22 +9,6 @@ namespace SylaZo.Tests
 {
 	public class GanttTests
 	{
-		/// <summary>Main window with the sample data's activities-by-engineer chart, 1000x600 pixels.</summary>
-		private static frmMainSS24 ShowActivitiesByEngineer()
-		{
-			SampleDatabase.Connect();
-			General.ERPInteractor = new ERPSchedulerInteractor.ERPInteractor(General.ConnectionString);
-			frmMainSS24 oForm = new frmMainSS24();
-			General.ofrmMainSS24 = oForm;
-			oForm.ScheduleChart.Parent = null;
-			oForm.ScheduleChart.Bounds = new Rectangle(0, 0, 1000, 600);
-			oForm.ScheduleChart.CreateControl();
-			General.SS24CurrentView = SS24_UserView.ACTIVITIESBYENGINEER;
-			DBInteractions.tblEmployees = null;
-			GanttUIInteractions.ShowGanttForView(SS24_UserView.ACTIVITIESBYENGINEER);
-			return oForm;
-		}
-
 		/// <summary>The screen point in the middle of the bar's row, a little after its start.</summary>
 		private static Point PointOnBar(frmMainSS24 oForm, SimpleActivity oActivity)
 		{
@@ -38,7 +22,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void ShowGanttForViewBuildsOneRowPerEngineerAndOneBarPerAssignment()
 		{
-			using (frmMainSS24 oForm = ShowActivitiesByEngineer())
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				DataRow drSetting = DBInteractions.tblUserSettings.Rows[0];
 				SimpleResource[] arrRows = oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().ToArray();
@@ -55,7 +39,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void PointOfABarGivesBackItsEngineerAndStartTime()
 		{
-			using (frmMainSS24 oForm = ShowActivitiesByEngineer())
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				SimpleActivity oActivity = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Last();
 				Point pBar = PointOnBar(oForm, oActivity);
@@ -67,7 +51,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void RescheduleMovesTheAssignmentToTheOtherEngineerAndTimeInTheDatabase()
 		{
-			using (frmMainSS24 oForm = ShowActivitiesByEngineer())
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				SimpleActivity oActivity = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First();
 				string sORNO = oActivity["orno"].ToString().Trim(), sACLN = oActivity["acln"].ToString(), sASLN = oActivity["asln"].ToString();
