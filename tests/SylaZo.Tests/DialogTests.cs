@@ -9,16 +9,6 @@ namespace SylaZo.Tests
 {
 	public class DialogTests
 	{
-		private static T Get<T>(object oForm, string sField)
-		{
-			return (T)oForm.GetType().GetField(sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
-		}
-
-		private static void Click(object oForm, string sMethod)
-		{
-			oForm.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { null, EventArgs.Empty });
-		}
-
 		[Fact]
 		public void AFilterMadeInTheDialogIsSavedWithItsConditionsAndApplied()
 		{
@@ -37,12 +27,12 @@ namespace SylaZo.Tests
 			using (frmFilters oForm = new frmFilters())
 			{
 				oForm.Initialize(1);
-				Get<ComboBox>(oForm, "cbField").SelectedIndex = Array.FindIndex(UIModel.UnassignedFilterColumns, oColumn => oColumn.columnID == "orno");
-				Get<ComboBox>(oForm, "cbOperator").SelectedIndex = 0;
-				Get<TextBox>(oForm, "txtValue").Text = "O2";
-				Click(oForm, "btnAdd_Click");
-				Get<ComboBox>(oForm, "cbFilter").Text = sName;
-				Click(oForm, "btnOK_Click");
+				SampleDatabase.Get<ComboBox>(oForm, "cbField").SelectedIndex = Array.FindIndex(UIModel.UnassignedFilterColumns, oColumn => oColumn.columnID == "orno");
+				SampleDatabase.Get<ComboBox>(oForm, "cbOperator").SelectedIndex = 0;
+				SampleDatabase.Get<TextBox>(oForm, "txtValue").Text = "O2";
+				SampleDatabase.Call(oForm, "btnAdd_Click");
+				SampleDatabase.Get<ComboBox>(oForm, "cbFilter").Text = sName;
+				SampleDatabase.Call(oForm, "btnOK_Click");
 				Assert.Equal(DialogResult.OK, oForm.DialogResult);
 			}
 			DBInteractions.ReloadFilters(General.SS24CurrentView);

@@ -61,26 +61,6 @@ namespace SylaZo.Tests
 			return htActivity;
 		}
 
-		/// <summary>Runs the action and closes the message boxes it shows; returns how many there were.</summary>
-		static int MessagesShownBy(Action aAction)
-		{
-			int iShown = 0;
-			using (Timer oTimer = new Timer { Interval = 200 })
-			{
-				oTimer.Tick += (s, e) =>
-				{
-					foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-					{
-						iShown++;
-						oDialog.Close();
-					}
-				};
-				oTimer.Start();
-				aAction();
-			}
-			return iShown;
-		}
-
 		[Fact]
 		public void ReleaseWritesTheReleasedStatusTheErpAnswersToDatabaseAndBar()
 		{
@@ -121,7 +101,7 @@ namespace SylaZo.Tests
 			Bar()["emno"] = "nobody";
 			string sBefore = string.Join("|", Activity().ItemArray);
 
-			Assert.Equal(1, MessagesShownBy(() => UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN)));
+			Assert.Equal(1, SampleDatabase.MessagesShownBy(() => UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN)));
 			Assert.Equal(sBefore, string.Join("|", Activity().ItemArray));
 			Assert.Single(General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows);
 		}

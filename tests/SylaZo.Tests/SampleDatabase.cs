@@ -1,4 +1,8 @@
+using System;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 
 namespace SylaZo.Tests
 {
@@ -36,6 +40,42 @@ namespace SylaZo.Tests
 		{
 			DBInteractions.tblEmployees = null;
 			GanttUIInteractions.ShowGanttForView(SS24_UserView.ACTIVITIESBYENGINEER);
+		}
+
+		/// <summary>A form's private field (a control of its designer).</summary>
+		public static T Get<T>(object oForm, string sField)
+		{
+			return (T)oForm.GetType().GetField(sField, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(oForm);
+		}
+
+		/// <summary>Calls a form's handler: (sender, EventArgs) when no arguments are given, else with the given ones.</summary>
+		public static void Call(object oForm, string sMethod, params object[] arArgs)
+		{
+			if (arArgs.Length == 0)
+				arArgs = new object[] { null, EventArgs.Empty };
+			MethodInfo oMethod = oForm.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+				.First(m => m.Name == sMethod && m.GetParameters().Length == arArgs.Length);
+			oMethod.Invoke(oMethod.IsStatic ? null : oForm, arArgs);
+		}
+
+		/// <summary>Runs the action and closes the message boxes and dialogs it shows; returns how many there were.</summary>
+		public static int MessagesShownBy(Action aAction)
+		{
+			int iShown = 0;
+			using (Timer oTimer = new Timer { Interval = 200 })
+			{
+				oTimer.Tick += (s, e) =>
+				{
+					foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					{
+						iShown++;
+						oDialog.Close();
+					}
+				};
+				oTimer.Start();
+				aAction();
+			}
+			return iShown;
 		}
 	}
 }

@@ -7,17 +7,6 @@ namespace SylaZo.Tests
 {
 	public class UserSettingsTests
 	{
-		private static T Get<T>(object oForm, string sField)
-		{
-			return (T)oForm.GetType().GetField(sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
-		}
-
-		private static void Call(object oForm, string sMethod, params object[] arArgs)
-		{
-			Type[] arTypes = arArgs.Length == 1 ? new[] { typeof(object) } : new[] { typeof(object), typeof(EventArgs) };
-			oForm.GetType().GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, arTypes, null).Invoke(oForm, arArgs);
-		}
-
 		private static string Setting(string sSeco, string sColumn)
 		{
 			return General.ExecuteQueryForDataTable("SELECT " + sColumn + " FROM " + General.GetUserSettingsTableName(sColumn) + " WHERE seco = '" + sSeco + "'").Rows[0][0].ToString().Trim();
@@ -32,18 +21,18 @@ namespace SylaZo.Tests
 			using (frmTabUserSettings oForm = new frmTabUserSettings())
 			{
 				oForm.Show();
-				ComboBox cbView = Get<ComboBox>(oForm, "cbView");
+				ComboBox cbView = SampleDatabase.Get<ComboBox>(oForm, "cbView");
 				iView = (cbView.SelectedIndex + 1) % cbView.Items.Count;
 				cbView.SelectedIndex = iView;
-				Call(oForm, "UserSettingFieldValidated", cbView);
-				Call(oForm, "btnApply_Click", null, EventArgs.Empty);
+				SampleDatabase.Call(oForm, "UserSettingFieldValidated", cbView);
+				SampleDatabase.Call(oForm, "btnApply_Click");
 			}
 			Assert.Equal(iView.ToString(), Setting(General.CurrentUser, "vidt"));
 			Assert.Equal(iView, General.TryParseInt(DBInteractions.tblUserSettings.Rows[0]["vidt"].ToString()));
 			using (frmTabUserSettings oForm = new frmTabUserSettings())
 			{
 				oForm.Show();
-				Assert.Equal(iView, Get<ComboBox>(oForm, "cbView").SelectedIndex);
+				Assert.Equal(iView, SampleDatabase.Get<ComboBox>(oForm, "cbView").SelectedIndex);
 			}
 			DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, new System.Collections.Hashtable { { "vidt", sOldView } });
 		}
@@ -62,7 +51,7 @@ namespace SylaZo.Tests
 					oForm.SetUserSettingsAction(2);
 					oForm.Show();
 					oForm.cbUserSettings.Text = sTarget;
-					Call(oForm, "btnOK_Click", null, EventArgs.Empty);
+					SampleDatabase.Call(oForm, "btnOK_Click");
 				}
 				Assert.Equal(Setting(General.CurrentUser, "vidt"), Setting(sTarget, "vidt"));
 
@@ -72,9 +61,9 @@ namespace SylaZo.Tests
 				using (frmCopyUserSettings oForm = new frmCopyUserSettings())
 				{
 					oForm.Show();
-					CheckedListBox chkTargets = Get<CheckedListBox>(oForm, "chkLstToUserSettings");
+					CheckedListBox chkTargets = SampleDatabase.Get<CheckedListBox>(oForm, "chkLstToUserSettings");
 					chkTargets.SetItemChecked(chkTargets.Items.IndexOf(sTarget), true);
-					Call(oForm, "btnOK_Click", null, EventArgs.Empty);
+					SampleDatabase.Call(oForm, "btnOK_Click");
 					Assert.False(oForm.IsLoggedInUserSettingsChanged);
 				}
 				Assert.Equal(sEors, Setting(sTarget, "eors"));
