@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 
 namespace SylaZo.Tests
@@ -58,38 +57,6 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
-		public void ASavedFilterLoadsBackWithItsConditions()
-		{
-			int iView = General.GetViewTypeForFilters(SS24_UserView.ACTIVITIESBYORDER);
-			using (DataGridView dgvConditions = new DataGridView { AllowUserToAddRows = false })
-			{
-				dgvConditions.Columns.Add("attr", "attr");
-				dgvConditions.Columns.Add("cond", "cond");
-				dgvConditions.Columns.Add("valu", "valu");
-				dgvConditions.Rows.Add("Order", "=", "SO0005");
-				dgvConditions.Rows.Add("Area", "<>", "A'30");
-				for (int i = 0; i < 2; i++)
-				{
-					dgvConditions.Rows[i].Cells["attr"].Tag = (i + 3).ToString();
-					dgvConditions.Rows[i].Cells["cond"].Tag = i.ToString();
-				}
-				string sCFLT = "";
-				Assert.True(DBInteractions.SaveFilterAndConditions("PLANNER", iView, "Mine", ref sCFLT, dgvConditions.Rows));
-				string sFirst = sCFLT;
-				dgvConditions.Rows.RemoveAt(0);
-				Assert.True(DBInteractions.SaveFilterAndConditions("PLANNER", iView, "Mine", ref sCFLT, dgvConditions.Rows));
-				Assert.NotEqual(sFirst, sCFLT);
-				DBInteractions.ReloadFilters(SS24_UserView.ACTIVITIESBYENGINEER);
-				Assert.Equal("Mine", DBInteractions.tblFilters.Select("cflt = " + sCFLT)[0]["fltr"].ToString());
-				Assert.Empty(DBInteractions.tblFilters.Select("cflt = " + sFirst));
-				DataRow drCondition = DBInteractions.LoadFilterConditions(sCFLT).Rows.Cast<DataRow>().Single();
-				Assert.Equal("4|1|A'30", drCondition["cfld"] + "|" + drCondition["oper"] + "|" + drCondition["valu"]);
-				Assert.True(DBInteractions.DeleteFilterAndConditions(sCFLT));
-				Assert.Empty(DBInteractions.LoadFilterConditions(sCFLT).Rows);
-			}
-		}
-
-		[Fact]
 		public void ChangedSettingsAreSavedAndReadBack()
 		{
 			DataRow drSettings = DBInteractions.tblUserSettings.Rows[0];
@@ -140,7 +107,8 @@ namespace SylaZo.Tests
 			((Hashtable)htEngineers["1"])["emno"] = "E004";
 			Assert.Equal(1, DBInteractions.ExecuteSQLs(DBInteractions.GetUpdateEngineersStatement("SO0007", htEngineers)));
 			Assert.Single(General.ExecuteQueryForDataTable("SELECT emno FROM tssoc206 WHERE orno = ? AND asln = 7 AND emno = 'E004'", "SO0007").Rows);
-			Assert.True(DBInteractions.ExecuteSQLs(DBInteractions.GetUpdateAssignmentsStatement("SO0007", new Hashtable())) >= 0);
+			// No assignments from the ERP: the order's one assignment is deleted.
+			Assert.Equal(1, DBInteractions.ExecuteSQLs(DBInteractions.GetUpdateAssignmentsStatement("SO0007", new Hashtable())));
 			Assert.Empty(DBInteractions.GetOrderEngineers("SO0007").Rows);
 		}
 	}

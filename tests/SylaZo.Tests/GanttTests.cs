@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using ILOG.Views.Gantt.Data;
 using Xunit;
 
@@ -9,14 +11,80 @@ namespace SylaZo.Tests
 {
 	public class GanttTests
 	{
-		/// <summary>The screen point in the middle of the bar's row, a little after its start.</summary>
-		private static Point PointOnBar(frmMainSS24 oForm, SimpleActivity oActivity)
+		/// <summary>The main window as its view menu item shows activities by engineer: chart and unassigned grid.</summary>
+		internal static frmMainSS24 ShowView()
 		{
-			int iRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(((SimpleReservation)oActivity.Reservations[0]).Resource);
+			frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer();
+			SampleDatabase.Call(oForm, "mnuViewActivitiesByEngineer_Click");
+			return oForm;
+		}
+
+		/// <summary>Runs the action; every modal dialog it shows goes once to aAnswer (which may fill it and press OK) and is closed if still open. Returns how many were shown.</summary>
+		internal static int Answer(Action aAction, Action<Form> aAnswer)
+		{
+			HashSet<Form> setAnswered = new HashSet<Form>();
+			SampleDatabase.MessagesShownBy(() =>
+			{
+				using (Timer oTimer = new Timer { Interval = 50 })
+				{
+					oTimer.Tick += (s, e) =>
+					{
+						foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && setAnswered.Add(f)).ToArray())
+							aAnswer(oDialog);
+					};
+					oTimer.Start();
+					aAction();
+				}
+			});
+			return setAnswered.Count;
+		}
+
+		/// <summary>Point of the sheet on the engineer's row at the time; the chart shows that day.</summary>
+		static Point SheetPoint(frmMainSS24 oForm, string sEMNO, DateTime dtTime)
+		{
 			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
-			oForm.ScheduleChart.FirstVisibleTime = oActivity.StartTime.AddHours(-2);
-			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = iRow;
-			return oForm.ScheduleChart.GanttSheet.PointToScreen(new Point(oForm.ScheduleChart.GetX(oActivity.StartTime) + 2, oForm.ScheduleChart.RowHeight / 2));
+			oForm.ScheduleChart.FirstVisibleTime = dtTime.Date;
+			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(GanttHepler.GetResourceWithID(sEMNO));
+			return new Point(oForm.ScheduleChart.GetX(dtTime) + 1, oForm.ScheduleChart.RowHeight / 2);
+		}
+
+		/// <summary>A left click on the sheet, as the chart passes it to the main window.</summary>
+		static void Click(frmMainSS24 oForm, Point pSheet)
+		{
+			SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 1, pSheet.X, pSheet.Y, 0));
+		}
+
+		static SimpleActivity Bar(string sORNO, string sACLN, string sASLN)
+		{
+			return GanttHepler.GetActivityWithID(General.SS24CurrentView, sORNO, sACLN, sASLN);
+		}
+
+		static string Engineer(SimpleActivity oBar)
+		{
+			return ((SimpleResource)((SimpleReservation)oBar.Reservations[0]).Resource).ID;
+		}
+
+		static DataRow[] Assignments(string sORNO, string sACLN)
+		{
+			return General.ExecuteQueryForDataTable("SELECT * FROM tssoc206 WHERE orno = ? AND acln = " + sACLN + " ORDER BY asln", sORNO).Rows.Cast<DataRow>().ToArray();
+		}
+
+		/// <summary>Runs the action and puts the order's rows back as the sample data has them (its audit rows go).</summary>
+		static void KeepingOrder(string sORNO, Action aAction)
+		{
+			string[] arrTables = { "tssoc200", "tssoc210", "tssoc206" };
+			foreach (string sTable in arrTables)
+				General.ExecuteNonQuery("DROP TABLE IF EXISTS keep_" + sTable + "; CREATE TABLE keep_" + sTable + " AS SELECT * FROM " + sTable + " WHERE orno = '" + sORNO + "'");
+			try
+			{
+				aAction();
+			}
+			finally
+			{
+				foreach (string sTable in arrTables)
+					General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE orno = '" + sORNO + "'; DELETE FROM " + sTable + "_audit WHERE orno = '" + sORNO + "'; " +
+						"INSERT INTO " + sTable + " SELECT * FROM keep_" + sTable + "; DROP TABLE keep_" + sTable);
+			}
 		}
 
 		[Fact]
@@ -33,18 +101,6 @@ namespace SylaZo.Tests
 				Assert.Equal(iAssignments, arrBars.Length);
 				Assert.All(arrBars, a => Assert.Equal(a["emno"].ToString().Trim(), ((SimpleResource)((SimpleReservation)a.Reservations[0]).Resource).ID));
 				Assert.Equal(iAssignments, arrBars.Select(a => a.ID).Distinct().Count());
-			}
-		}
-
-		[Fact]
-		public void PointOfABarGivesBackItsEngineerAndStartTime()
-		{
-			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
-			{
-				SimpleActivity oActivity = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Last();
-				Point pBar = PointOnBar(oForm, oActivity);
-				Assert.Same(((SimpleReservation)oActivity.Reservations[0]).Resource, GanttHepler.GetResourceFromPoint(pBar));
-				Assert.InRange(GanttHepler.GetDateTimeFromPoint(pBar), oActivity.StartTime, oActivity.StartTime.AddMinutes(30));
 			}
 		}
 
@@ -76,6 +132,205 @@ namespace SylaZo.Tests
 					GanttHepler.RescheduleActivityEx("", sORNO, sACLN, sASLN, sEngineer, dtOldStart, dtOldEnd);
 				}
 			}
+		}
+
+		[Fact]
+		public void AGridRowDroppedOnAnEngineersRowIsAssignedToHimAtTheDropTime()
+		{
+			using (frmMainSS24 oForm = ShowView())
+				KeepingOrder("SO0005", () =>
+				{
+					DateTime dtDrop = DateTime.Today.AddDays(1).AddHours(13);
+					Point pDrop = oForm.ScheduleChart.GanttSheet.PointToScreen(SheetPoint(oForm, "E002", dtDrop));
+					// The payload the grid's MouseMove hands to DoDragDrop for the clicked row.
+					DragDropInfo oDragged = new DragDropInfo { DragDropSource = "UN_GRIDROW", enumSS24View = General.SS24CurrentView, sBDId1 = "SO0005", sBDId2 = "10" };
+
+					SampleDatabase.Call(oForm, "ScheduleChart_DragDrop", oForm.ScheduleChart, new DragEventArgs(new DataObject(oDragged), 0, pDrop.X, pDrop.Y, DragDropEffects.Move, DragDropEffects.Move));
+
+					DataRow drAssignment = Assignments("SO0005", "10").Single();
+					Assert.Equal("E002", drAssignment["emno"].ToString().Trim());
+					SimpleActivity oBar = Bar("SO0005", "10", drAssignment["asln"].ToString());
+					Assert.Equal("E002", Engineer(oBar));
+					Assert.InRange(oBar.StartTime, dtDrop, dtDrop.AddMinutes(5));
+					Assert.Null(DataGridHelper.GetDataRowWithPropertyValues("orno", "SO0005", "acln", "10"));
+				});
+		}
+
+		[Fact]
+		public void CopyPastedOnAnotherEngineerAddsAnAssignmentAndCutMovesIt()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+				KeepingOrder("SO0001", () =>
+				{
+					SimpleActivity oFirst = Bar("SO0001", "10", "1"), oSecond = Bar("SO0001", "20", "2");
+					DateTime dtPaste = oFirst.StartTime.Date.AddDays(1).AddHours(15);
+					Action<SimpleActivity, string, DateTime> CutOrCopyAndPaste = (oBar, sMenu, dtAt) =>
+					{
+						Click(oForm, SheetPoint(oForm, "E001", oBar.StartTime.AddMinutes(10)));
+						SampleDatabase.Call(oForm, "mnuCutCopy_Click", SampleDatabase.Get<ToolStripMenuItem>(oForm, sMenu), EventArgs.Empty);
+						Click(oForm, SheetPoint(oForm, "E003", dtAt));
+						SampleDatabase.Call(oForm, "mnuPaste_Click");
+					};
+
+					CutOrCopyAndPaste(oFirst, "mnuActByEngAssignedCopy", dtPaste);
+					DataRow[] arrFirst = Assignments("SO0001", "10");
+					Assert.Equal(new[] { "E001", "E003" }, arrFirst.Select(r => r["emno"].ToString().Trim()));
+					SimpleActivity oCopy = Bar("SO0001", "10", arrFirst[1]["asln"].ToString());
+					Assert.Equal("E003", Engineer(oCopy));
+					Assert.InRange(oCopy.StartTime, dtPaste, dtPaste.AddMinutes(5));
+					Assert.Equal("E001", Engineer(Bar("SO0001", "10", "1")));
+
+					CutOrCopyAndPaste(oSecond, "mnuActByEngAssignedCut", dtPaste.AddHours(2));
+					Assert.Equal("E003|2", string.Join(",", Assignments("SO0001", "20").Select(r => r["emno"].ToString().Trim() + "|" + r["asln"])));
+					Assert.Equal("E003", Engineer(Bar("SO0001", "20", "2")));
+					// The clipboard is emptied: another paste changes nothing.
+					Click(oForm, SheetPoint(oForm, "E002", dtPaste));
+					SampleDatabase.Call(oForm, "mnuPaste_Click");
+					Assert.Equal(3, General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = 'SO0001'").Rows.Count);
+				});
+		}
+
+		[Fact]
+		public void ReassignAfterYesClearsTheRejectionAndKeepsEngineerAndTimes()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+				KeepingOrder("SO0001", () =>
+				{
+					General.ExecuteNonQuery("UPDATE tssoc206 SET dltm = pstm, rjtm = pstm WHERE orno = 'SO0001' AND asln = 1");
+					SampleDatabase.ShowChart();
+					SimpleActivity oBar = Bar("SO0001", "10", "1");
+					DateTime dtStart = oBar.StartTime;
+					Click(oForm, SheetPoint(oForm, "E001", dtStart.AddMinutes(10)));
+					Assert.True(SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuActByEngAssignedReassign").Enabled);
+
+					Assert.Equal(1, Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.No));
+					Assert.NotEqual(DBNull.Value, Assignments("SO0001", "10")[0]["rjtm"]);
+
+					Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.Yes);
+					DataRow drAssignment = Assignments("SO0001", "10").Single();
+					Assert.Equal(DBNull.Value, drAssignment["rjtm"]);
+					Assert.Equal("E001", drAssignment["emno"].ToString().Trim());
+					oBar = Bar("SO0001", "10", "1");
+					Assert.Equal("", oBar["rjtm"].ToString().Trim());
+					Assert.Equal(dtStart, oBar.StartTime);
+				});
+		}
+
+		[Fact]
+		public void AnInterruptedOrderGoesToTheGridAndBackToTheChartWhenTheInterruptionIsRemoved()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+				KeepingOrder("SO0002", () =>
+				{
+					SampleDatabase.Call(oForm, "mnuViewServiceOrdersByEngineer_Click");
+					ToolStripMenuItem oInterrupt = SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuAssignedOrderInterrupt");
+					Func<object> Interrupted = () => General.ExecuteQueryForDataTable("SELECT ityn FROM tssoc200 WHERE orno = 'SO0002'").Rows[0][0];
+					// Only a released order (status 15) can be interrupted.
+					Click(oForm, SheetPoint(oForm, "E001", Bar("SO0001", "", "").StartTime.AddMinutes(10)));
+					Assert.False(oInterrupt.Enabled);
+					Click(oForm, SheetPoint(oForm, "E002", Bar("SO0002", "", "").StartTime.AddMinutes(10)));
+					Assert.True(oInterrupt.Enabled);
+
+					SampleDatabase.Call(oForm, "mnuAssignedOrderInterrupt_Click");
+					Assert.Equal(true, Interrupted());
+					Assert.Null(Bar("SO0002", "", ""));
+					Assert.Equal(true, DataGridHelper.GetDataRowWithPropertyValue("orno", "SO0002")["ityn"]);
+
+					SampleDatabase.Call(oForm, "mnuAssignedOrderRemoveInterrupt_Click");
+					Assert.Equal(false, Interrupted());
+					Assert.Equal("E002", Engineer(Bar("SO0002", "", "")));
+					Assert.Null(DataGridHelper.GetDataRowWithPropertyValue("orno", "SO0002"));
+				});
+		}
+
+		[Fact]
+		public void OverlappedItemsListTheBarsOfTheRowThatOverlapTheClickedOneAndFindThem()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+			{
+				SimpleActivity oFirst = Bar("SO0001", "10", "1"), oSecond = Bar("SO0001", "20", "2");
+				ToolStripMenuItem oMenu = SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuActByEngAssignedOverlappedActivities");
+				Click(oForm, SheetPoint(oForm, "E001", oFirst.StartTime.AddMinutes(10)));
+				// The second bar starts where the first ends: no overlap.
+				SampleDatabase.Call(oForm, "mnuActByEngAssignedOverlappedActivities_DropDownOpening", oMenu, EventArgs.Empty);
+				Assert.Empty(oMenu.DropDownItems);
+
+				oSecond.StartTime = oFirst.EndTime.AddMinutes(-30);
+				SampleDatabase.Call(oForm, "mnuActByEngAssignedOverlappedActivities_DropDownOpening", oMenu, EventArgs.Empty);
+				Assert.StartsWith("SO0001 - 20 - 2", Assert.Single(oMenu.DropDownItems.Cast<ToolStripItem>()).Text);
+				oMenu.DropDownItems[0].PerformClick();
+				Assert.Equal(((int)GanttUserBarStyle.BarStyle_FOUND).ToString(), oSecond["UserBarStyle"].ToString());
+			}
+		}
+
+		[Fact]
+		public void DoubleClickOnARowListsItsBarsAndBelowTheRowsNothing()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+			{
+				string[] arrListed = null;
+				Func<Point, int> DoubleClick = p => Answer(() => SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetDoubleClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)),
+					f => arrListed = SampleDatabase.Get<DataGridView>(f, "dataGridGanttActivitySubList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value + "/" + r.Cells["acln"].Value).ToArray());
+
+				Assert.Equal(1, DoubleClick(SheetPoint(oForm, "E001", DateTime.Today)));
+				Assert.Equal(oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => Engineer(a) == "E001").Select(a => a["orno"].ToString().Trim() + "/" + a["acln"]).OrderBy(s => s), arrListed.OrderBy(s => s));
+				Assert.NotEmpty(arrListed);
+				oForm.ScheduleChart.GanttSheet.FirstVisibleRow = 0;
+				Assert.Equal(0, DoubleClick(new Point(10, oForm.ScheduleChart.RowHeight * (oForm.SS24SimpleGanttModel.Resources.Count + 1))));
+			}
+		}
+
+		[Fact]
+		public void AddCalendarLinesSavesTheLineEnteredForTheClickedEngineersCalendarAndHour()
+		{
+			DateTime dtClick = DateTime.Today.AddDays(1).AddHours(14.5);
+			string sCalendar = "";
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+				try
+				{
+					Click(oForm, SheetPoint(oForm, "E001", dtClick));
+					Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttAddCalendarLines_Click"), f =>
+					{
+						sCalendar = SampleDatabase.Get<TextBox>(f, "txtCalendar").Text;
+						SampleDatabase.Get<ComboBox>(f, "cbAvailabilityType").Text = "HOLI";
+						SampleDatabase.Get<CheckBox>(f, "chkAvailable").Checked = false;
+						SampleDatabase.Call(f, "btnOK_Click");
+					});
+					Assert.Equal("CAL1", sCalendar);
+					DataRow drLine = General.ExecuteQueryForDataTable("SELECT ustm, uftm, avlb FROM tcccp030 WHERE ccal = 'CAL1' AND ract = 'HOLI'").Rows.Cast<DataRow>().Single();
+					Assert.Equal(dtClick.AddMinutes(-30) + "|" + dtClick.AddMinutes(30) + "|0", drLine["ustm"] + "|" + drLine["uftm"] + "|" + drLine["avlb"]);
+				}
+				finally
+				{
+					General.ExecuteNonQuery("DELETE FROM tcccp030 WHERE ccal = 'CAL1' AND ract = 'HOLI'");
+				}
+		}
+
+		[Fact]
+		public void MakeWorkingHoursAvailableDeletesTheCheckedUnavailableLineAtTheClickOrSaysThereIsNone()
+		{
+			DateTime dtStart = DateTime.Today.AddDays(1).AddHours(10);
+			int iLines = 0;
+			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+				try
+				{
+					DBInteractions.InsertCalendarLine("CAL2", "HOLI", "", dtStart, dtStart.AddHours(1), 0);
+					Click(oForm, SheetPoint(oForm, "E003", dtStart.AddMinutes(30)));
+					Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click"), f =>
+					{
+						CheckedListBox chkLines = SampleDatabase.Get<CheckedListBox>(f, "chkLstLines");
+						iLines = chkLines.Items.Count;
+						chkLines.SetItemChecked(0, true);
+						SampleDatabase.Call(f, "btnOK_Click");
+					});
+					Assert.Equal(1, iLines);
+					Assert.Empty(General.ExecuteQueryForDataTable("SELECT ustm FROM tcccp030 WHERE ccal = 'CAL2' AND ract = 'HOLI' AND ustm = ?", dtStart).Rows);
+					Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click")));
+				}
+				finally
+				{
+					DBInteractions.DeleteUnavailableCalendarLine("CAL2", "HOLI", dtStart, dtStart.AddHours(1));
+				}
 		}
 	}
 }

@@ -24,35 +24,44 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
-		public void ApplyFilterWithTwoConditionsKeepsExactlyTheMatchingRowsAndUndoBringsThemBack()
+		public void BothConditionsOfAFilterMustHoldAResavedFilterKeepsOnlyItsNewConditionsAndUndoShowsAllRows()
 		{
-			string sCflt = "";
-			BindPane(new object[] { "O1", 10, "C1", false }, new object[] { "O2", 10, "C2", false }, new object[] { "O3", 5, "C1", false });
-			UIModel.UnassignedListColumns = UIModel.InitOrderListInfo();
-			UIModel.UnassignedFilterColumns = UIModel.UnassignedListColumns.Skip(2).ToArray();
+			string sCflt = "", sFirst;
+			BindPane(new object[] { "O1", 10, "C'1", false }, new object[] { "O2", 10, "C2", false }, new object[] { "O3", 5, "C'1", false });
+			UIModel.UnassignedFilterColumns = UIModel.InitOrderListInfo().Skip(2).ToArray();
 			SampleDatabase.Connect();
+			Func<string[]> Shown = () => DBInteractions.bsUnassingnedPane.Cast<DataRowView>().Select(oRow => oRow["orno"].ToString()).ToArray();
 
 			// The filter dialog's condition grid: field (Tag = filter column index), operator (Tag = index), value.
 			DataGridView dgConditions = new DataGridView { AllowUserToAddRows = false };
 			dgConditions.Columns.Add("attr", "attr");
 			dgConditions.Columns.Add("cond", "cond");
 			dgConditions.Columns.Add("valu", "valu");
-			foreach (string[] arCondition in new[] { new[] { "osta", "10" }, new[] { "cwoc", "C1" } })
+			foreach (string[] arCondition in new[] { new[] { "osta", "10" }, new[] { "cwoc", "C'1" } })
 			{
 				int iRow = dgConditions.Rows.Add(arCondition[0], "=", arCondition[1]);
 				dgConditions.Rows[iRow].Cells["attr"].Tag = Array.FindIndex(UIModel.UnassignedFilterColumns, oColumn => oColumn.columnID == arCondition[0]).ToString();
 				dgConditions.Rows[iRow].Cells["cond"].Tag = "0";
 			}
-			Assert.True(DBInteractions.SaveFilterAndConditions("GRIDTEST", 1, "O1 only", ref sCflt, dgConditions.Rows));
+			Assert.True(DBInteractions.SaveFilterAndConditions("GRIDTEST", 1, "Mine", ref sCflt, dgConditions.Rows));
+			sFirst = sCflt;
 			try
 			{
 				Assert.True(DataGridHelper.ApplyFilter(sCflt));
-				Assert.Equal(new[] { "O1" }, DBInteractions.bsUnassingnedPane.Cast<DataRowView>().Select(oRow => oRow["orno"].ToString()).ToArray());
+				Assert.Equal(new[] { "O1" }, Shown());
+
+				dgConditions.Rows.RemoveAt(0);
+				Assert.True(DBInteractions.SaveFilterAndConditions("GRIDTEST", 1, "Mine", ref sCflt, dgConditions.Rows));
+				Assert.False(DataGridHelper.ApplyFilter(sFirst));
+				Assert.True(DataGridHelper.ApplyFilter(sCflt));
+				Assert.Equal(new[] { "O1", "O3" }, Shown());
+
 				Assert.True(DataGridHelper.RemoveFilter());
 				Assert.Equal(3, DBInteractions.bsUnassingnedPane.Count);
 			}
 			finally
 			{
+				DBInteractions.DeleteFilterAndConditions(sFirst);
 				DBInteractions.DeleteFilterAndConditions(sCflt);
 			}
 		}
@@ -95,6 +104,75 @@ namespace SylaZo.Tests
 			Assert.Null(DataGridHelper.GetDataRowWithPropertyValue("orno", "O2"));
 			Assert.Null(DataGridHelper.GetGridRowWithPropertyValue("orno", "O2"));
 			Assert.Equal(1, dgPane.Rows.Cast<DataGridViewRow>().Count(oRow => !oRow.IsNewRow));
+		}
+
+		static string[] GridRows(DataGridView dgPane)
+		{
+			return dgPane.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value + "/" + r.Cells["acln"].Value).ToArray();
+		}
+
+		[Fact]
+		public void SortingByAHeaderKeepsTheSelectedActivitySelected()
+		{
+			using (frmMainSS24 oForm = GanttTests.ShowView())
+			{
+				DataGridView dgPane = oForm.dbGrdViewUnassinged;
+				DBInteractions.bsUnassingnedPane.Position = Array.IndexOf(GridRows(dgPane), "SO0007/20");
+				DataGridViewCellMouseEventArgs eHeader = new DataGridViewCellMouseEventArgs(dgPane.Columns["acdu"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+				foreach (SortOrder eOrder in new[] { SortOrder.Ascending, SortOrder.Descending })
+				{
+					SampleDatabase.Call(oForm, "dbGrdViewUnassinged_ColumnHeaderMouseClick", dgPane, eHeader);
+					double[] arrDurations = dgPane.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDouble(r.Cells["acdu"].Value)).ToArray();
+					Assert.Equal(eOrder == SortOrder.Ascending ? arrDurations.OrderBy(d => d) : arrDurations.OrderByDescending(d => d), arrDurations);
+					Assert.Equal(eOrder, dgPane.SortOrder);
+					Assert.Equal("SO0007/20", dgPane.SelectedRows.Cast<DataGridViewRow>().Single().Cells["orno"].Value + "/" + dgPane.SelectedRows[0].Cells["acln"].Value);
+				}
+			}
+		}
+
+		[Fact]
+		public void RefreshShowsWhatChangedInTheDatabase()
+		{
+			using (frmMainSS24 oForm = GanttTests.ShowView())
+				try
+				{
+					General.ExecuteNonQuery("UPDATE tssoc210 SET acdu = 4 WHERE orno = 'SO0007' AND acln = 20");
+					SampleDatabase.Call(oForm, "mnuActByEngUnassignedRefresh_Click");
+					Assert.Equal(4.0, Convert.ToDouble(DataGridHelper.GetGridRowWithPropertyValues("orno", "SO0007", "acln", "20").Cells["acdu"].Value));
+				}
+				finally
+				{
+					General.ExecuteNonQuery("UPDATE tssoc210 SET acdu = 3 WHERE orno = 'SO0007' AND acln = 20");
+				}
+		}
+
+		[Fact]
+		public void OutsideThePlanningHorizonTheGridShowsTheOtherActivitiesInWiderColumnsUntilSwitchedBack()
+		{
+			using (frmMainSS24 oForm = GanttTests.ShowView())
+			{
+				DataGridView dgPane = oForm.dbGrdViewUnassinged;
+				// A horizon ending in two days leaves the activities planned later (SO0010) outside.
+				DBInteractions.tblUserSettings.Rows[0]["rlen"] = 2;
+				SampleDatabase.Call(oForm, "mnuViewActivitiesByEngineer_Click");
+				string[] arrInside = GridRows(dgPane);
+				Assert.DoesNotContain("SO0010/10", arrInside);
+				int iWidth = dgPane.Columns["orno"].Width;
+				SampleDatabase.Call(oForm, "tbBtnOutsidePlanningHorizon_Click");
+				try
+				{
+					Assert.Equal(new[] { "SO0010/10", "SO0010/20" }, GridRows(dgPane));
+					Assert.Equal(iWidth + 25, dgPane.Columns["orno"].Width);
+					Assert.False(oForm.timerRefresh.Enabled);
+				}
+				finally
+				{
+					SampleDatabase.Call(oForm, "tbBtnOutsidePlanningHorizon_Click");
+				}
+				Assert.Equal(arrInside, GridRows(dgPane));
+				Assert.Equal(iWidth, dgPane.Columns["orno"].Width);
+			}
 		}
 	}
 }
