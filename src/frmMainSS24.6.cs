@@ -493,9 +493,9 @@ namespace SylaZo
             this.pnlToolBarLblServiceAreas = new System.Windows.Forms.Label();
             this.pnlToolBarLblServiceCenters = new System.Windows.Forms.Label();
             this.tbTxtAvailabilityTypes = new System.Windows.Forms.TextBox();
-            this.pnlToolBarCBSkillsCCFGs = new System.Windows.Forms.ComboBox();
-            this.pnlToolBarCBServiceAreas = new System.Windows.Forms.ComboBox();
-            this.pnlToolBarCBServiceCenters = new System.Windows.Forms.ComboBox();
+            this.pnlToolBarCBSkillsCCFGs = new System.Windows.Forms.TextBox();
+            this.pnlToolBarCBServiceAreas = new System.Windows.Forms.TextBox();
+            this.pnlToolBarCBServiceCenters = new System.Windows.Forms.TextBox();
             this.toolStripSeparator57 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator58 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuEmployeeAddCalendarLines = new System.Windows.Forms.ToolStripMenuItem();
@@ -1187,6 +1187,7 @@ namespace SylaZo
             this.mnuUnassignedOrderOrderProgress.Click += new System.EventHandler(this.mnuAssignedOrderOrderProgress_Click);
             this.mnuUnassignedOrderStopFlashing.Name = "mnuUnassignedOrderStopFlashing";
             this.mnuUnassignedOrderStopFlashing.Text = "Stop flashing";
+            this.mnuUnassignedOrderStopFlashing.Visible = false;
             this.mnuUnassignedOrderRefresh.Name = "mnuUnassignedOrderRefresh";
             this.mnuUnassignedOrderRefresh.Text = "Refresh";
             this.mnuUnassignedOrderRefresh.Click += new System.EventHandler(this.mnuUnassignedOrderRefresh_Click);
@@ -1659,6 +1660,7 @@ namespace SylaZo
             this.mnuAssignedOrderOrderProgress.Click += new System.EventHandler(this.mnuAssignedOrderOrderProgress_Click);
             this.mnuAssignedOrderStopFlashing.Name = "mnuAssignedOrderStopFlashing";
             this.mnuAssignedOrderStopFlashing.Text = "Stop flashing";
+            this.mnuAssignedOrderStopFlashing.Visible = false;
             this.mnuAssignedOrderRefresh.Name = "mnuAssignedOrderRefresh";
             this.mnuAssignedOrderRefresh.Text = "Refresh";
             this.mnuAssignedOrderActivitiesByOrder.Name = "mnuAssignedOrderActivitiesByOrder";
@@ -1779,6 +1781,7 @@ namespace SylaZo
             this.mnuActByEngAssignedOrderProgress.Click += new System.EventHandler(this.mnuAssignedOrderOrderProgress_Click);
             this.mnuActByEngAssignedStopFlashing.Name = "mnuActByEngAssignedStopFlashing";
             this.mnuActByEngAssignedStopFlashing.Text = "Stop flashing";
+            this.mnuActByEngAssignedStopFlashing.Visible = false;
             this.mnuActByEngAssignedRefresh.Name = "mnuActByEngAssignedRefresh";
             this.mnuActByEngAssignedRefresh.Text = "Refresh";
             this.mnuActByEngAssignedActivitiesByOrder.Name = "mnuActByEngAssignedActivitiesByOrder";
@@ -1947,6 +1950,7 @@ namespace SylaZo
             this.mnuActByEngUnassignedOrderProgress.Click += new System.EventHandler(this.mnuAssignedOrderOrderProgress_Click);
             this.mnuActByEngUnassignedStopFlashing.Name = "mnuActByEngUnassignedStopFlashing";
             this.mnuActByEngUnassignedStopFlashing.Text = "Stop flashing";
+            this.mnuActByEngUnassignedStopFlashing.Visible = false;
             this.mnuActByEngUnassignedFilterNew.Name = "mnuActByEngUnassignedFilterNew";
             this.mnuActByEngUnassignedFilterNew.Text = "New";
             this.mnuActByEngUnassignedFilterNew.Click += new System.EventHandler(this.mnuUnassignedFilterNew_Click);
@@ -2160,8 +2164,6 @@ namespace SylaZo
             this.pnlToolBarCBSkillsCCFGs.Location = new System.Drawing.Point(670, 3);
             this.pnlToolBarCBSkillsCCFGs.Size = new System.Drawing.Size(160, 21);
             this.pnlToolBarCBSkillsCCFGs.Tag = "skse_cfse";
-            this.pnlToolBarCBSkillsCCFGs.DropDownClosed += new System.EventHandler(this.pnlToolBarCBSkillsCCFGs_DropDownClosed);
-            this.pnlToolBarCBSkillsCCFGs.Leave += new System.EventHandler(this.pnlToolBarCBSkillsCCFGs_Leave);
             // 
             // pnlToolBarCBServiceAreas
             // 
@@ -2169,7 +2171,6 @@ namespace SylaZo
             this.pnlToolBarCBServiceAreas.Location = new System.Drawing.Point(384, 3);
             this.pnlToolBarCBServiceAreas.Size = new System.Drawing.Size(160, 21);
             this.pnlToolBarCBServiceAreas.Tag = "sase";
-            this.pnlToolBarCBServiceAreas.DropDownClosed += new System.EventHandler(this.pnlToolBarCBServiceAreas_DropDownClosed);
             // 
             // pnlToolBarCBServiceCenters
             // 
@@ -2177,7 +2178,6 @@ namespace SylaZo
             this.pnlToolBarCBServiceCenters.Location = new System.Drawing.Point(98, 3);
             this.pnlToolBarCBServiceCenters.Size = new System.Drawing.Size(160, 21);
             this.pnlToolBarCBServiceCenters.Tag = "scse";
-            this.pnlToolBarCBServiceCenters.DropDownClosed += new System.EventHandler(this.pnlToolBarCBServiceCenters_DropDownClosed);
             this.mnuEmployeeAddCalendarLines.Name = "mnuEmployeeAddCalendarLines";
             this.mnuEmployeeAddCalendarLines.Text = "Add calendar lines";
             this.mnuEmployeeAddCalendarLines.Click += new System.EventHandler(this.mnuEmployeeAddCalendarLines_Click);

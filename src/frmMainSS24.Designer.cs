@@ -41,7 +41,7 @@ namespace SylaZo
                     else
                     {
                         OrderNo = ClickInfo.Param1;
-                        iStatus = General.TryParseInt(ClickInfo.Param1);
+                        iStatus = General.TryParseInt(ClickInfo.Param4);
                      }
 
                     General.ShowStatusMessage("", true);
@@ -71,7 +71,7 @@ namespace SylaZo
                 else
                 {
                     OrderNo = ClickInfo.Param1;
-                    iStatus = General.TryParseInt(ClickInfo.Param1);
+                    iStatus = General.TryParseInt(ClickInfo.Param4);
                 }
 
                 General.ShowStatusMessage("", true);
@@ -123,7 +123,7 @@ namespace SylaZo
                     else
                     {
                         OrderNo = ClickInfo.Param1;
-                        iStatus = General.TryParseInt(ClickInfo.Param1);
+                        iStatus = General.TryParseInt(ClickInfo.Param4);
                     }
 
                     if (iStatus < 15)
@@ -150,7 +150,7 @@ namespace SylaZo
                 else
                 {
                     OrderNo = ClickInfo.Param1;
-                    iStatus = General.TryParseInt(ClickInfo.Param1);
+                    iStatus = General.TryParseInt(ClickInfo.Param4);
                 }
                 if (iStatus < 15)
                 {
@@ -201,7 +201,7 @@ namespace SylaZo
                     else
                     {
                         OrderNo = ClickInfo.Param1;
-                        iStatus = General.TryParseInt(ClickInfo.Param1);
+                        iStatus = General.TryParseInt(ClickInfo.Param4);
                     }
 
                     if (iStatus < 15)
@@ -228,7 +228,7 @@ namespace SylaZo
                 else
                 {
                     OrderNo = ClickInfo.Param1;
-                    iStatus = General.TryParseInt(ClickInfo.Param1);
+                    iStatus = General.TryParseInt(ClickInfo.Param4);
                 }
 
                 if (iStatus < 15)
@@ -263,7 +263,7 @@ namespace SylaZo
             {
                 if (ClickInfo.ClickedOn.StartsWith("SC_"))
                 {
-                    EmNo = ClickInfo.Param1;
+                    EmNo = ClickInfo.ClickedOn == "SC_RESERVATION" ? ClickInfo.Param5 : ClickInfo.Param1;
 
                     General.ERPInteractor.ShowSkillsByEmno(EmNo, ref StatusResult);
                 }

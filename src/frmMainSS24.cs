@@ -521,13 +521,13 @@ namespace SylaZo
         private System.Windows.Forms.Label pnlToolBarLblServiceAreas;
         private System.Windows.Forms.Label pnlToolBarLblServiceCenters;
         /// <summary>
-        /// The four filter fields are public: the availability types are a TextBox, the other three
-        /// ComboBoxes, as UIInteractions.ComboBoxDropDownClosed reads them.
+        /// The four filter fields are plain TextBox controls and are public. They hold free text
+        /// with no list of items, and other classes can read or overwrite that text.
         /// </summary>
         public System.Windows.Forms.TextBox tbTxtAvailabilityTypes;
-        public System.Windows.Forms.ComboBox pnlToolBarCBSkillsCCFGs;
-        public System.Windows.Forms.ComboBox pnlToolBarCBServiceAreas;
-        public System.Windows.Forms.ComboBox pnlToolBarCBServiceCenters;
+        public System.Windows.Forms.TextBox pnlToolBarCBSkillsCCFGs;
+        public System.Windows.Forms.TextBox pnlToolBarCBServiceAreas;
+        public System.Windows.Forms.TextBox pnlToolBarCBServiceCenters;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator57;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator58;
         private System.Windows.Forms.ToolStripMenuItem mnuEmployeeAddCalendarLines;
