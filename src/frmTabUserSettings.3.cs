@@ -902,6 +902,8 @@ namespace SylaZo
                     drvUP.Row.AcceptChanges();
 
                     UserSettingFieldValidated(dbGrdView);
+                    // The row keeps the selection in its new place, so Up again moves it further.
+                    dbGrdView.CurrentCell = dbGrdView["dsca", ((BindingSource)dbGrdView.DataSource).IndexOf(drvActive)];
                 }
             }
         }
@@ -933,6 +935,7 @@ namespace SylaZo
                     drvDN.Row.AcceptChanges();
 
                     UserSettingFieldValidated(dbGrdView);
+                    dbGrdView.CurrentCell = dbGrdView["dsca", ((BindingSource)dbGrdView.DataSource).IndexOf(drvActive)];
                 }
             }
         }

@@ -128,7 +128,7 @@ namespace SylaZo
             if (dbGrdViewEmployees.DataSource == null)
             {
                 UIModel.InitCustomSequenceEmployeeGridColumns(dbGrdViewEmployees);
-                dbGrdViewEmployees.DataSource = new BindingSource(dsUserSettings.Tables["tsmdm140"], null);
+                dbGrdViewEmployees.DataSource = new BindingSource(dsUserSettings.Tables["tsmdm140"], null) { Sort = "cesq" };
             }
         }
 
