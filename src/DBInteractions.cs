@@ -417,6 +417,9 @@ namespace SylaZo {
          {
             tblReturn = General.ExecuteQueryForDataTable(sQuery);
             UpdateCustomEmployeeSequence(tblReturn, rUserSettings["cesq"].ToString());
+            // The engineers come in the order chosen in the user settings (esrt): by service centre, by name or in the custom sequence.
+            tblReturn.DefaultView.Sort = new string[] { "cwoc, dsca", "dsca", "cesq" }[General.TryParseInt(rUserSettings["esrt"].ToString())];
+            tblReturn = tblReturn.DefaultView.ToTable();
          }
          catch (Exception E)
          {
