@@ -440,7 +440,7 @@ namespace SylaZo
                 {
                     if (sCCAL_RACT2.IndexOf(General.ID_SEPARATOR) != -1)
                     {
-                        sAvailability = sCCAL_RACT2.Substring(sCCAL_RACT2.IndexOf(General.ID_SEPARATOR));
+                        sAvailability = sCCAL_RACT2.Substring(sCCAL_RACT2.IndexOf(General.ID_SEPARATOR) + 1);
                         sAvailability = sAvailability.Trim();
                         if (sAvailability.Length > 0 && htAvailColors.Contains(sAvailability))
                         {
