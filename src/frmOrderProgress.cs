@@ -99,14 +99,10 @@ namespace SylaZo
                     iPlannedPerc = 100;
                 }
 
-                // Value plus PerformStep by the same Step would exceed 100; the bar caps at
-                // Maximum.
                 this.pbActual.Step = iActualPerc;
                 this.pbActual.Value = iActualPerc;
                 this.pbPlanned.Step = iPlannedPerc;
                 this.pbPlanned.Value = iPlannedPerc;
-                this.pbActual.PerformStep();
-                this.pbPlanned.PerformStep();
                 General.ShowStatusMessage("", false);
             }
         }
