@@ -46,7 +46,9 @@ namespace SylaZo
 
 			foreach (DataRow oEmployee in DBInteractions.tblEmployees.Rows)
 			{
-				string sCCAL = oEmployee["ccal"].ToString().Trim();
+				// The calendar of the engineer's chart row: the service centre's when the engineer has none.
+				var oResource = GanttHepler.GetResourceWithID(oEmployee["emno"].ToString());
+				string sCCAL = Convert.ToString(oResource == null ? oEmployee["ccal"] : oResource["ccal"]).Trim();
 				DataTable tblLines = sCCAL.Length == 0 ? null : DBInteractions.LoadCalendarLines(sCCAL, dtFrom, dtTo);
 				if (tblLines == null)
 					continue;
