@@ -40,6 +40,13 @@ namespace SylaZo
 			ApplyActivityBarStyles(enumUserView);
 			UpdateToolTip(enumUserView);
 
+			// The first view shows the current week; the availability dates follow it before the engineers are read for them.
+			if (enumCurrentTimeView == SS24_TimeScaleView.NONE)
+			{
+				ChangeScheduleChartTimeView(SS24_TimeScaleView.WEEK);
+				General.ofrmMainSS24.UpdateMenuByTimeScaleView(SS24_TimeScaleView.WEEK);
+			}
+
 			switch (enumUserView)
 			{
 				case SS24_UserView.ORDERSBYCONFIGURATION:
@@ -51,8 +58,7 @@ namespace SylaZo
 					tblResources = DBInteractions.LoadObjects(sCFSE);
 					break;
 				default:
-					if (DBInteractions.tblEmployees == null)
-						DBInteractions.ReloadServiceEmployees(dtBegin, dtEnd);
+					UIInteractions.ReloadServiceEmployees();
 					tblResources = DBInteractions.tblEmployees;
 					break;
 			}
@@ -118,11 +124,6 @@ namespace SylaZo
 			oChart.GanttModel = oModel;
 			ReloadCalendar();
 			oChart.GanttSheet.FirstVisibleRow = 0;
-			if (enumCurrentTimeView == SS24_TimeScaleView.NONE)
-			{
-				ChangeScheduleChartTimeView(SS24_TimeScaleView.WEEK);
-				General.ofrmMainSS24.UpdateMenuByTimeScaleView(SS24_TimeScaleView.WEEK);
-			}
 			oChart.Invalidate(true);
 		}
 
