@@ -193,8 +193,6 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); Chart.RaiseSheetMouse(GanttChart.SheetMouseUp, e); }
 		protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); Chart.RaiseSheetMouse(GanttChart.SheetClick, e); }
 		protected override void OnMouseDoubleClick(MouseEventArgs e) { base.OnMouseDoubleClick(e); Chart.RaiseSheetMouse(GanttChart.SheetDoubleClick, e); }
-		protected override void OnMouseWheel(MouseEventArgs e) { Chart.RaiseMouseWheel(e); }
-
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
@@ -239,9 +237,10 @@ namespace ILOG.Views.Gantt.Windows.Forms
 
 		protected override void OnMouseClick(MouseEventArgs e) { base.OnMouseClick(e); Chart.RaiseSheetMouse(GanttChart.TableClick, e); }
 		protected override void OnMouseDoubleClick(MouseEventArgs e) { base.OnMouseDoubleClick(e); Chart.RaiseSheetMouse(GanttChart.TableDoubleClick, e); }
-		protected override void OnMouseWheel(MouseEventArgs e) { Chart.RaiseMouseWheel(e); }
 	}
 
+	/// <summary>The chart: time scale, resource table and sheet. A wheel notch over the table or sheet reaches the chart's
+	/// MouseWheel once, as the window system passes the wheel on to the parent.</summary>
 	public class GanttChart : Control
 	{
 		const int TableWidth = 180, ScaleRowHeight = 20;
@@ -419,13 +418,6 @@ namespace ILOG.Views.Gantt.Windows.Forms
 			EventHandler[] click = { GanttSheetClick, GanttSheetDoubleClick, GanttTableClick, GanttTableDoubleClick };
 			if (which < 3) mouse[which]?.Invoke(this, e);
 			else click[which - 3]?.Invoke(this, e);
-		}
-
-		/// <summary>Raises MouseWheel for the sheet or table under the mouse, once.</summary>
-		internal void RaiseMouseWheel(MouseEventArgs e)
-		{
-			OnMouseWheel(e);
-			if (e is HandledMouseEventArgs handled) handled.Handled = true;
 		}
 
 		internal void RaiseDrag(int which, EventArgs e)
