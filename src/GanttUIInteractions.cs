@@ -314,12 +314,22 @@ namespace SylaZo
 					if (iFactor > 0 && iUnit >= 0 && iUnit < 7)
 						tsDuration = new[] { dtStart.AddYears(iFactor), dtStart.AddMonths(3 * iFactor), dtStart.AddMonths(iFactor), dtStart.AddDays(7 * iFactor),
 							dtStart.AddDays(iFactor), dtStart.AddHours(iFactor), dtStart.AddMinutes(iFactor) }[iUnit] - dtStart;
+					// Minor unit cvmi (the same units) times factor vmif: the lower time-scale row and the sheet's grid lines.
+					int iMinorUnit = General.TryParseInt(drSettings["cvmi"].ToString()), iMinorFactor = General.TryParseInt(drSettings["vmif"].ToString());
+					if (iMinorFactor > 0 && iMinorUnit >= 0 && iMinorUnit < 7)
+					{
+						oChart.MinorUnit = new[] { "Year", "Quarter", "Month", "Week", "Day", "Hour", "Minute" }[iMinorUnit];
+						oChart.MinorUnitFactor = iMinorFactor;
+					}
 					oChart.MajorUnitFormat = drSettings["cmjf"].ToString().Trim().Length > 0 ? drSettings["cmjf"].ToString().Trim() : null;
 					oChart.MinorUnitFormat = drSettings["cmif"].ToString().Trim().Length > 0 ? drSettings["cmif"].ToString().Trim() : null;
 					break;
 			}
 			if (enumCurrentTimeView == SS24_TimeScaleView.CUSTOM && enumTimeView != SS24_TimeScaleView.CUSTOM)
-				oChart.MajorUnitFormat = oChart.MinorUnitFormat = null;
+			{
+				oChart.MajorUnitFormat = oChart.MinorUnitFormat = oChart.MinorUnit = null;
+				oChart.MinorUnitFactor = 1;
+			}
 			enumCurrentTimeView = enumTimeView;
 			oChart.VisibleDuration = tsDuration;
 			oChart.FirstVisibleTime = dtStart;

@@ -131,7 +131,7 @@ namespace ILOG.Views.Gantt.Windows.Forms
 				g.DrawLine(Pens.Gainsboro, 0, y + rh - 1, Width, y + rh - 1);
 			}
 			if (Chart.TimeGrids.OfType<DefaultTimeGrid>().Any())
-				foreach (DateTime tick in Chart.GetTicks(Chart.MinorUnit))
+				foreach (DateTime tick in Chart.GetTicks(Chart.MinorUnit, Chart.MinorUnitFactor))
 					g.DrawLine(Pens.Gainsboro, Chart.GetX(tick), 0, Chart.GetX(tick), Height);
 			foreach (SimpleReservation reservation in model.Reservations)
 				DrawReservation(g, reservation);
@@ -247,6 +247,8 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		static readonly string[] Units = { "Hour", "Day", "Week", "Month", "Year" };
 		readonly VScrollBar scrollBar = new VScrollBar();
 		SimpleGanttModel model;
+		string minorUnit, minorUnitFormat, majorUnitFormat;
+		int minorUnitFactor = 1;
 		DateTime firstVisibleTime = DateTime.Today;
 		TimeSpan visibleDuration = TimeSpan.FromDays(7);
 		int sheetWidth = -1;
@@ -267,8 +269,8 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		public List<ActivityBarStyle> ActivityBarStyles { get; } = new List<ActivityBarStyle>();
 		public int RowHeight { get; set; } = 20;
 		/// <summary>Formats of the lower and upper time-scale rows; null takes the unit's default.</summary>
-		public string MinorUnitFormat { get; set; }
-		public string MajorUnitFormat { get; set; }
+		public string MinorUnitFormat { get { return minorUnitFormat; } set { minorUnitFormat = value; Invalidate(true); } }
+		public string MajorUnitFormat { get { return majorUnitFormat; } set { majorUnitFormat = value; Invalidate(true); } }
 		public bool ShowProgress { get; set; }
 		public Func<BaseActivity, string> ActivityToolTip { get; set; }
 
@@ -310,10 +312,19 @@ namespace ILOG.Views.Gantt.Windows.Forms
 			}
 		}
 
-		/// <summary>The smallest unit of Units whose width on screen is at least 45 pixels.</summary>
+		/// <summary>Unit of the lower time-scale row and the grid lines (Minute, Hour, Day, Week, Month, Quarter or Year);
+		/// while none is set, the smallest unit of Units whose width on screen is at least 45 pixels.</summary>
 		public string MinorUnit
 		{
-			get { return Units.FirstOrDefault(u => GetX(firstVisibleTime + UnitLength(u)) >= 45) ?? "Year"; }
+			get { return minorUnit ?? Units.FirstOrDefault(u => GetX(firstVisibleTime + UnitLength(u)) >= 45) ?? "Year"; }
+			set { minorUnit = value; Invalidate(true); }
+		}
+
+		/// <summary>Number of minor units from one tick of the lower row to the next.</summary>
+		public int MinorUnitFactor
+		{
+			get { return minorUnitFactor; }
+			set { minorUnitFactor = Math.Max(1, value); Invalidate(true); }
 		}
 
 		public int GetX(DateTime time)
@@ -328,22 +339,24 @@ namespace ILOG.Views.Gantt.Windows.Forms
 
 		static TimeSpan UnitLength(string unit)
 		{
-			switch (unit) { case "Hour": return TimeSpan.FromHours(1); case "Day": return TimeSpan.FromDays(1); case "Week": return TimeSpan.FromDays(7); case "Month": return TimeSpan.FromDays(30); }
+			switch (unit) { case "Minute": return TimeSpan.FromMinutes(1); case "Hour": return TimeSpan.FromHours(1); case "Day": return TimeSpan.FromDays(1); case "Week": return TimeSpan.FromDays(7); case "Month": return TimeSpan.FromDays(30); }
 			return TimeSpan.FromDays(365);
 		}
 
-		internal IEnumerable<DateTime> GetTicks(string unit)
+		internal IEnumerable<DateTime> GetTicks(string unit, int factor = 1)
 		{
 			DateTime t = firstVisibleTime, last = firstVisibleTime + visibleDuration;
 			switch (unit)
 			{
+				case "Minute": t = new DateTime(t.Year, t.Month, t.Day, t.Hour, t.Minute, 0); break;
 				case "Hour": t = new DateTime(t.Year, t.Month, t.Day, t.Hour, 0, 0); break;
 				case "Day": t = t.Date; break;
 				case "Week": t = t.Date.AddDays(-(((int)t.DayOfWeek + 6) % 7)); break;
 				case "Month": t = new DateTime(t.Year, t.Month, 1); break;
+				case "Quarter": t = new DateTime(t.Year, (t.Month - 1) / 3 * 3 + 1, 1); break;
 				default: t = new DateTime(t.Year, 1, 1); break;
 			}
-			for (; t < last; t = unit == "Month" ? t.AddMonths(1) : unit == "Year" ? t.AddYears(1) : t + UnitLength(unit))
+			for (; t < last; t = unit == "Month" ? t.AddMonths(factor) : unit == "Quarter" ? t.AddMonths(3 * factor) : unit == "Year" ? t.AddYears(factor) : t + TimeSpan.FromTicks(UnitLength(unit).Ticks * factor))
 				yield return t;
 		}
 
@@ -363,28 +376,33 @@ namespace ILOG.Views.Gantt.Windows.Forms
 		{
 			base.OnPaint(e);
 			Graphics g = e.Graphics;
-			string minor = MinorUnit, major = minor == "Hour" ? "Day" : minor == "Day" || minor == "Week" ? "Month" : "Year";
+			string minor = MinorUnit, major = minor == "Minute" ? "Hour" : minor == "Hour" ? "Day" : minor == "Day" || minor == "Week" ? "Month" : "Year";
 			g.FillRectangle(Brushes.Gainsboro, 0, 0, Width, 2 * ScaleRowHeight);
 			g.SetClip(new Rectangle(TableWidth, 0, GanttSheet.Width, 2 * ScaleRowHeight));
-			DrawScaleRow(g, major, MajorUnitFormat ?? DefaultFormat(major, true), 0);
-			DrawScaleRow(g, minor, MinorUnitFormat ?? DefaultFormat(minor, false), ScaleRowHeight);
+			DrawScaleRow(g, GetTicks(major), MajorUnitFormat ?? DefaultFormat(major, true), 0);
+			DrawScaleRow(g, GetTicks(minor, MinorUnitFactor), MinorUnitFormat ?? DefaultFormat(minor, false), ScaleRowHeight);
 			g.ResetClip();
 			g.DrawLine(Pens.Gray, 0, 2 * ScaleRowHeight - 1, Width, 2 * ScaleRowHeight - 1);
 		}
 
 		static string DefaultFormat(string unit, bool major)
 		{
-			switch (unit) { case "Hour": return "HH"; case "Day": return major ? "ddd dd MMM yyyy" : "ddd dd"; case "Week": return "dd"; case "Month": return major ? "MMMM yyyy" : "MMM"; }
+			switch (unit) { case "Minute": return "mm"; case "Hour": return major ? "dd MMM HH:00" : "HH"; case "Day": return major ? "ddd dd MMM yyyy" : "ddd dd"; case "Week": return "dd"; case "Month": case "Quarter": return major ? "MMMM yyyy" : "MMM"; }
 			return "yyyy";
 		}
 
-		void DrawScaleRow(Graphics g, string unit, string format, int y)
+		/// <summary>A line at each tick; a label where it does not run into the one before.</summary>
+		void DrawScaleRow(Graphics g, IEnumerable<DateTime> ticks, string format, int y)
 		{
-			foreach (DateTime tick in GetTicks(unit))
+			int free = 0;
+			foreach (DateTime tick in ticks)
 			{
-				int x = TableWidth + GetX(tick);
+				int x = TableWidth + GetX(tick), left = Math.Max(x, TableWidth) + 2;
 				g.DrawLine(Pens.Gray, x, y, x, y + ScaleRowHeight);
-				TextRenderer.DrawText(g, tick.ToString(format), Font, new Point(Math.Max(x, TableWidth) + 2, y + 3), ForeColor);
+				if (left < free) continue;
+				string text = tick.ToString(format);
+				TextRenderer.DrawText(g, text, Font, new Point(left, y + 3), ForeColor);
+				free = left + TextRenderer.MeasureText(g, text, Font).Width;
 			}
 		}
 
