@@ -158,54 +158,84 @@ namespace SylaZo
 		/// </summary>
 		public static DataTable LoadServiceOrdersByConfiguration(int type, DateTime STime, DateTime ETime)
 		{
-			bool bOracle = General.Platform == SS24_PLATFORM.Oracle;
-			Func<string, string> Flag = c => bOracle ? "CASE tssoc200." + c + " WHEN 1 THEN 'True' ELSE 'False' END " + c : "tssoc200." + c;
 			DataRow drUSETT = tblUserSettings.Rows[0];
 			ArrayList lstValues = new ArrayList();
+			string sIn = "";
 			string sStatus = "";
-			string sSQL = "SELECT tssoc200.orno, tssoc200.ccfg, tscfg220.dsca as \"desc\", tssoc200.ordt, tssoc200.osta, tssoc200.cwoc, " +
-				"tssoc200.csar, tssoc200.cstp, tssoc200.emno, " + Flag("blyn") + ", tssoc200.emer, " + Flag("ityn") + ", tssoc200.crit, tssoc200.ordu, " +
-				"tssoc200.tvdu, tssoc200.pstm, tssoc200.pftm, tssoc200.estm, tssoc200.lftm, " + Flag("otim") + ", " + Flag("appo") + ", " + Flag("rsrp") + ", " +
-				"tssoc200.ract, tssoc200.cprj, tssoc200.csco, tssoc200.csqu, tssoc200.stbp, tssoc200.stna, tssoc200.tstm, tssoc200.astm, tssoc200.aftm, tssoc200.lcad, " +
-				"tccom130.nama, tccom130.name as city, tccom130.ccty, tccom130.pstc as zipc, tssoc200.logon, " + Flag("otyn") + ", " +
-				"tccom130.namc, tccom130.hono, '' as peng, x.dsca as peng1, y.dsca as peng2, z.dsca as reng, tsmdm140.dsca as aeng " +
-				"FROM tssoc200 LEFT JOIN tccom130 ON tccom130.cadr = tssoc200.lcad LEFT OUTER JOIN tscfg220 ON tssoc200.ccfg = tscfg220.ccfg " +
-				"LEFT OUTER JOIN tsmdm140 x ON tscfg220.teca = x.emno LEFT OUTER JOIN tsmdm140 y ON tscfg220.tecb = y.emno " +
-				"LEFT OUTER JOIN tsmdm140 z ON tscfg220.tecr = z.emno ";
-			if (bOracle)
-				sSQL += "LEFT OUTER JOIN (SELECT orno, MIN(acln) acln FROM tssoc210 GROUP BY orno) MINACLN ON MINACLN.orno = tssoc200.orno " +
-					"LEFT OUTER JOIN tssoc210 ON tssoc210.orno = MINACLN.orno AND tssoc210.acln = MINACLN.acln ";
-			else
-				sSQL += "LEFT OUTER JOIN tssoc210 ON (tssoc210.orno = tssoc200.orno AND tssoc210.acln = " +
-					"(SELECT MIN(tssoc210.acln) FROM tssoc210 WHERE tssoc210.orno = tssoc200.orno)) ";
-			sSQL += "LEFT OUTER JOIN tscfg200 ON (tssoc210.ccfg = tscfg200.ccfg AND tssoc210.crob = tscfg200.crob AND tssoc210.oseq = tscfg200.oseq) " +
-				"LEFT OUTER JOIN tsmdm140 ON tscfg200.emno = tsmdm140.emno WHERE 1 = 1 ";
-
-			foreach (string[] arrSelection in new string[][] { new string[] { "scse", "cwoc" }, new string[] { "sase", "csar" } })
+			string sHorizon = "";
+			string sSQL;
+			if (General.Platform == SS24_PLATFORM.SqlServer)
 			{
-				string sIn = SplitCwoc(drUSETT[arrSelection[0]].ToString());
-				if (sIn.Length > 0)
-					sSQL += " AND tssoc200." + arrSelection[1] + " IN " + sIn;
+				sSQL = "SELECT tssoc200.orno, tssoc200.ccfg, tscfg220.dsca as \"desc\", tssoc200.ordt, tssoc200.osta, tssoc200.cwoc, ";
+				sSQL += "tssoc200.csar, tssoc200.cstp, tssoc200.emno, tssoc200.blyn, tssoc200.emer, tssoc200.ityn, tssoc200.crit, tssoc200.ordu, ";
+				sSQL += "tssoc200.tvdu, tssoc200.pstm, tssoc200.pftm, tssoc200.estm, tssoc200.lftm, tssoc200.otim, tssoc200.appo, tssoc200.rsrp, ";
+				sSQL += "tssoc200.ract, tssoc200.cprj, tssoc200.csco, tssoc200.csqu, tssoc200.stbp, tssoc200.stna, tssoc200.tstm, tssoc200.astm, tssoc200.aftm, tssoc200.lcad, ";
+				sSQL += "tccom130.nama, tccom130.name as city, tccom130.ccty, tccom130.pstc as zipc, tssoc200.logon, tssoc200.otyn, ";
 			}
-			string sSTSE = drUSETT["stse"].ToString().Trim();
-			if (General.BackEndVersion == SS24_BACKEND.ERPLN && sSTSE.Length > 0)
+			else
 			{
-				string sIn = SplitCwoc(sSTSE.Replace(sEmptyCSTP, String.Empty));
-				sSQL += " AND (" + (sIn.Length > 0 ? " tssoc200.cstp IN " + sIn : "");
-				if (sSTSE.Contains(sEmptyCSTP))
-					sSQL += (sIn.Length > 0 ? " OR" : "") + " tssoc200.cstp is NULL OR tssoc200.cstp = ' ' ";
+				sSQL = "SELECT tssoc200.orno, tssoc200.ccfg, tscfg220.dsca as \"desc\", tssoc200.ordt, tssoc200.osta, tssoc200.cwoc, ";
+				sSQL += "tssoc200.csar, tssoc200.cstp, tssoc200.emno, CASE tssoc200.blyn WHEN 1 THEN 'True' ELSE 'False' END blyn, tssoc200.emer, ";
+				sSQL += "CASE tssoc200.ityn WHEN 1 THEN 'True' ELSE 'False' END ityn, tssoc200.crit, tssoc200.ordu, ";
+				sSQL += "tssoc200.tvdu, tssoc200.pstm, tssoc200.pftm, tssoc200.estm, tssoc200.lftm, CASE tssoc200.otim WHEN 1 THEN 'True' ELSE 'False' END otim, ";
+				sSQL += "CASE tssoc200.appo WHEN 1 THEN 'True' ELSE 'False' END appo, CASE tssoc200.rsrp WHEN 1 THEN 'True' ELSE 'False' END rsrp, ";
+				sSQL += "tssoc200.ract, tssoc200.cprj, tssoc200.csco, tssoc200.csqu, tssoc200.stbp, tssoc200.stna, tssoc200.tstm, tssoc200.astm, tssoc200.aftm, tssoc200.lcad, ";
+				sSQL += "tccom130.nama, tccom130.name as city, tccom130.ccty, tccom130.pstc as zipc, tssoc200.logon, CASE tssoc200.otyn WHEN 1 THEN 'True' ELSE 'False' END otyn, ";
+			}
+			sSQL += "tccom130.namc, tccom130.hono, '' as peng, x.dsca as peng1, y.dsca as peng2, z.dsca as reng, tsmdm140.dsca as aeng ";
+			sSQL += "FROM tssoc200 LEFT JOIN tccom130 ON tccom130.cadr = tssoc200.lcad ";
+			sSQL += "LEFT OUTER JOIN tscfg220 ON tssoc200.ccfg = tscfg220.ccfg ";
+			sSQL += "LEFT OUTER JOIN tsmdm140 x ON tscfg220.teca = x.emno ";
+			sSQL += "LEFT OUTER JOIN tsmdm140 y ON tscfg220.tecb = y.emno ";
+			sSQL += "LEFT OUTER JOIN tsmdm140 z ON tscfg220.tecr = z.emno ";
+			if (General.Platform == SS24_PLATFORM.SqlServer)
+			{
+				sSQL += "LEFT OUTER JOIN tssoc210 ON (tssoc210.orno = tssoc200.orno AND tssoc210.acln = ";
+				sSQL += "(SELECT MIN(tssoc210.acln) FROM tssoc210 WHERE tssoc210.orno = tssoc200.orno)) ";
+			}
+			else
+			{
+				sSQL += "LEFT OUTER JOIN (SELECT orno, MIN(acln) acln FROM tssoc210 GROUP BY orno) MINACLN ON MINACLN.orno = tssoc200.orno ";
+				sSQL += "LEFT OUTER JOIN tssoc210 ON tssoc210.orno = MINACLN.orno AND tssoc210.acln = MINACLN.acln ";
+			}
+			sSQL += "LEFT OUTER JOIN tscfg200 ON (tssoc210.ccfg = tscfg200.ccfg AND tssoc210.crob = tscfg200.crob AND tssoc210.oseq = tscfg200.oseq) ";
+			sSQL += "LEFT OUTER JOIN tsmdm140 ON tscfg200.emno = tsmdm140.emno ";
+			sSQL += "WHERE 1 = 1 ";
+
+			// The selections ("^C100^C200") go in as parameters, one ? per code.
+			sIn = GetInListWithParameters(drUSETT["scse"].ToString(), lstValues);
+			if (sIn.Length > 0)
+				sSQL += " AND tssoc200.cwoc IN " + sIn;
+			sIn = GetInListWithParameters(drUSETT["sase"].ToString(), lstValues);
+			if (sIn.Length > 0)
+				sSQL += " AND tssoc200.csar IN " + sIn;
+			if (General.BackEndVersion == SS24_BACKEND.ERPLN && drUSETT["stse"].ToString().Trim().Length > 0)
+			{
+				sIn = GetInListWithParameters(drUSETT["stse"].ToString().Replace(sEmptyCSTP, ""), lstValues);
+				sSQL += " AND (";
+				if (sIn.Length > 0)
+					sSQL += " tssoc200.cstp IN " + sIn;
+				if (sIn.Length > 0 && drUSETT["stse"].ToString().Contains(sEmptyCSTP))
+					sSQL += " OR";
+				if (drUSETT["stse"].ToString().Contains(sEmptyCSTP))
+					sSQL += " tssoc200.cstp is NULL OR tssoc200.cstp = ' ' ";
 				sSQL += ") ";
 			}
+
 			string[] arrFlags = { "vfro", "vplo", "vrlo", "vcmo", "vcoo", "vcao", "vclo" };
 			int[] arrStatus = { 5, 10, 15, 20, 23, 35, 25 };
 			for (int i = 0; i < arrFlags.Length; i++)
+			{
 				if (General.TryParseBool(drUSETT[arrFlags[i]].ToString()))
-					sStatus += (sStatus.Length > 0 ? " OR" : "") + " tssoc200.osta = " + arrStatus[i];
+				{
+					sStatus += sStatus.Length > 0 ? ", ?" : "?";
+					lstValues.Add(arrStatus[i]);
+				}
+			}
 			if (sStatus.Length == 0)
 				return null;
-			sSQL += " AND (" + sStatus + ") ";
+			sSQL += " AND tssoc200.osta IN (" + sStatus + ") ";
 
-			string sHorizon = "";
 			if (General.IsValidDate(STime.ToString()))
 			{
 				sHorizon = "tssoc200.pstm >= ?";
@@ -216,11 +246,14 @@ namespace SylaZo
 				sHorizon += (sHorizon.Length > 0 ? " AND " : "") + "tssoc200.pstm < ?";
 				lstValues.Add(ETime.Date.AddDays(1));
 			}
-			if (sHorizon.Length > 0)
-				sSQL += type == 30 ? " AND (tssoc200.pstm IS NULL OR (" + sHorizon + "))" : " AND " + sHorizon;
+			if (sHorizon.Length > 0 && type == 30)
+				sSQL += " AND (tssoc200.pstm IS NULL OR (" + sHorizon + "))";
+			else if (sHorizon.Length > 0)
+				sSQL += " AND " + sHorizon;
 			if (type == 20)
 				sSQL += " AND tssoc200.pstm IS NOT NULL AND tssoc200.ityn = 0";
-			sSQL += GetExcludeServiceOrderSeriesCondition("tssoc200.orno") + " ORDER BY tssoc200.ccfg, tssoc200.pstm";
+			sSQL += GetExcludeServiceOrderSeriesCondition("tssoc200.orno");
+			sSQL += " ORDER BY tssoc200.ccfg, tssoc200.pstm";
 
 			try
 			{
@@ -245,6 +278,25 @@ namespace SylaZo
 				General.WriteToLog("Error in LoadServiceOrdersByConfiguration, " + ex.Message + Environment.NewLine + ex.StackTrace, SS24_LogType.EXCEPTION);
 				return null;
 			}
+		}
+
+		/// <summary>
+		/// A selection ("^C100^C200") as the list after IN with one ? per code, the codes added to
+		/// lstValues; "" when nothing is selected (as SplitCwoc).
+		/// </summary>
+		static string GetInListWithParameters(string sSelection, ArrayList lstValues)
+		{
+			string sIn = "";
+			string[] arrCodes = sSelection.Trim().Split(General.DELIMITER);
+			for (int i = 1; i < arrCodes.Length; i++)
+			{
+				sIn += i > 1 ? ", ?" : "?";
+				if (General.Platform == SS24_PLATFORM.Oracle && arrCodes[i] == "")
+					lstValues.Add(" ");
+				else
+					lstValues.Add(arrCodes[i]);
+			}
+			return sIn.Length > 0 ? "(" + sIn + ")" : "";
 		}
 
 		/// <summary>
