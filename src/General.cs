@@ -341,15 +341,24 @@ namespace SylaZo
 		}
 
 		/// <summary>
-		/// Opens the help page named relative to the program folder, or says that it is missing.
+		/// Opens the help page named relative to the program folder, or says that it is missing or
+		/// that no program to open it is installed.
 		/// </summary>
 		public static void ShowHelp(Form oOwner, string sHelpPage)
 		{
 			string sFile = Path.Combine(ApplicationPath, sHelpPage.TrimStart('/'));
-			if (File.Exists(sFile))
-				Process.Start(sFile);
-			else
-				MessageBox.Show(oOwner, "The help page " + sHelpPage + " is not installed.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			try
+			{
+				if (File.Exists(sFile))
+					Process.Start(sFile);
+				else
+					MessageBox.Show(oOwner, GetI18NText("LBL00333").Replace("%1", sHelpPage), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			catch (Exception ex)
+			{
+				WriteToLog("Error in ShowHelp, " + ex.Message, SS24_LogType.ERROR);
+				MessageBox.Show(oOwner, GetI18NText("LBL00334").Replace("%1", sFile), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
 		}
 
 		public static CutCopyInfo GetFromClipboard(string sFormat)
