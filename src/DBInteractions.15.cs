@@ -262,7 +262,7 @@ namespace SylaZo
 				{
 					if (drOrder["ccfg"].ToString().Trim() == "")
 					{
-						drOrder["desc"] = "Empty Configuration";
+						drOrder["desc"] = General.GetI18NText("LBL00483");
 						drOrder["ccfg"] = General.EmptyConfigurationID;
 					}
 					foreach (string sEngineer in new string[] { "aeng", "peng1", "peng2", "reng" })

@@ -74,7 +74,7 @@ namespace SylaZo
 			}
 			if (enumUserView == SS24_UserView.ORDERSBYCONFIGURATION && General.EmptyConfigurationID != null)
 			{
-				oResource = new SimpleResource { ID = General.EmptyConfigurationID.ToString(), Name = "Empty Configuration" };
+				oResource = new SimpleResource { ID = General.EmptyConfigurationID.ToString(), Name = General.GetI18NText("LBL00483") };
 				oResource["ccfg"] = oResource.ID;
 				oResource["name"] = oResource.Name;
 				oModel.Resources.Add(oResource);

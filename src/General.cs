@@ -397,7 +397,7 @@ namespace SylaZo
 					}
 					break;
 				case "YesNo":
-					return TryParseBool(sValue) ? "Yes" : "No";
+					return TryParseBool(sValue) ? GetI18NText("LBL00484") : GetI18NText("LBL00485");
 				case "ColorProcedure":
 					switch ((SS24_ColorProcedure)TryParseInt(sValue))
 					{

@@ -105,7 +105,7 @@ namespace SylaZo
 			this.chkAvailable.Name = "chkAvailable";
 			this.chkAvailable.Size = new System.Drawing.Size(150, 20);
 			this.chkAvailable.TabIndex = 4;
-			this.chkAvailable.Text = "Available";
+			this.chkAvailable.Text = General.GetI18NText("LBL00335");
 			// 
 			// btnOK
 			// 
@@ -113,7 +113,7 @@ namespace SylaZo
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(80, 23);
 			this.btnOK.TabIndex = 5;
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
@@ -123,7 +123,7 @@ namespace SylaZo
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(80, 23);
 			this.btnCancel.TabIndex = 6;
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			// 
 			// frmAddCalendarLines
 			// 
@@ -137,7 +137,7 @@ namespace SylaZo
 			this.Name = "frmAddCalendarLines";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Add calendar line";
+			this.Text = General.GetI18NText("LBL00338");
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -35,7 +35,7 @@ namespace SylaZo
 		{
 			if (sCCAL.Length == 0 || cbAvailabilityType.Text.Trim().Length == 0)
 			{
-				General.ShowMessageBox("Please enter a calendar and an availability type.", MessageBoxIcon.Exclamation);
+				General.ShowMessageBox(General.GetI18NText("LBL00486"), MessageBoxIcon.Exclamation);
 				return;
 			}
 			if (dtPickerFrom.Value >= dtPickerTo.Value)
@@ -45,7 +45,7 @@ namespace SylaZo
 			}
 			if (!DBInteractions.InsertCalendarLine(sCCAL, cbAvailabilityType.Text.Trim(), txtDescription.Text.Trim(), dtPickerFrom.Value, dtPickerTo.Value, chkAvailable.Checked ? 1 : 0))
 			{
-				General.ShowMessageBox("The calendar line could not be saved.", MessageBoxIcon.Error);
+				General.ShowMessageBox(General.GetI18NText("LBL00487"), MessageBoxIcon.Error);
 				return;
 			}
 			UIInteractions.ReloadCalendar(sCCAL);

@@ -44,7 +44,7 @@ namespace SylaZo
 			this.lblWeeks.Location = new System.Drawing.Point(12, 45);
 			this.lblWeeks.Name = "lblWeeks";
 			this.lblWeeks.Size = new System.Drawing.Size(90, 20);
-			this.lblWeeks.Text = "Weeks";
+			this.lblWeeks.Text = General.GetI18NText("LBL00339");
 			// 
 			// numWeeks
 			// 
@@ -62,7 +62,7 @@ namespace SylaZo
 			this.btnCalculate.Name = "btnCalculate";
 			this.btnCalculate.Size = new System.Drawing.Size(80, 23);
 			this.btnCalculate.TabIndex = 2;
-			this.btnCalculate.Text = "Calculate";
+			this.btnCalculate.Text = General.GetI18NText("LBL00340");
 			this.btnCalculate.Click += new System.EventHandler(this.btnCalculate_Click);
 			// 
 			// btnClose
@@ -72,7 +72,7 @@ namespace SylaZo
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(80, 23);
 			this.btnClose.TabIndex = 3;
-			this.btnClose.Text = "Close";
+			this.btnClose.Text = General.GetI18NText("LBL00341");
 			// 
 			// frmCapacityCalculator
 			// 
@@ -86,7 +86,7 @@ namespace SylaZo
 			this.Name = "frmCapacityCalculator";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Capacity calculator";
+			this.Text = General.GetI18NText("LBL00342");
 			((System.ComponentModel.ISupportInitialize)(this.numWeeks)).EndInit();
 			this.ResumeLayout(false);
 		}

@@ -35,7 +35,7 @@ namespace SylaZo
 			for (int i = 0; i < iWeeks; i++)
 			{
 				DateTime dtWeek = dtFrom.AddDays(7 * i), dtWeekEnd = dtWeek.AddDays(7).AddSeconds(-1);
-				arrWeeks[i] = "W" + CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(dtWeek, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday).ToString("00") + " " + dtWeek.ToShortDateString();
+				arrWeeks[i] = General.GetI18NText("LBL00503") + CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(dtWeek, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday).ToString("00") + " " + dtWeek.ToShortDateString();
 				arrOrder[i] = DBInteractions.GetCumulativeActivityDuration(dtWeek, dtWeekEnd).ToString();
 				DBInteractions.GetCumulativeTravelDuration(dtWeek, dtWeekEnd, ref dTravel, "");
 				arrOrderTravel[i] = dTravel.ToString();

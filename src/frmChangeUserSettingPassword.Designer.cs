@@ -32,7 +32,7 @@ namespace SylaZo
 			this.lblUserSettingsID.AutoSize = true;
 			this.lblUserSettingsID.Location = new System.Drawing.Point(12, 15);
 			this.lblUserSettingsID.Name = "lblUserSettingsID";
-			this.lblUserSettingsID.Text = "Settings ID";
+			this.lblUserSettingsID.Text = General.GetI18NText("LBL00343");
 			// 
 			// txtUserSettingsID
 			// 
@@ -47,7 +47,7 @@ namespace SylaZo
 			this.lblOldPassword.AutoSize = true;
 			this.lblOldPassword.Location = new System.Drawing.Point(12, 45);
 			this.lblOldPassword.Name = "lblOldPassword";
-			this.lblOldPassword.Text = "Old password";
+			this.lblOldPassword.Text = General.GetI18NText("LBL00344");
 			// 
 			// txtOldPassword
 			// 
@@ -61,7 +61,7 @@ namespace SylaZo
 			this.lblNewPassword.AutoSize = true;
 			this.lblNewPassword.Location = new System.Drawing.Point(12, 75);
 			this.lblNewPassword.Name = "lblNewPassword";
-			this.lblNewPassword.Text = "New password";
+			this.lblNewPassword.Text = General.GetI18NText("LBL00345");
 			// 
 			// txtNewPassword
 			// 
@@ -75,7 +75,7 @@ namespace SylaZo
 			this.lblConfirmPassword.AutoSize = true;
 			this.lblConfirmPassword.Location = new System.Drawing.Point(12, 105);
 			this.lblConfirmPassword.Name = "lblConfirmPassword";
-			this.lblConfirmPassword.Text = "Confirm new password";
+			this.lblConfirmPassword.Text = General.GetI18NText("LBL00346");
 			// 
 			// txtConfirmPassword
 			// 
@@ -89,7 +89,7 @@ namespace SylaZo
 			this.btnOK.Location = new System.Drawing.Point(164, 137);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.UseVisualStyleBackColor = true;
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
@@ -99,7 +99,7 @@ namespace SylaZo
 			this.btnCancel.Location = new System.Drawing.Point(245, 137);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			this.btnCancel.UseVisualStyleBackColor = true;
 			// 
 			// frmChangeUserSettingPassword
@@ -123,7 +123,7 @@ namespace SylaZo
 			this.Name = "frmChangeUserSettingPassword";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Change password";
+			this.Text = General.GetI18NText("LBL00347");
 			this.Load += new System.EventHandler(this.frmChangeUserSettingPassword_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();

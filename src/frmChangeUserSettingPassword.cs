@@ -25,11 +25,11 @@ namespace SylaZo
 			DataRow[] arrRows = DBInteractions.GetUserSettingIDs().Select("seco = '" + DBInteractions.SQLDELIMIT(General.CurrentUser.Trim()) + "'");
 
 			if (arrRows.Length == 0 || arrRows[0]["spwd"].ToString() != txtOldPassword.Text)
-				sMessage = "The old password is not correct.";
+				sMessage = General.GetI18NText("LBL00488");
 			else if (txtNewPassword.Text.Length == 0)
-				sMessage = "Please enter a new password.";
+				sMessage = General.GetI18NText("LBL00489");
 			else if (txtNewPassword.Text != txtConfirmPassword.Text)
-				sMessage = "The new password and its confirmation differ.";
+				sMessage = General.GetI18NText("LBL00490");
 
 			if (sMessage.Length > 0)
 			{

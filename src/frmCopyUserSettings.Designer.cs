@@ -28,7 +28,7 @@ namespace SylaZo
 			this.lblFromUserSettings.AutoSize = true;
 			this.lblFromUserSettings.Location = new System.Drawing.Point(12, 15);
 			this.lblFromUserSettings.Name = "lblFromUserSettings";
-			this.lblFromUserSettings.Text = "Copy settings of";
+			this.lblFromUserSettings.Text = General.GetI18NText("LBL00348");
 			// 
 			// cbFromUserSettings
 			// 
@@ -42,7 +42,7 @@ namespace SylaZo
 			this.lblToUserSettings.AutoSize = true;
 			this.lblToUserSettings.Location = new System.Drawing.Point(12, 45);
 			this.lblToUserSettings.Name = "lblToUserSettings";
-			this.lblToUserSettings.Text = "to settings IDs";
+			this.lblToUserSettings.Text = General.GetI18NText("LBL00349");
 			// 
 			// chkLstToUserSettings
 			// 
@@ -57,7 +57,7 @@ namespace SylaZo
 			this.btnOK.Location = new System.Drawing.Point(144, 207);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.UseVisualStyleBackColor = true;
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
@@ -67,7 +67,7 @@ namespace SylaZo
 			this.btnCancel.Location = new System.Drawing.Point(225, 207);
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 23);
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			this.btnCancel.UseVisualStyleBackColor = true;
 			// 
 			// frmCopyUserSettings
@@ -87,7 +87,7 @@ namespace SylaZo
 			this.Name = "frmCopyUserSettings";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Copy user settings";
+			this.Text = General.GetI18NText("LBL00350");
 			this.Load += new System.EventHandler(this.frmCopyUserSettings_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();

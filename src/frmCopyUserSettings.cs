@@ -37,7 +37,7 @@ namespace SylaZo
 			}
 			if (cbFromUserSettings.SelectedIndex == -1 || lstTargets.Count == 0)
 			{
-				General.ShowMessageBox("Please select the settings ID to copy from and at least one other settings ID to copy to.", MessageBoxIcon.Warning);
+				General.ShowMessageBox(General.GetI18NText("LBL00491"), MessageBoxIcon.Warning);
 				return;
 			}
 			if (DBInteractions.CopyUserSettings(cbFromUserSettings.Text, lstTargets))

@@ -53,7 +53,7 @@ namespace SylaZo
 			this.lblMajor.Location = new System.Drawing.Point(12, 45);
 			this.lblMajor.Name = "lblMajor";
 			this.lblMajor.Size = new System.Drawing.Size(90, 20);
-			this.lblMajor.Text = "Major scale";
+			this.lblMajor.Text = General.GetI18NText("LBL00351");
 			// 
 			// cbMajorUnit
 			// 
@@ -84,7 +84,7 @@ namespace SylaZo
 			this.lblMinor.Location = new System.Drawing.Point(12, 75);
 			this.lblMinor.Name = "lblMinor";
 			this.lblMinor.Size = new System.Drawing.Size(90, 20);
-			this.lblMinor.Text = "Minor scale";
+			this.lblMinor.Text = General.GetI18NText("LBL00352");
 			// 
 			// cbMinorUnit
 			// 
@@ -125,7 +125,7 @@ namespace SylaZo
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(80, 23);
 			this.btnOK.TabIndex = 8;
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
@@ -135,7 +135,7 @@ namespace SylaZo
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(80, 23);
 			this.btnCancel.TabIndex = 9;
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			// 
 			// frmCustomTimescale
 			// 

@@ -19,7 +19,7 @@ namespace SylaZo
 		{
 			DataRow drSettings = DBInteractions.tblUserSettings.Rows[0];
 			DateTime dtStart = General.TryParseDateTime(drSettings["cvst"].ToString());
-			string[] arrUnits = { "Year", "Quarter", "Month", "Week", "Day", "Hour", "Minute" };
+			string[] arrUnits = { General.GetI18NText("LBL00504"), General.GetI18NText("LBL00505"), General.GetI18NText("LBL00506"), General.GetI18NText("LBL00507"), General.GetI18NText("LBL00354"), General.GetI18NText("LBL00508"), General.GetI18NText("LBL00509") };
 
 			cbMajorUnit.Items.AddRange(arrUnits);
 			cbMinorUnit.Items.AddRange(arrUnits);

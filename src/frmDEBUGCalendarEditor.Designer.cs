@@ -36,14 +36,14 @@ namespace SylaZo
 			// 
 			// ract, day, times
 			// 
-			this.ract.HeaderText = "Availability type";
+			this.ract.HeaderText = General.GetI18NText("LBL00353");
 			this.ract.Name = "ract";
 			this.ract.ReadOnly = true;
-			this.day.HeaderText = "Day";
+			this.day.HeaderText = General.GetI18NText("LBL00354");
 			this.day.Name = "day";
 			this.day.ReadOnly = true;
 			this.times.FillWeight = 200F;
-			this.times.HeaderText = "Working times";
+			this.times.HeaderText = General.GetI18NText("LBL00355");
 			this.times.Name = "times";
 			// 
 			// frmDEBUGCalendarEditor
@@ -53,7 +53,7 @@ namespace SylaZo
 			this.Name = "frmDEBUGCalendarEditor";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Calendar";
+			this.Text = General.GetI18NText("LBL00292");
 			this.Load += new System.EventHandler(this.frmDEBUGCalendarEditor_Load);
 			((System.ComponentModel.ISupportInitialize)(this.dgvCalendar)).EndInit();
 			this.ResumeLayout(false);

@@ -77,7 +77,7 @@ namespace SylaZo
 			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size(80, 23);
 			this.btnAdd.TabIndex = 4;
-			this.btnAdd.Text = "Add";
+			this.btnAdd.Text = General.GetI18NText("LBL00356");
 			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
 			// 
 			// dgvConditions
@@ -96,11 +96,11 @@ namespace SylaZo
 			// 
 			// attr, cond, valu
 			// 
-			this.attr.HeaderText = "Field";
+			this.attr.HeaderText = General.GetI18NText("LBL00357");
 			this.attr.Name = "attr";
-			this.cond.HeaderText = "Condition";
+			this.cond.HeaderText = General.GetI18NText("LBL00358");
 			this.cond.Name = "cond";
-			this.valu.HeaderText = "Value";
+			this.valu.HeaderText = General.GetI18NText("LBL00359");
 			this.valu.Name = "valu";
 			// 
 			// btnRemove
@@ -109,7 +109,7 @@ namespace SylaZo
 			this.btnRemove.Name = "btnRemove";
 			this.btnRemove.Size = new System.Drawing.Size(80, 23);
 			this.btnRemove.TabIndex = 6;
-			this.btnRemove.Text = "Remove";
+			this.btnRemove.Text = General.GetI18NText("LBL00360");
 			this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
 			// 
 			// btnDelete
@@ -119,7 +119,7 @@ namespace SylaZo
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.Size = new System.Drawing.Size(100, 23);
 			this.btnDelete.TabIndex = 7;
-			this.btnDelete.Text = "Delete filter";
+			this.btnDelete.Text = General.GetI18NText("LBL00361");
 			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
 			// btnOK
@@ -128,7 +128,7 @@ namespace SylaZo
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(80, 23);
 			this.btnOK.TabIndex = 8;
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
@@ -138,7 +138,7 @@ namespace SylaZo
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(80, 23);
 			this.btnCancel.TabIndex = 9;
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			// 
 			// frmFilters
 			// 
@@ -151,7 +151,7 @@ namespace SylaZo
 			this.Name = "frmFilters";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Filters";
+			this.Text = General.GetI18NText("LBL00362");
 			((System.ComponentModel.ISupportInitialize)(this.dgvConditions)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

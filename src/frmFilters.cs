@@ -69,7 +69,7 @@ namespace SylaZo
 		{
 			if (cbField.SelectedIndex < 0 || cbOperator.SelectedIndex < 0 || txtValue.Text.Trim().Length == 0)
 			{
-				General.ShowMessageBox("Please choose a field and a condition and enter a value.", MessageBoxIcon.Exclamation);
+				General.ShowMessageBox(General.GetI18NText("LBL00492"), MessageBoxIcon.Exclamation);
 				return;
 			}
 			AddCondition(cbField.SelectedIndex, cbOperator.SelectedIndex.ToString(), txtValue.Text.Trim());
@@ -88,12 +88,12 @@ namespace SylaZo
 
 			if (cbFilter.Text.Trim().Length == 0 || dgvConditions.Rows.Count == 0)
 			{
-				General.ShowMessageBox("Please enter a name and at least one condition for the filter.", MessageBoxIcon.Exclamation);
+				General.ShowMessageBox(General.GetI18NText("LBL00493"), MessageBoxIcon.Exclamation);
 				return;
 			}
 			if (!DBInteractions.SaveFilterAndConditions(DBInteractions.tblUserSettings.Rows[0]["seco"].ToString().Trim(), General.GetViewTypeForFilters(General.SS24CurrentView), cbFilter.Text.Trim(), ref sCFLT, dgvConditions.Rows))
 			{
-				General.ShowMessageBox("The filter could not be saved.", MessageBoxIcon.Error);
+				General.ShowMessageBox(General.GetI18NText("LBL00494"), MessageBoxIcon.Error);
 				return;
 			}
 			// A saved filter gets a new key; the applied filter follows it.
@@ -107,7 +107,7 @@ namespace SylaZo
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if (General.ShowMessageBox("Delete the filter '" + cbFilter.Text.Trim() + "'?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (General.ShowMessageBox(General.GetI18NText("LBL00495").Replace("%1", cbFilter.Text.Trim()), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
 			if (sCFLT == General.CurrentFilter)
 				UIInteractions.ProcessUndoFilter();

@@ -36,7 +36,7 @@ namespace SylaZo
 			this.lblUser.Location = new System.Drawing.Point(12, 19);
 			this.lblUser.Name = "lblUser";
 			this.lblUser.Size = new System.Drawing.Size(130, 20);
-			this.lblUser.Text = "User";
+			this.lblUser.Text = General.GetI18NText("LBL00363");
 			// 
 			// txtUser
 			// 
@@ -50,7 +50,7 @@ namespace SylaZo
 			this.lblPassword.Location = new System.Drawing.Point(12, 49);
 			this.lblPassword.Name = "lblPassword";
 			this.lblPassword.Size = new System.Drawing.Size(130, 20);
-			this.lblPassword.Text = "Password";
+			this.lblPassword.Text = General.GetI18NText("LBL00364");
 			// 
 			// txtPassword
 			// 
@@ -65,7 +65,7 @@ namespace SylaZo
 			this.lblDSN.Location = new System.Drawing.Point(12, 79);
 			this.lblDSN.Name = "lblDSN";
 			this.lblDSN.Size = new System.Drawing.Size(130, 20);
-			this.lblDSN.Text = "Data source (DSN)";
+			this.lblDSN.Text = General.GetI18NText("LBL00365");
 			// 
 			// txtDSN
 			// 
@@ -79,7 +79,7 @@ namespace SylaZo
 			this.lblDatabase.Location = new System.Drawing.Point(12, 109);
 			this.lblDatabase.Name = "lblDatabase";
 			this.lblDatabase.Size = new System.Drawing.Size(130, 20);
-			this.lblDatabase.Text = "Database";
+			this.lblDatabase.Text = General.GetI18NText("LBL00366");
 			// 
 			// txtDatabase
 			// 
@@ -93,7 +93,7 @@ namespace SylaZo
 			this.lblPlatform.Location = new System.Drawing.Point(12, 139);
 			this.lblPlatform.Name = "lblPlatform";
 			this.lblPlatform.Size = new System.Drawing.Size(130, 20);
-			this.lblPlatform.Text = "Platform";
+			this.lblPlatform.Text = General.GetI18NText("LBL00367");
 			// 
 			// cbPlatform
 			// 
@@ -108,7 +108,7 @@ namespace SylaZo
 			this.lblServer.Location = new System.Drawing.Point(12, 169);
 			this.lblServer.Name = "lblServer";
 			this.lblServer.Size = new System.Drawing.Size(130, 20);
-			this.lblServer.Text = "Database server";
+			this.lblServer.Text = General.GetI18NText("LBL00368");
 			// 
 			// txtServer
 			// 
@@ -123,7 +123,7 @@ namespace SylaZo
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 25);
 			this.btnOK.TabIndex = 6;
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
@@ -133,7 +133,7 @@ namespace SylaZo
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 25);
 			this.btnCancel.TabIndex = 7;
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			// 
 			// frmLogin
 			// 
@@ -159,7 +159,7 @@ namespace SylaZo
 			this.MinimizeBox = false;
 			this.Name = "frmLogin";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "SylaZo - Login";
+			this.Text = General.GetI18NText("LBL00369");
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -33,7 +33,7 @@ namespace SylaZo
 				General.SaveBSSFile();
 				DialogResult = DialogResult.OK;
 			}
-			else if (General.ShowMessageBox("The database cannot be reached with this login. Please check the entries and try again.",
+			else if (General.ShowMessageBox(General.GetI18NText("LBL00496"),
 				MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
 			{
 				DialogResult = DialogResult.Cancel;

@@ -35,7 +35,7 @@ namespace SylaZo
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(80, 23);
 			this.btnOK.TabIndex = 1;
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
@@ -45,7 +45,7 @@ namespace SylaZo
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(80, 23);
 			this.btnCancel.TabIndex = 2;
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			// 
 			// frmMakeWorkingHoursAvailable
 			// 
@@ -59,7 +59,7 @@ namespace SylaZo
 			this.Name = "frmMakeWorkingHoursAvailable";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Make working hours available";
+			this.Text = General.GetI18NText("LBL00370");
 			this.ResumeLayout(false);
 		}
 

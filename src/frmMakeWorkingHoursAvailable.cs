@@ -27,7 +27,7 @@ namespace SylaZo
 		{
 			if (chkLstLines.CheckedIndices.Count == 0)
 			{
-				General.ShowMessageBox("Please check the calendar lines to make available.", MessageBoxIcon.Exclamation);
+				General.ShowMessageBox(General.GetI18NText("LBL00497"), MessageBoxIcon.Exclamation);
 				return;
 			}
 			foreach (int iIndex in chkLstLines.CheckedIndices)

@@ -44,7 +44,7 @@ namespace SylaZo
             this.chkSelectAll.Location = new System.Drawing.Point(12, 252);
             this.chkSelectAll.Name = "chkSelectAll";
             this.chkSelectAll.TabIndex = 1;
-            this.chkSelectAll.Text = "All";
+            this.chkSelectAll.Text = General.GetI18NText("LBL00371");
             this.chkSelectAll.CheckedChanged += new System.EventHandler(this.chkSelectAll_CheckedChanged);
             // 
             // btnOK
@@ -53,7 +53,7 @@ namespace SylaZo
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 2;
-            this.btnOK.Text = "OK";
+            this.btnOK.Text = General.GetI18NText("LBL00336");
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -64,7 +64,7 @@ namespace SylaZo
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 3;
-            this.btnCancel.Text = "Cancel";
+            this.btnCancel.Text = General.GetI18NText("LBL00337");
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // frmRefreshPlanningData
@@ -83,7 +83,7 @@ namespace SylaZo
             this.Name = "frmRefreshPlanningData";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Synchronize Planning Data";
+            this.Text = General.GetI18NText("LBL00372");
             this.Load += new System.EventHandler(this.frmRefreshPlanningData_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -44,7 +44,7 @@ namespace SylaZo
 
 			if (S3Interactions.InitalizeS3Interactor() == false)
 			{
-				General.ShowMessageBox("Could not connect to the appropriate instance of Synchronizer.\nPlease contact Service Synchronizer administrator.", MessageBoxIcon.Exclamation);
+				General.ShowMessageBox(General.GetI18NText("LBL00498"), MessageBoxIcon.Exclamation);
 				return;
 			}
 

@@ -64,14 +64,14 @@ namespace SylaZo
 
         private void InitDefaultDataForGeneralTab()
         {
-            SetComboItems(cbView, "Orders by engineer", "Orders by configuration", "Activities by engineer", "Activities by objects",
-                "Planned activities by configuration", "Planned activities by objects", "Activities by order");
-            SetComboItems(cbSortOrder, "Ascending", "Descending");
-            SetComboItems(cbTimeScale, "Day", "Week", "Month", "Quarter", "Year");
+            SetComboItems(cbView, General.GetI18NText("LBL00172"), General.GetI18NText("LBL00171"), General.GetI18NText("LBL00008"), General.GetI18NText("LBL00275"),
+                General.GetI18NText("LBL00175"), General.GetI18NText("LBL00176"), General.GetI18NText("LBL00276"));
+            SetComboItems(cbSortOrder, General.GetI18NText("LBL00510"), General.GetI18NText("LBL00511"));
+            SetComboItems(cbTimeScale, General.GetI18NText("LBL00354"), General.GetI18NText("LBL00507"), General.GetI18NText("LBL00506"), General.GetI18NText("LBL00505"), General.GetI18NText("LBL00504"));
             SetComboItems(cbColorProcedure, General.TranslateEnum("ColorProcedure", "0"), General.TranslateEnum("ColorProcedure", "1"),
                 General.TranslateEnum("ColorProcedure", "2"));
             SetComboItems(cbGridIntervalTodayTimescale, "15 min", "30 min", "60 min");
-            SetComboItems(cbPlanningHorizon, "User settings", "ERP");
+            SetComboItems(cbPlanningHorizon, General.GetI18NText("LBL00373"), "ERP");
             UIModel.InitTimescaleSettingsGridColumns(dbGrdTimescaleSettings);
             dtPickerStartDate.Value = DateTime.Today;
             dtPickerEndDate.Value = DateTime.Today;
@@ -110,9 +110,9 @@ namespace SylaZo
             // dsuo/dsua index the list columns offered for sorting (DataGridHelper.GetSortColumnName).
             SetComboItems(cmbSortUnassignOrdersBy, UIModel.InitOrderListInfo().Where(oColumn => oColumn.UsedInSortUnassignOrdersBy).Select(oColumn => oColumn.Caption).ToArray());
             SetComboItems(cmbSortUnassignActivitiesBy, UIModel.InitActivityListInfo().Where(oColumn => oColumn.UsedInSortUnassignOrdersBy).Select(oColumn => oColumn.Caption).ToArray());
-            SetComboItems(cmbOrdBlockDescription, "Order", "Description", "Customer");
-            SetComboItems(cmbActivityBlockDescription, "Activity", "Description", "Customer");
-            SetComboItems(cmbSortEmployeesBy, "Service center", "Name", "Custom sequence");
+            SetComboItems(cmbOrdBlockDescription, General.GetI18NText("LBL00512"), General.GetI18NText("LBL00077"), General.GetI18NText("LBL00513"));
+            SetComboItems(cmbActivityBlockDescription, General.GetI18NText("LBL00010"), General.GetI18NText("LBL00077"), General.GetI18NText("LBL00513"));
+            SetComboItems(cmbSortEmployeesBy, General.GetI18NText("LBL00214"), General.GetI18NText("LBL00148"), General.GetI18NText("LBL00326"));
             UIModel.InitUserSettingsGridColumns(dbGrdOrderActivityStatus, true, "");
 
             dbGrdOrderActivitySymbols.Columns.Clear();

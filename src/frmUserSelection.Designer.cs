@@ -40,12 +40,12 @@ namespace SylaZo
 			// 
 			// colSeco
 			// 
-			this.colSeco.Text = "User settings";
+			this.colSeco.Text = General.GetI18NText("LBL00373");
 			this.colSeco.Width = 120;
 			// 
 			// colDsca
 			// 
-			this.colDsca.Text = "Description";
+			this.colDsca.Text = General.GetI18NText("LBL00077");
 			this.colDsca.Width = 220;
 			// 
 			// lblPassword
@@ -53,7 +53,7 @@ namespace SylaZo
 			this.lblPassword.Location = new System.Drawing.Point(12, 205);
 			this.lblPassword.Name = "lblPassword";
 			this.lblPassword.Size = new System.Drawing.Size(100, 20);
-			this.lblPassword.Text = "Password";
+			this.lblPassword.Text = General.GetI18NText("LBL00364");
 			// 
 			// txtPassword
 			// 
@@ -69,7 +69,7 @@ namespace SylaZo
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 25);
 			this.btnOK.TabIndex = 2;
-			this.btnOK.Text = "OK";
+			this.btnOK.Text = General.GetI18NText("LBL00336");
 			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnCancel
@@ -79,7 +79,7 @@ namespace SylaZo
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(75, 25);
 			this.btnCancel.TabIndex = 5;
-			this.btnCancel.Text = "Cancel";
+			this.btnCancel.Text = General.GetI18NText("LBL00337");
 			// 
 			// btnNew
 			// 
@@ -87,7 +87,7 @@ namespace SylaZo
 			this.btnNew.Name = "btnNew";
 			this.btnNew.Size = new System.Drawing.Size(75, 25);
 			this.btnNew.TabIndex = 3;
-			this.btnNew.Text = "New...";
+			this.btnNew.Text = General.GetI18NText("LBL00374");
 			this.btnNew.Visible = false;
 			this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
 			// 
@@ -97,7 +97,7 @@ namespace SylaZo
 			this.btnDelete.Name = "btnDelete";
 			this.btnDelete.Size = new System.Drawing.Size(75, 25);
 			this.btnDelete.TabIndex = 4;
-			this.btnDelete.Text = "Delete";
+			this.btnDelete.Text = General.GetI18NText("LBL00375");
 			this.btnDelete.Visible = false;
 			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
@@ -118,7 +118,7 @@ namespace SylaZo
 			this.MinimizeBox = false;
 			this.Name = "frmUserSelection";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = "Select user settings";
+			this.Text = General.GetI18NText("LBL00376");
 			this.Load += new System.EventHandler(this.frmUserSelection_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -24,8 +24,8 @@ namespace SylaZo
 			iAction = iActionToPerform;
 			btnNew.Visible = btnDelete.Visible = iAction == 0;
 			btnOK.Visible = iAction != 0;
-			btnCancel.Text = iAction == 0 ? "Close" : "Cancel";
-			Text = iAction == 0 ? "Create or delete user settings" : "Select user settings";
+			btnCancel.Text = General.GetI18NText(iAction == 0 ? "LBL00341" : "LBL00337");
+			Text = General.GetI18NText(iAction == 0 ? "LBL00499" : "LBL00376");
 		}
 
 		private void frmUserSelection_Load(object sender, EventArgs e)
@@ -60,7 +60,7 @@ namespace SylaZo
 				return null;
 			if (txtPassword.Text != lvUserSettings.SelectedItems[0].Tag.ToString())
 			{
-				General.ShowMessageBox("The password is not correct.", MessageBoxIcon.Error);
+				General.ShowMessageBox(General.GetI18NText("LBL00500"), MessageBoxIcon.Error);
 				txtPassword.SelectAll();
 				txtPassword.Focus();
 				return null;
@@ -92,10 +92,10 @@ namespace SylaZo
 				return;
 			if (sSeco == General.CurrentUser)
 			{
-				General.ShowMessageBox("The user settings " + sSeco + " are in use and cannot be deleted.", MessageBoxIcon.Exclamation);
+				General.ShowMessageBox(General.GetI18NText("LBL00501").Replace("%1", sSeco), MessageBoxIcon.Exclamation);
 				return;
 			}
-			if (General.ShowMessageBox("Delete the user settings " + sSeco + "?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (General.ShowMessageBox(General.GetI18NText("LBL00502").Replace("%1", sSeco), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
 			foreach (string sTable in new string[] { "tsbss004", "tsbss003", "tsbss002", "tsbss001" })
 				General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE seco = ?", sSeco);
