@@ -40,6 +40,13 @@ namespace SylaZo
 			ApplyActivityBarStyles(enumUserView);
 			UpdateToolTip(enumUserView);
 
+			// The first view shows the current week; the availability dates follow it before the engineers are read for them.
+			if (enumCurrentTimeView == SS24_TimeScaleView.NONE)
+			{
+				ChangeScheduleChartTimeView(SS24_TimeScaleView.WEEK);
+				General.ofrmMainSS24.UpdateMenuByTimeScaleView(SS24_TimeScaleView.WEEK);
+			}
+
 			switch (enumUserView)
 			{
 				case SS24_UserView.ORDERSBYCONFIGURATION:
@@ -51,8 +58,7 @@ namespace SylaZo
 					tblResources = DBInteractions.LoadObjects(sCFSE);
 					break;
 				default:
-					if (DBInteractions.tblEmployees == null)
-						DBInteractions.ReloadServiceEmployees(dtBegin, dtEnd);
+					UIInteractions.ReloadServiceEmployees();
 					tblResources = DBInteractions.tblEmployees;
 					break;
 			}
@@ -74,7 +80,7 @@ namespace SylaZo
 			}
 			if (enumUserView == SS24_UserView.ORDERSBYCONFIGURATION && General.EmptyConfigurationID != null)
 			{
-				oResource = new SimpleResource { ID = General.EmptyConfigurationID.ToString(), Name = "Empty Configuration" };
+				oResource = new SimpleResource { ID = General.EmptyConfigurationID.ToString(), Name = General.GetI18NText("LBL00483") };
 				oResource["ccfg"] = oResource.ID;
 				oResource["name"] = oResource.Name;
 				oModel.Resources.Add(oResource);
@@ -118,11 +124,6 @@ namespace SylaZo
 			oChart.GanttModel = oModel;
 			ReloadCalendar();
 			oChart.GanttSheet.FirstVisibleRow = 0;
-			if (enumCurrentTimeView == SS24_TimeScaleView.NONE)
-			{
-				ChangeScheduleChartTimeView(SS24_TimeScaleView.WEEK);
-				General.ofrmMainSS24.UpdateMenuByTimeScaleView(SS24_TimeScaleView.WEEK);
-			}
 			oChart.Invalidate(true);
 		}
 
@@ -313,12 +314,22 @@ namespace SylaZo
 					if (iFactor > 0 && iUnit >= 0 && iUnit < 7)
 						tsDuration = new[] { dtStart.AddYears(iFactor), dtStart.AddMonths(3 * iFactor), dtStart.AddMonths(iFactor), dtStart.AddDays(7 * iFactor),
 							dtStart.AddDays(iFactor), dtStart.AddHours(iFactor), dtStart.AddMinutes(iFactor) }[iUnit] - dtStart;
+					// Minor unit cvmi (the same units) times factor vmif: the lower time-scale row and the sheet's grid lines.
+					int iMinorUnit = General.TryParseInt(drSettings["cvmi"].ToString()), iMinorFactor = General.TryParseInt(drSettings["vmif"].ToString());
+					if (iMinorFactor > 0 && iMinorUnit >= 0 && iMinorUnit < 7)
+					{
+						oChart.MinorUnit = new[] { "Year", "Quarter", "Month", "Week", "Day", "Hour", "Minute" }[iMinorUnit];
+						oChart.MinorUnitFactor = iMinorFactor;
+					}
 					oChart.MajorUnitFormat = drSettings["cmjf"].ToString().Trim().Length > 0 ? drSettings["cmjf"].ToString().Trim() : null;
 					oChart.MinorUnitFormat = drSettings["cmif"].ToString().Trim().Length > 0 ? drSettings["cmif"].ToString().Trim() : null;
 					break;
 			}
 			if (enumCurrentTimeView == SS24_TimeScaleView.CUSTOM && enumTimeView != SS24_TimeScaleView.CUSTOM)
-				oChart.MajorUnitFormat = oChart.MinorUnitFormat = null;
+			{
+				oChart.MajorUnitFormat = oChart.MinorUnitFormat = oChart.MinorUnit = null;
+				oChart.MinorUnitFactor = 1;
+			}
 			enumCurrentTimeView = enumTimeView;
 			oChart.VisibleDuration = tsDuration;
 			oChart.FirstVisibleTime = dtStart;
