@@ -24,6 +24,25 @@ namespace SylaZo.Tests
 		/// <summary>Main window, as the program builds it, with the activities-by-engineer chart at 1000x600 pixels.</summary>
 		public static frmMainSS24 ShowActivitiesByEngineer()
 		{
+			frmMainSS24 oForm = NewMainWindow();
+			General.SS24CurrentView = SS24_UserView.ACTIVITIESBYENGINEER;
+			ShowChart();
+			return oForm;
+		}
+
+		/// <summary>
+		/// Main window opened by frmMainSS24.Initialize, as Program does: NONE opens the settings ID's view (vidt),
+		/// another view opens as a sub-view's does. Grid and chart are filled by the view switch's full chain.
+		/// </summary>
+		public static frmMainSS24 ShowMainWindow(SS24_UserView enumView)
+		{
+			frmMainSS24 oForm = NewMainWindow();
+			oForm.Initialize(enumView);
+			return oForm;
+		}
+
+		static frmMainSS24 NewMainWindow()
+		{
 			Connect();
 			General.ERPInteractor = new ERPSchedulerInteractor.ERPInteractor(General.ConnectionString);
 			frmMainSS24 oForm = new frmMainSS24();
@@ -31,8 +50,6 @@ namespace SylaZo.Tests
 			oForm.ScheduleChart.Parent = null;
 			oForm.ScheduleChart.Bounds = new Rectangle(0, 0, 1000, 600);
 			oForm.ScheduleChart.CreateControl();
-			General.SS24CurrentView = SS24_UserView.ACTIVITIESBYENGINEER;
-			ShowChart();
 			return oForm;
 		}
 
@@ -58,18 +75,29 @@ namespace SylaZo.Tests
 			oMethod.Invoke(oMethod.IsStatic ? null : oForm, arArgs);
 		}
 
-		/// <summary>Runs the action and closes the message boxes and dialogs it shows; returns how many there were.</summary>
-		public static int MessagesShownBy(Action aAction)
+		/// <summary>
+		/// Runs the action and closes the message boxes and dialogs it shows; returns how many there were.
+		/// aAnswer, when given, first sees each dialog (it may fill it in and press its OK).
+		/// </summary>
+		public static int MessagesShownBy(Action aAction, Action<Form> aAnswer = null)
 		{
 			int iShown = 0;
 			using (Timer oTimer = new Timer { Interval = 200 })
 			{
 				oTimer.Tick += (s, e) =>
 				{
-					foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+					foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
 					{
 						iShown++;
-						oDialog.Close();
+						try
+						{
+							aAnswer?.Invoke(oDialog);
+						}
+						finally
+						{
+							if (oDialog.DialogResult == DialogResult.None)
+								oDialog.Close();
+						}
 					}
 				};
 				oTimer.Start();
