@@ -239,6 +239,8 @@ namespace ERPSchedulerInteractor
 			oDb.Execute("UPDATE tssoc200 SET osta = 15, emno = coalesce(nullif(?, ''), emno), pstm = coalesce(?, pstm), pftm = coalesce(?, pftm) WHERE orno = ?",
 				sEMNO.Trim(), StandInDb.FromVCppLong(lStart), StandInDb.FromVCppLong(lFinish), sORNO);
 			oDb.Execute("UPDATE tssoc210 SET asta = 15 WHERE orno = ? AND asta < 15", sORNO);
+			oDb.Audit("tssoc200", "U", "orno = ?", sORNO);
+			oDb.Audit("tssoc210", "U", "orno = ?", sORNO);
 			htOrder = OrderData(sORNO);
 			sCode = "";
 			return "0";
@@ -253,6 +255,7 @@ namespace ERPSchedulerInteractor
 				return Fail("Activity " + sORNO + "-" + sACLN + " cannot be released.", out sCode);
 			oDb.Execute("UPDATE tssoc210 SET asta = 15, pstm = coalesce(?, pstm), pftm = coalesce(?, pftm) WHERE orno = ? AND acln = ?",
 				StandInDb.FromVCppLong(lStart), StandInDb.FromVCppLong(lFinish), sORNO, Line(sACLN));
+			oDb.Audit("tssoc210", "U", "orno = ? AND acln = ?", sORNO, Line(sACLN));
 			oPlanner.UpdateOrderFromActivities(sORNO);
 			htActivity = ActivityData(sORNO, Line(sACLN), sASLN);
 			sCode = "";
@@ -263,12 +266,12 @@ namespace ERPSchedulerInteractor
 		public object RescheduleActivity(string sORNO, string sACLN, string sASLN, string sStatus, string sReason, string sEMNO, long lStart, long lFinish, out Hashtable htActivity, out string sCode)
 		{
 			htActivity = null;
-			// No assignment line: a new assignment of the activity (line 0: the whole order) to the engineer.
+			// No assignment line: a new assignment of the activity (line 0: the whole order) to the engineer; an activity keeps its others (a copy).
 			if (sASLN.Trim().Length == 0 && lStart > 0)
 			{
 				if (Order(sORNO) == null)
 					return Fail("Service order " + sORNO + " does not exist.", out sCode);
-				oPlanner.Assign(sORNO, Line(sACLN), sEMNO.Trim(), (DateTime)StandInDb.FromVCppLong(lStart));
+				oPlanner.Assign(sORNO, Line(sACLN), sEMNO.Trim(), (DateTime)StandInDb.FromVCppLong(lStart), Line(sACLN) > 0);
 				htActivity = ActivityData(sORNO, Line(sACLN), "");
 				sCode = "";
 				return "0";
@@ -276,8 +279,11 @@ namespace ERPSchedulerInteractor
 			if (oDb.Row("SELECT asln FROM tssoc206 WHERE orno = ? AND acln = ? AND asln = ?", sORNO, Line(sACLN), Line(sASLN)) == null)
 				return Fail("Assignment " + sORNO + "-" + sACLN + "-" + sASLN + " does not exist.", out sCode);
 			object oStart = StandInDb.FromVCppLong(lStart), oFinish = StandInDb.FromVCppLong(lFinish);
-			oDb.Execute("UPDATE tssoc206 SET emno = ?, pstm = coalesce(?, pstm), pftm = coalesce(?, pftm) WHERE orno = ? AND acln = ? AND asln = ?", sEMNO, oStart, oFinish, sORNO, Line(sACLN), Line(sASLN));
+			// A rejected assignment is handed out anew: the rejection and the delivery before it go.
+			oDb.Execute("UPDATE tssoc206 SET emno = ?, pstm = coalesce(?, pstm), pftm = coalesce(?, pftm), dltm = CASE WHEN rjtm IS NULL THEN dltm END, rjtm = NULL WHERE orno = ? AND acln = ? AND asln = ?", sEMNO, oStart, oFinish, sORNO, Line(sACLN), Line(sASLN));
+			oDb.Audit("tssoc206", "U", "orno = ? AND acln = ? AND asln = ?", sORNO, Line(sACLN), Line(sASLN));
 			oDb.Execute("UPDATE tssoc210 SET pstm = coalesce(?, pstm), pftm = coalesce(?, pftm) WHERE orno = ? AND acln = ?", oStart, oFinish, sORNO, Line(sACLN));
+			oDb.Audit("tssoc210", "U", "orno = ? AND acln = ?", sORNO, Line(sACLN));
 			oPlanner.UpdateOrderFromActivities(sORNO);
 			htActivity = ActivityData(sORNO, Line(sACLN), sASLN);
 			sCode = "";
@@ -289,9 +295,12 @@ namespace ERPSchedulerInteractor
 		{
 			if (Order(sORNO) == null)
 				return Fail("Service order " + sORNO + " does not exist.", out sCode);
+			oDb.Audit("tssoc206", "D", "orno = ?", sORNO);
 			oDb.Execute("DELETE FROM tssoc206 WHERE orno = ?", sORNO);
 			oDb.Execute("UPDATE tssoc210 SET asta = 5 WHERE orno = ? AND asta = 10", sORNO);
+			oDb.Audit("tssoc210", "U", "orno = ?", sORNO);
 			oDb.Execute("UPDATE tssoc200 SET emno = '', osta = CASE WHEN osta = 10 THEN 5 ELSE osta END WHERE orno = ?", sORNO);
+			oDb.Audit("tssoc200", "U", "orno = ?", sORNO);
 			sCode = "";
 			return "0";
 		}
@@ -302,8 +311,10 @@ namespace ERPSchedulerInteractor
 			DataRow oOrder = Order(sORNO);
 			if (oOrder == null || oOrder["emno"].ToString().Trim().Length == 0)
 				return Fail("Service order " + sORNO + " has no engineer.", out sCode);
+			oDb.Audit("tssoc206", "D", "orno = ? AND acln = 0 AND emno = ?", sORNO, oOrder["emno"].ToString());
 			oDb.Execute("DELETE FROM tssoc206 WHERE orno = ? AND acln = 0 AND emno = ?", sORNO, oOrder["emno"].ToString());
 			oDb.Execute("UPDATE tssoc200 SET emno = '' WHERE orno = ?", sORNO);
+			oDb.Audit("tssoc200", "U", "orno = ?", sORNO);
 			sCode = "";
 			return "0";
 		}
@@ -312,12 +323,14 @@ namespace ERPSchedulerInteractor
 		public object RemoveEngineerForActivity(string sORNO, string sACLN, string sASLN, string sEMNO, out string sReturnedORNO, out string sCode)
 		{
 			sReturnedORNO = sORNO;
+			oDb.Audit("tssoc206", "D", "orno = ? AND acln = ? AND asln = ? AND emno = ?", sORNO, Line(sACLN), Line(sASLN), sEMNO);
 			if (oDb.Execute("DELETE FROM tssoc206 WHERE orno = ? AND acln = ? AND asln = ? AND emno = ?", sORNO, Line(sACLN), Line(sASLN), sEMNO) == 0)
 				return Fail("Engineer " + sEMNO + " is not assigned to " + sORNO + "-" + sACLN + "-" + sASLN + ".", out sCode);
 			sCode = "";
 			if (oDb.Row("SELECT asln FROM tssoc206 WHERE orno = ? AND acln = ?", sORNO, Line(sACLN)) != null)
 				return "0";
 			oDb.Execute("UPDATE tssoc210 SET asta = 5 WHERE orno = ? AND acln = ? AND asta = 10", sORNO, Line(sACLN));
+			oDb.Audit("tssoc210", "U", "orno = ? AND acln = ?", sORNO, Line(sACLN));
 			oDb.Execute("UPDATE tssoc200 SET emno = '' WHERE orno = ? AND emno = ? AND NOT EXISTS (SELECT 1 FROM tssoc206 WHERE orno = ? AND emno = ?)", sORNO, sEMNO, sORNO, sEMNO);
 			oPlanner.UpdateOrderFromActivities(sORNO);
 			return "10";
@@ -330,6 +343,7 @@ namespace ERPSchedulerInteractor
 			int iRows = iACLN == 0
 				? oDb.Execute("UPDATE tssoc200 SET appo = ? WHERE orno = ?", iSet == 1, sORNO)
 				: oDb.Execute("UPDATE tssoc210 SET appo = ? WHERE orno = ? AND acln = ?", iSet == 1, sORNO, iACLN);
+			oDb.Audit(iACLN == 0 ? "tssoc200" : "tssoc210", "U", iACLN == 0 ? "orno = ? AND ? = 0" : "orno = ? AND acln = ?", sORNO, iACLN);
 			return iRows > 0 ? "0" : Fail("Service order " + sORNO + " line " + iACLN + " does not exist.", out sReportFile);
 		}
 
@@ -338,20 +352,22 @@ namespace ERPSchedulerInteractor
 		{
 			sReportFile = "";
 			oDb.Execute("UPDATE tssoc200 SET ityn = ? WHERE orno = ? AND osta = 15", iInterrupt == 1, sORNO);
+			oDb.Audit("tssoc200", "U", "orno = ? AND osta = 15", sORNO);
 			DataRow oOrder = Order(sORNO);
 			return oOrder != null && (oOrder["ityn"].ToString() == "True" || oOrder["ityn"].ToString() == "1") ? "1" : "0";
 		}
 
-		/// <summary>Global SRP: plans the free order (or every free order for "") with the best engineer; returns the order's data.</summary>
+		/// <summary>Global SRP: plans the times of the free order (or of every free order for "") and of its activities from the next full hour;
+		/// engineers are left to assignment. Code "0" planned, "-1" nothing to plan; returns the order's data.</summary>
 		public void RunGSRP(string sORNO, out Hashtable htOrder, out string sCode)
 		{
-			sCode = "0";
+			sCode = "-1";
 			foreach (DataRow oRow in oPlanner.FreeWork(false).Rows)
-			{
-				string sEMNO = sORNO.Length == 0 || sORNO == oRow["orno"].ToString() ? oPlanner.BestEngineer(oRow["orno"].ToString(), 0, "", DateTime.UtcNow) : null;
-				if (sEMNO != null)
-					oPlanner.Assign(oRow["orno"].ToString(), 0, sEMNO, oPlanner.FreeFrom(sEMNO, DateTime.UtcNow));
-			}
+				if (sORNO.Length == 0 || sORNO == oRow["orno"].ToString())
+				{
+					oPlanner.Assign(oRow["orno"].ToString(), 0, null, oPlanner.FreeFrom("", DateTime.UtcNow));
+					sCode = "0";
+				}
 			htOrder = sORNO.Length > 0 ? OrderData(sORNO) : null;
 		}
 
@@ -371,6 +387,8 @@ namespace ERPSchedulerInteractor
 				oDb.Execute("INSERT INTO tssoc210 (orno, acln, crac, dsca, ccfg, crob, oseq, skla, sklb, sklc, asta, acdu) VALUES (?, 1, ?, ?, ?, ?, ?, ?, ?, ?, 5, ?)",
 					sORNO, oPlan["crac"], oPlan["dsca"], oPlan["ccfg"], oPlan["crob"], oPlan["oseq"], oPlan["skla"], oPlan["sklb"], oPlan["sklc"], oPlan["adur"]);
 				oDb.Execute("UPDATE tsspc200 SET orno = ?, acln = 1 WHERE ccfg = ? AND crac = ? AND aseq = ?", sORNO, oPlan["ccfg"], oPlan["crac"], oPlan["aseq"]);
+				oDb.Audit("tssoc200", "I", "orno = ?", sORNO);
+				oDb.Audit("tssoc210", "I", "orno = ?", sORNO);
 			}
 		}
 

@@ -67,22 +67,36 @@ namespace ERPSchedulerInteractor
 			return FreeWork(bActivity).Rows.Cast<DataRow>().FirstOrDefault(r => NeededSkills(r["orno"].ToString(), StandInDb.Int(r["acln"])).IsSubsetOf(oSkills));
 		}
 
-		/// <summary>Plans the order's activities (or one) one after another for the engineer from dtStart; returns the finish.</summary>
-		internal DateTime Assign(string sORNO, int iACLN, string sEMNO, DateTime dtStart)
+		/// <summary>Plans the order's activities (or one) one after another from dtStart for the engineer, or only their times (sEMNO null: engineers are left to assignment);
+		/// the engineer replaces the assignments, or is an additional one (bAdditional) beside them. Returns the finish.</summary>
+		internal DateTime Assign(string sORNO, int iACLN, string sEMNO, DateTime dtStart, bool bAdditional = false)
 		{
 			DateTime dtTime = dtStart;
+			int iStatus = sEMNO == null ? 0 : 10;
 			foreach (DataRow oActivity in oDb.Query("SELECT acln, acdu FROM tssoc210 WHERE orno = ? AND (? = 0 OR acln = ?) ORDER BY acln", sORNO, iACLN, iACLN).Rows)
 			{
 				int iLine = StandInDb.Int(oActivity["acln"]);
 				DateTime dtFinish = dtTime.AddHours(Math.Max(StandInDb.Double(oActivity["acdu"]), 0.25));
-				oDb.Execute("UPDATE tssoc210 SET pstm = ?, pftm = ?, asta = CASE WHEN asta < 10 THEN 10 ELSE asta END WHERE orno = ? AND acln = ?", dtTime, dtFinish, sORNO, iLine);
-				oDb.Execute("DELETE FROM tssoc206 WHERE orno = ? AND acln = ?", sORNO, iLine);
-				int iASLN = StandInDb.Int(oDb.Row("SELECT coalesce(max(asln), 0) + 1 AS asln FROM tssoc206 WHERE orno = ?", sORNO)["asln"]);
-				oDb.Execute("INSERT INTO tssoc206 (orno, acln, asln, emno, pstm, pftm, upd_flag) VALUES (?, ?, ?, ?, ?, ?, 0)", sORNO, iLine, iASLN, sEMNO, dtTime, dtFinish);
+				oDb.Execute("UPDATE tssoc210 SET pstm = ?, pftm = ?, asta = CASE WHEN asta < ? THEN ? ELSE asta END WHERE orno = ? AND acln = ?", dtTime, dtFinish, iStatus, iStatus, sORNO, iLine);
+				oDb.Audit("tssoc210", "U", "orno = ? AND acln = ?", sORNO, iLine);
+				if (sEMNO != null)
+				{
+					if (!bAdditional)
+					{
+						oDb.Audit("tssoc206", "D", "orno = ? AND acln = ?", sORNO, iLine);
+						oDb.Execute("DELETE FROM tssoc206 WHERE orno = ? AND acln = ?", sORNO, iLine);
+					}
+					int iASLN = StandInDb.Int(oDb.Row("SELECT coalesce(max(asln), 0) + 1 AS asln FROM tssoc206 WHERE orno = ?", sORNO)["asln"]);
+					oDb.Execute("INSERT INTO tssoc206 (orno, acln, asln, emno, pstm, pftm, upd_flag) VALUES (?, ?, ?, ?, ?, ?, 0)", sORNO, iLine, iASLN, sEMNO, dtTime, dtFinish);
+					oDb.Audit("tssoc206", "I", "orno = ? AND acln = ? AND asln = ?", sORNO, iLine, iASLN);
+				}
 				dtTime = dtFinish;
 			}
 			if (iACLN == 0)
-				oDb.Execute("UPDATE tssoc200 SET emno = ?, pstm = ?, pftm = ?, osta = CASE WHEN osta < 10 THEN 10 ELSE osta END WHERE orno = ?", sEMNO, dtStart, dtTime, sORNO);
+			{
+				oDb.Execute("UPDATE tssoc200 SET emno = coalesce(?, emno), pstm = ?, pftm = ?, osta = CASE WHEN osta < ? THEN ? ELSE osta END WHERE orno = ?", sEMNO, dtStart, dtTime, iStatus, iStatus, sORNO);
+				oDb.Audit("tssoc200", "U", "orno = ?", sORNO);
+			}
 			else
 				UpdateOrderFromActivities(sORNO);
 			return dtTime;
@@ -92,6 +106,7 @@ namespace ERPSchedulerInteractor
 		internal void UpdateOrderFromActivities(string sORNO)
 		{
 			oDb.Execute("UPDATE tssoc200 SET osta = (SELECT min(asta) FROM tssoc210 WHERE orno = ?), pstm = (SELECT min(pstm) FROM tssoc210 WHERE orno = ?), pftm = (SELECT max(pftm) FROM tssoc210 WHERE orno = ?) WHERE orno = ? AND EXISTS (SELECT 1 FROM tssoc210 WHERE orno = ?)", sORNO, sORNO, sORNO, sORNO, sORNO);
+			oDb.Audit("tssoc200", "U", "orno = ?", sORNO);
 		}
 	}
 }

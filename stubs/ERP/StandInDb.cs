@@ -53,7 +53,19 @@ namespace ERPSchedulerInteractor
 			return oTable.Rows.Count > 0 ? oTable.Rows[0] : null;
 		}
 
-		/// <summary>A row as the ERP hands it over: column → text (times UTC "yyyy-MM-dd HH:mm:ss", flags True/False, NULL "").</summary>
+		/// <summary>As the ERP's replication does: the audit row (last action 'I', 'U' or 'D' and its time, UTC) of each row of sTable (tssoc200, tssoc210 or tssoc206) that sWhere picks, updated where one exists.</summary>
+		internal void Audit(string sTable, string sAction, string sWhere, params object[] aParameters)
+		{
+			string sKey = sTable == "tssoc200" ? "orno" : sTable == "tssoc210" ? "orno, acln" : "orno, acln, asln";
+			object[] aValues = new object[aParameters.Length + 2];
+			aValues[0] = DateTime.UtcNow;
+			aValues[1] = sAction;
+			aParameters.CopyTo(aValues, 2);
+			Execute("INSERT INTO " + sTable + "_audit (" + sKey + ", time, action) SELECT " + sKey + ", CAST(? AS timestamp), ? FROM " + sTable + " WHERE " + sWhere
+				+ " ON CONFLICT (" + sKey + ") DO UPDATE SET time = excluded.time, action = excluded.action", aValues);
+		}
+
+		/// <summary>A row as the ERP hands it over: column → text (times UTC "yyyy-MM-dd HH:mm:ss", flags True/False, NULL "", empty text " " as the ERP's blank).</summary>
 		internal static Hashtable ToHashtable(DataRow oRow, params string[] aSkip)
 		{
 			Hashtable htResult = new Hashtable();
@@ -64,6 +76,8 @@ namespace ERPSchedulerInteractor
 				object oValue = oRow[oColumn];
 				if (oValue is DateTime)
 					htResult[oColumn.ColumnName] = ((DateTime)oValue).ToString("yyyy-MM-dd HH:mm:ss");
+				else if (oValue is string && ((string)oValue).Length == 0)
+					htResult[oColumn.ColumnName] = " ";
 				else
 					htResult[oColumn.ColumnName] = Convert.ToString(oValue, CultureInfo.InvariantCulture);
 			}

@@ -5,9 +5,9 @@ INSERT INTO tsmdm100 VALUES ('C100', 'North service centre', '1', '', 'CAL1'), (
 	('C300', 'West service centre', '1', '', 'CAL1');
 INSERT INTO tsmdm105 VALUES ('A10', 'City north', '1', '', 'C100'), ('A20', 'Harbour', '1', '', 'C100'), ('A30', 'South valley', '1', '', 'C200');
 INSERT INTO tsmdm130 VALUES (' ', 'No skill'), ('ELEC', 'Electrical'), ('MECH', 'Mechanical'), ('HVAC', 'Heating and cooling');
-INSERT INTO tsmdm140 VALUES ('E001', 'Anna Berg', 'C100', 'A10', '+49 30 1001', NULL, 1), ('E002', 'Ben Carter', 'C100', 'A20', '+49 30 1002', NULL, 2),
-	('E003', 'Chen Li', 'C200', 'A30', '+49 30 1003', 'CAL2', 3), ('E004', 'Dora Evans', 'C200', 'A30', '+49 30 1004', NULL, 4),
-	('E005', 'Emil Fox', 'C300', NULL, '+49 30 1005', NULL, 5);
+INSERT INTO tsmdm140 VALUES ('E001', 'Anna Berg', 'C100', 'A10', '+49 30 1001', '', 1), ('E002', 'Ben Carter', 'C100', 'A20', '+49 30 1002', '', 2),
+	('E003', 'Chen Li', 'C200', 'A30', '+49 30 1003', 'CAL2', 3), ('E004', 'Dora Evans', 'C200', 'A30', '+49 30 1004', '', 4),
+	('E005', 'Emil Fox', 'C300', '', '+49 30 1005', '', 5);
 INSERT INTO tsmdm135 VALUES ('E001', 'ELEC'), ('E001', 'MECH'), ('E002', 'MECH'), ('E003', 'HVAC'), ('E003', 'ELEC'), ('E004', 'ELEC');
 INSERT INTO tsmdm030 VALUES ('REP', 'Repair'), ('MNT', 'Maintenance'), ('INS', 'Installation');
 INSERT INTO tsclm024 VALUES (4, '4 hours'), (8, '1 day'), (24, '3 days'), (48, '1 week');
@@ -27,9 +27,9 @@ INSERT INTO tccom130 (cadr, nama, namc, hono, name, ccty, pstc, tzid) VALUES
 	('ADR3', 'City Library', 'Marktplatz', '1', 'Leipzig', 'DE', '04109', 'Europe/Berlin'),
 	('ADR4', 'Clinic am Park', 'Parkallee', '40', 'Dresden', 'DE', '01067', 'Europe/Berlin');
 INSERT INTO tscfg220 VALUES ('CFG1', 'Oven line', 'E001', 'E002', 'E002', 'ADR1', 'C100', 'A10'),
-	('CFG2', 'Lift system', 'E002', NULL, 'E001', 'ADR2', 'C100', 'A20'),
+	('CFG2', 'Lift system', 'E002', '', 'E001', 'ADR2', 'C100', 'A20'),
 	('CFG3', 'Air conditioning', 'E003', 'E004', 'E004', 'ADR3', 'C200', 'A30'),
-	('CFG4', 'Emergency power', 'E004', NULL, 'E003', 'ADR4', 'C200', 'A30');
+	('CFG4', 'Emergency power', 'E004', '', 'E003', 'ADR4', 'C200', 'A30');
 INSERT INTO tscfg200 VALUES ('CFG1', 'OVEN', '1', 'E001', 'ADR1', 'Deck oven'), ('CFG1', 'MIXR', '1', 'E002', 'ADR1', 'Dough mixer'),
 	('CFG2', 'LIFT', '1', 'E002', 'ADR2', 'Passenger lift'), ('CFG3', 'CHIL', '1', 'E003', 'ADR3', 'Chiller'),
 	('CFG4', 'GENR', '1', 'E004', 'ADR4', 'Generator');
@@ -43,12 +43,12 @@ INSERT INTO tssoc200 (orno, ccfg, lcad, cwoc, csar, emno, cstp, osta, emer, ordu
 		('SO0002', 'CFG2', 'ADR2', 'C100', 'A20', 'E002', 'MNT', 15, 0, 3.0, interval '9 hours', true),
 		('SO0003', 'CFG3', 'ADR3', 'C200', 'A30', 'E003', 'INS', 10, 1, 4.0, interval '2 days 8 hours', false),
 		('SO0004', 'CFG4', 'ADR4', 'C200', 'A30', 'E004', 'REP', 20, 0, 1.5, interval '-2 days 10 hours', false),
-		('SO0005', 'CFG1', 'ADR1', 'C100', 'A10', NULL, 'REP', 5, 0, 2.0, NULL, false),
-		('SO0006', 'CFG2', 'ADR2', 'C100', 'A20', NULL, 'MNT', 5, 1, 1.0, NULL, false),
-		('SO0007', 'CFG3', 'ADR3', 'C200', 'A30', NULL, 'INS', 5, 0, 6.0, NULL, false),
+		('SO0005', 'CFG1', 'ADR1', 'C100', 'A10', '', 'REP', 5, 0, 2.0, NULL, false),
+		('SO0006', 'CFG2', 'ADR2', 'C100', 'A20', '', 'MNT', 5, 1, 1.0, NULL, false),
+		('SO0007', 'CFG3', 'ADR3', 'C200', 'A30', '', 'INS', 5, 0, 6.0, NULL, false),
 		('SO0008', 'CFG4', 'ADR4', 'C200', 'A30', 'E004', 'MNT', 10, 0, 2.0, interval '3 days 13 hours', false),
-		('SO0009', NULL, 'ADR1', 'C300', NULL, 'E005', 'REP', 15, 0, 1.0, interval '1 day 14 hours', false),
-		('SO0010', 'CFG1', 'ADR1', 'C100', 'A10', NULL, 'INS', 5, 0, 3.0, interval '5 days 8 hours', false))
+		('SO0009', '', 'ADR1', 'C300', '', 'E005', 'REP', 15, 0, 1.0, interval '1 day 14 hours', false),
+		('SO0010', 'CFG1', 'ADR1', 'C100', 'A10', '', 'INS', 5, 0, 3.0, interval '5 days 8 hours', false))
 		AS v(orno, ccfg, lcad, cwoc, csar, emno, cstp, osta, emer, ordu, ps, appo);
 
 INSERT INTO tssoc210 (orno, acln, crac, dsca, cstp, ccfg, crob, oseq, skla, asta, acdu, pstm, pftm, estm, lftm)
@@ -59,7 +59,7 @@ INSERT INTO tssoc210 (orno, acln, crac, dsca, cstp, ccfg, crob, oseq, skla, asta
 
 INSERT INTO tssoc206 (orno, acln, asln, emno, pstm, pftm)
 	SELECT orno, acln, acln / 10, (SELECT emno FROM tssoc200 WHERE tssoc200.orno = tssoc210.orno), pstm, pftm
-	FROM tssoc210 WHERE orno IN (SELECT orno FROM tssoc200 WHERE emno IS NOT NULL AND pstm IS NOT NULL);
+	FROM tssoc210 WHERE orno IN (SELECT orno FROM tssoc200 WHERE emno <> '' AND pstm IS NOT NULL);
 
 INSERT INTO tsspc200 (ccfg, crac, aseq, orno, acln, dsca, cagr, cstp, cwoc, crob, oseq, skla, stat, adur, esct, psct, pfct, lfct)
 	SELECT v.ccfg, 'PM', v.aseq, '', NULL, v.dsca, 'PM', 'MNT', v.cwoc, v.crob, '1', 'MECH', v.stat, 2, t.d, t.d + v.ps, t.d + v.ps + interval '2 hours', t.d + interval '30 days'
@@ -76,4 +76,4 @@ INSERT INTO tsbss002 (seco, cvst, pbst, pbet, cmjf, cmif, cfro, cplo, crlo, ccao
 INSERT INTO tsbss003 (seco, cfrp, crlp, cflp, ctrp, ccmp, bcrs, bcrv, bctv, bcsa, cpts, csrp, mclr, scse, sase, skse, avse, stse, cfse, eeng, cesq)
 	VALUES ('PLANNER', '-8323073', '-16711936', '-23296', '-3355444', '-5658199', '-1', '-1', '-657931', '-1',
 		'|4.00~-65536|8.00~-23296|24.00~-256|48.00~-16711936|', '|REP~-65536|MNT~-16744193|INS~-16711936|', true, '', '', '', '', '', '', '', '');
-INSERT INTO tsbss004 (seco, tobe, tobc, tabe, tabo, tpbc, tpbo) VALUES ('PLANNER', '', '', '', '', '', '');
+INSERT INTO tsbss004 (seco, flin, tobe, tobc, tabe, tabo, tpbc, tpbo) VALUES ('PLANNER', 1, '', '', '', '', '', '');

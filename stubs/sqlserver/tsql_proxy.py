@@ -51,6 +51,7 @@ def rewrite(sql):
 		return '\x01%d\x02' % (len(lits) - 1)
 	s = TOKEN.sub(mask, sql)
 	empty = '|'.join('\x01%d\x02' % i for i, lit in enumerate(lits) if lit == "''") or '\x00'
+	blank = '|'.join('\x01%d\x02' % i for i, lit in enumerate(lits) if lit.strip("' ") == '') or '\x00'
 
 	s = re.sub(r'\bconvert\s*\(\s*datetime\s*,\s*([^()]*?)\s*\)', r'CAST(\1 AS timestamp)', s, flags=I)
 	s = re.sub(r'\bDELETE\s+(?!FROM\b)(?=\w)', 'DELETE FROM ', s, flags=I)
@@ -59,6 +60,10 @@ def rewrite(sql):
 	# '' compared with or written into a number, flag or time column
 	s = re.sub(r'\b(\w+)(\s*(?:=|<>)\s*N?)(%s)' % empty,
 		lambda m: m.group(1) + m.group(2) + EMPTY_AS[COLS[m.group(1).lower()]] if m.group(1).lower() in COLS else m.group(0), s, flags=I)
+
+	# SQL Server ignores trailing blanks when it compares text: '' and ' ' are the same empty text
+	s = re.sub(r'(\bWHERE|\bAND|\bOR|\bON|\()(\s*)((?:\w+\.)?(\w+))(\s*(?:=|<>)\s*)N?(%s)' % blank,
+		lambda m: m.group(0) if m.group(4).lower() in COLS else m.group(1) + m.group(2) + 'rtrim(' + m.group(3) + ')' + m.group(5) + "''", s, flags=I)
 
 	def insert_values(m):
 		cols, vals = split_top(m.group(2)), split_top(m.group(3))
