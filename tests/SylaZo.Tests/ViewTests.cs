@@ -258,8 +258,9 @@ namespace SylaZo.Tests
 				General.ExecuteNonQuery("UPDATE tssoc200 SET pstm = ?, pftm = ? WHERE orno = 'SO0001'", ((DateTime)drOld["pstm"]).AddHours(1), ((DateTime)drOld["pftm"]).AddHours(1));
 				try
 				{
+					// Another window takes back an interruption of each order: that writes their audit rows.
 					foreach (string sORNO in new[] { "SO0001", "SO0005" })
-						General.ExecuteNonQuery("INSERT INTO tssoc200_audit (orno, time, action) VALUES (?, ?, 'U')", sORNO, DateTime.UtcNow);
+						Assert.True(DBInteractions.UpdateInterrupt(sORNO, "0"));
 					General.LastSyncTime = DateTime.Now.AddMinutes(-1);
 					SampleDatabase.Call(oForm, "tbBtnGetLatestData_Click");
 					Assert.Equal(dtStart.AddHours(1), GanttHepler.GetActivityWithID(SS24_UserView.ORDERSBYENGINEER, "SO0001", "", "").StartTime);
