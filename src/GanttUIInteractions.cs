@@ -240,9 +240,11 @@ namespace SylaZo
 				if (arrAll != null && iIndex >= 0 && iIndex < arrAll.Length)
 					lstSelected.Add(arrAll[iIndex]);
 			}
-			GanttUIModel.ToolTipCollection = lstSelected.ToArray();
+			ToolTipInfo[] arrSelected = lstSelected.ToArray();
+			GanttUIModel.ToolTipCollection = arrSelected;
+			// The tooltip keeps its own fields: the tooltip dialog's Load sets ToolTipCollection to all fields of its view.
 			General.ofrmMainSS24.ScheduleChart.ActivityToolTip = oActivity => string.Join(Environment.NewLine,
-				GanttUIModel.ToolTipCollection.Select(t => t.Caption + ": " + Convert.ToString(oActivity[t.MappingName])).ToArray());
+				arrSelected.Select(t => t.Caption + ": " + Convert.ToString(oActivity[t.MappingName])).ToArray());
 		}
 
 		public static void ViewPlannedProgress()

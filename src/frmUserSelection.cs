@@ -90,7 +90,8 @@ namespace SylaZo
 			string sSeco = GetCheckedSelection();
 			if (sSeco == null)
 				return;
-			if (sSeco == General.CurrentUser)
+			// In use here or, by its in-use flag, in another planboard.
+			if (sSeco == General.CurrentUser || General.TryParseBool(General.ExecuteQueryForDataTable("SELECT iuse FROM tsbss001 WHERE seco = ?", sSeco).Rows[0][0].ToString()))
 			{
 				General.ShowMessageBox(General.GetI18NText("LBL00501").Replace("%1", sSeco), MessageBoxIcon.Exclamation);
 				return;

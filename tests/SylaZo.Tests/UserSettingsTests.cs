@@ -120,11 +120,13 @@ namespace SylaZo.Tests
 				{
 					oForm.SetActionToPerform(0);
 					oForm.Show();
-					// Each ID with its right password; Yes to any question.
-					foreach (string[] arrID in new[] { new[] { General.CurrentUser, "planner" }, new[] { "DELTEST", "pw" } })
+					// Each ID with its right password; Yes to any question. DELTEST is first in use in another planboard.
+					DBInteractions.UpdateUserSettingIsInUse("DELTEST", true);
+					foreach (string[] arrID in new[] { new[] { "DELTEST", "pw" }, new[] { General.CurrentUser, "planner" }, new[] { "DELTEST", "pw" } })
 					{
 						ChooseID(oForm, arrID[0], arrID[1]);
 						Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "btnDelete_Click"), oMessage => oMessage.DialogResult = DialogResult.Yes));
+						DBInteractions.UpdateUserSettingIsInUse("DELTEST", false);
 					}
 					Assert.Equal(new[] { General.CurrentUser }, SampleDatabase.Get<ListView>(oForm, "lvUserSettings").Items.Cast<ListViewItem>().Select(oItem => oItem.Text));
 				}
@@ -204,8 +206,11 @@ namespace SylaZo.Tests
 				}));
 				Assert.Equal("0002", DBInteractions.tblUserSettings.Rows[0]["tabe"]);
 				SimpleActivity oBar = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First();
-				Assert.Equal(arrFields[0].Caption + ": " + oBar[arrFields[0].MappingName] + Environment.NewLine + arrFields[2].Caption + ": " + oBar[arrFields[2].MappingName],
-					oForm.ScheduleChart.ActivityToolTip(oBar));
+				string sToolTip = arrFields[0].Caption + ": " + oBar[arrFields[0].MappingName] + Environment.NewLine + arrFields[2].Caption + ": " + oBar[arrFields[2].MappingName];
+				Assert.Equal(sToolTip, oForm.ScheduleChart.ActivityToolTip(oBar));
+				// Opened again and closed without OK, the dialog leaves the bars' tooltip as it was.
+				Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuOptionsToolTips_Click")));
+				Assert.Equal(sToolTip, oForm.ScheduleChart.ActivityToolTip(oBar));
 			}
 		}
 
