@@ -13,7 +13,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void FindListsBarsAndGridRowsStartingWithTheKeyFindsTheChosenOneAndSaysWhenThereIsNone()
 		{
-			using (frmMainSS24 oForm = GanttTests.ShowView())
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 			{
 				SampleDatabase.Call(oForm, "mnuActionsFind_Click");
 				using (frmFind oFind = oForm.OwnedForms.OfType<frmFind>().Single())
@@ -45,6 +45,71 @@ namespace SylaZo.Tests
 					Assert.Empty(Results());
 				}
 			}
+		}
+
+		static string[] Engineers(frmMainSS24 oForm)
+		{
+			return oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().Select(r => r.ID).ToArray();
+		}
+
+		[Fact]
+		public void AServiceCentreChosenInTheToolbarListLimitsEngineersAndActivitiesOnceConfirmed()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
+				try
+				{
+					string[] arrAll = Engineers(oForm);
+					Action<DialogResult> ChooseC200 = eConfirm => Dialogs.Answer(() => SampleDatabase.Call(oForm, "ServiceCenter_Click"), oList =>
+					{
+						CheckedListBox chkItems = SampleDatabase.Get<CheckedListBox>(oList, "chkLstItems");
+						for (int i = 0; i < chkItems.Items.Count; i++)
+							chkItems.SetItemChecked(i, chkItems.Items[i].ToString().StartsWith("[C200]"));
+						SampleDatabase.Call(oList, "btnOK_Click");
+					}, oConfirm => oConfirm.DialogResult = eConfirm);
+
+					ChooseC200(DialogResult.No);
+					Assert.Equal(arrAll, Engineers(oForm));
+					ChooseC200(DialogResult.Yes);
+					Assert.Equal(new[] { "E003", "E004" }, Engineers(oForm));
+					Assert.Equal(new[] { "SO0007" }, oForm.dbGrdViewUnassinged.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value.ToString()).Distinct());
+				}
+				finally
+				{
+					DBInteractions.tblUserSettings.Rows[0]["scse"] = "";
+				}
+		}
+
+		[Fact]
+		public void AvailabilityDatesReloadTheEngineersAvailableThenAndAFromAfterTheToIsRefused()
+		{
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
+				try
+				{
+					DBInteractions.tblUserSettings.Rows[0]["avse"] = General.DELIMITER + "SICK";
+					SampleDatabase.Call(oForm, "mnuViewActivitiesByEngineer_Click");
+					BindingSource bsShown = DBInteractions.bsUnassingnedPane;
+					// A picker has its text once it has a window, as on the shown main window.
+					IntPtr hFrom = oForm.dtPickerAvailableFrom.Handle, hTo = oForm.dtPickerAvailableTo.Handle;
+					Func<string, DateTime, int> ChangeDate = (sPicker, dtDate) => Dialogs.Answer(() =>
+					{
+						SampleDatabase.Call(oForm, sPicker + "_MouseEnter");
+						SampleDatabase.Get<DateTimePicker>(oForm, sPicker).Value = dtDate;
+						SampleDatabase.Call(oForm, sPicker + "_CloseUp");
+					}, f => f.DialogResult = DialogResult.Yes);
+
+					// Confirmed, then refused: the view stays as it was.
+					Assert.Equal(2, ChangeDate("dtPickerAvailableFrom", oForm.dtPickerAvailableTo.Value.AddDays(1)));
+					Assert.Same(bsShown, DBInteractions.bsUnassingnedPane);
+
+					Assert.Equal(1, ChangeDate("dtPickerAvailableFrom", DateTime.Today));
+					Assert.Equal(1, ChangeDate("dtPickerAvailableTo", DateTime.Today));
+					Assert.NotSame(bsShown, DBInteractions.bsUnassingnedPane);
+					Assert.Equal(new[] { "E003" }, Engineers(oForm));
+				}
+				finally
+				{
+					DBInteractions.tblUserSettings.Rows[0]["avse"] = "";
+				}
 		}
 	}
 }

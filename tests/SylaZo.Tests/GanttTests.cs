@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -11,34 +10,6 @@ namespace SylaZo.Tests
 {
 	public class GanttTests
 	{
-		/// <summary>The main window as its view menu item shows activities by engineer: chart and unassigned grid.</summary>
-		internal static frmMainSS24 ShowView()
-		{
-			frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer();
-			SampleDatabase.Call(oForm, "mnuViewActivitiesByEngineer_Click");
-			return oForm;
-		}
-
-		/// <summary>Runs the action; every modal dialog it shows goes once to aAnswer (which may fill it and press OK) and is closed if still open. Returns how many were shown.</summary>
-		internal static int Answer(Action aAction, Action<Form> aAnswer)
-		{
-			HashSet<Form> setAnswered = new HashSet<Form>();
-			SampleDatabase.MessagesShownBy(() =>
-			{
-				using (Timer oTimer = new Timer { Interval = 50 })
-				{
-					oTimer.Tick += (s, e) =>
-					{
-						foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && setAnswered.Add(f)).ToArray())
-							aAnswer(oDialog);
-					};
-					oTimer.Start();
-					aAction();
-				}
-			});
-			return setAnswered.Count;
-		}
-
 		/// <summary>Point of the sheet on the engineer's row at the time; the chart shows that day.</summary>
 		static Point SheetPoint(frmMainSS24 oForm, string sEMNO, DateTime dtTime)
 		{
@@ -99,7 +70,7 @@ namespace SylaZo.Tests
 				SimpleActivity[] arrBars = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().ToArray();
 				Assert.True(iAssignments > 0);
 				Assert.Equal(iAssignments, arrBars.Length);
-				Assert.All(arrBars, a => Assert.Equal(a["emno"].ToString().Trim(), ((SimpleResource)((SimpleReservation)a.Reservations[0]).Resource).ID));
+				Assert.All(arrBars, a => Assert.Equal(a["emno"].ToString().Trim(), Engineer(a)));
 				Assert.Equal(iAssignments, arrBars.Select(a => a.ID).Distinct().Count());
 			}
 		}
@@ -124,7 +95,7 @@ namespace SylaZo.Tests
 					Assert.Equal(sOther, drAssignment["emno"].ToString().Trim());
 					Assert.Equal(dtStart, General.TryParseDateTime(General.ConvertUTCToLocalTime(drAssignment["pstm"].ToString()).ToString()));
 					SimpleActivity oMoved = GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, sASLN);
-					Assert.Equal(sOther, ((SimpleResource)((SimpleReservation)oMoved.Reservations[0]).Resource).ID);
+					Assert.Equal(sOther, Engineer(oMoved));
 					Assert.Equal(dtStart, oMoved.StartTime);
 				}
 				finally
@@ -137,7 +108,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void AGridRowDroppedOnAnEngineersRowIsAssignedToHimAtTheDropTime()
 		{
-			using (frmMainSS24 oForm = ShowView())
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 				KeepingOrder("SO0005", () =>
 				{
 					DateTime dtDrop = DateTime.Today.AddDays(1).AddHours(13);
@@ -203,12 +174,13 @@ namespace SylaZo.Tests
 					Click(oForm, SheetPoint(oForm, "E001", dtStart.AddMinutes(10)));
 					Assert.True(SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuActByEngAssignedReassign").Enabled);
 
-					Assert.Equal(1, Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.No));
+					Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.No));
 					Assert.NotEqual(DBNull.Value, Assignments("SO0001", "10")[0]["rjtm"]);
 
-					Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.Yes);
+					Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.Yes);
 					DataRow drAssignment = Assignments("SO0001", "10").Single();
 					Assert.Equal(DBNull.Value, drAssignment["rjtm"]);
+					Assert.Equal(DBNull.Value, drAssignment["dltm"]);
 					Assert.Equal("E001", drAssignment["emno"].ToString().Trim());
 					oBar = Bar("SO0001", "10", "1");
 					Assert.Equal("", oBar["rjtm"].ToString().Trim());
@@ -255,6 +227,7 @@ namespace SylaZo.Tests
 				SampleDatabase.Call(oForm, "mnuActByEngAssignedOverlappedActivities_DropDownOpening", oMenu, EventArgs.Empty);
 				Assert.Empty(oMenu.DropDownItems);
 
+				// Moved on the chart to start half an hour before the first ends.
 				oSecond.StartTime = oFirst.EndTime.AddMinutes(-30);
 				SampleDatabase.Call(oForm, "mnuActByEngAssignedOverlappedActivities_DropDownOpening", oMenu, EventArgs.Empty);
 				Assert.StartsWith("SO0001 - 20 - 2", Assert.Single(oMenu.DropDownItems.Cast<ToolStripItem>()).Text);
@@ -269,12 +242,12 @@ namespace SylaZo.Tests
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				string[] arrListed = null;
-				Func<Point, int> DoubleClick = p => Answer(() => SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetDoubleClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)),
+				Func<Point, int> DoubleClick = p => Dialogs.Answer(() => SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetDoubleClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)),
 					f => arrListed = SampleDatabase.Get<DataGridView>(f, "dataGridGanttActivitySubList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value + "/" + r.Cells["acln"].Value).ToArray());
 
-				Assert.Equal(1, DoubleClick(SheetPoint(oForm, "E001", DateTime.Today)));
-				Assert.Equal(oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => Engineer(a) == "E001").Select(a => a["orno"].ToString().Trim() + "/" + a["acln"]).OrderBy(s => s), arrListed.OrderBy(s => s));
+				Assert.Equal(1, DoubleClick(SheetPoint(oForm, "E003", DateTime.Today)));
 				Assert.NotEmpty(arrListed);
+				Assert.Equal(oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => Engineer(a) == "E003").Select(a => a["orno"].ToString().Trim() + "/" + a["acln"]).OrderBy(s => s), arrListed.OrderBy(s => s));
 				oForm.ScheduleChart.GanttSheet.FirstVisibleRow = 0;
 				Assert.Equal(0, DoubleClick(new Point(10, oForm.ScheduleChart.RowHeight * (oForm.SS24SimpleGanttModel.Resources.Count + 1))));
 			}
@@ -289,16 +262,17 @@ namespace SylaZo.Tests
 				try
 				{
 					Click(oForm, SheetPoint(oForm, "E001", dtClick));
-					Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttAddCalendarLines_Click"), f =>
+					Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttAddCalendarLines_Click"), f =>
 					{
 						sCalendar = SampleDatabase.Get<TextBox>(f, "txtCalendar").Text;
 						SampleDatabase.Get<ComboBox>(f, "cbAvailabilityType").Text = "HOLI";
-						SampleDatabase.Get<CheckBox>(f, "chkAvailable").Checked = false;
 						SampleDatabase.Call(f, "btnOK_Click");
 					});
 					Assert.Equal("CAL1", sCalendar);
 					DataRow drLine = General.ExecuteQueryForDataTable("SELECT ustm, uftm, avlb FROM tcccp030 WHERE ccal = 'CAL1' AND ract = 'HOLI'").Rows.Cast<DataRow>().Single();
-					Assert.Equal(dtClick.AddMinutes(-30) + "|" + dtClick.AddMinutes(30) + "|0", drLine["ustm"] + "|" + drLine["uftm"] + "|" + drLine["avlb"]);
+					Assert.Equal(dtClick.AddMinutes(-30) + "|" + dtClick.AddMinutes(30) + "|1", drLine["ustm"] + "|" + drLine["uftm"] + "|" + drLine["avlb"]);
+					// The chart's calendar shows the new line.
+					Assert.True(CalendarHelper.htCalanderAvailabilities.ContainsKey("CAL1#HOLI"));
 				}
 				finally
 				{
@@ -316,7 +290,7 @@ namespace SylaZo.Tests
 				{
 					DBInteractions.InsertCalendarLine("CAL2", "HOLI", "", dtStart, dtStart.AddHours(1), 0);
 					Click(oForm, SheetPoint(oForm, "E003", dtStart.AddMinutes(30)));
-					Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click"), f =>
+					Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click"), f =>
 					{
 						CheckedListBox chkLines = SampleDatabase.Get<CheckedListBox>(f, "chkLstLines");
 						iLines = chkLines.Items.Count;

@@ -114,7 +114,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void SortingByAHeaderKeepsTheSelectedActivitySelected()
 		{
-			using (frmMainSS24 oForm = GanttTests.ShowView())
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 			{
 				DataGridView dgPane = oForm.dbGrdViewUnassinged;
 				DBInteractions.bsUnassingnedPane.Position = Array.IndexOf(GridRows(dgPane), "SO0007/20");
@@ -134,7 +134,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void RefreshShowsWhatChangedInTheDatabase()
 		{
-			using (frmMainSS24 oForm = GanttTests.ShowView())
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 				try
 				{
 					General.ExecuteNonQuery("UPDATE tssoc210 SET acdu = 4 WHERE orno = 'SO0007' AND acln = 20");
@@ -150,7 +150,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void OutsideThePlanningHorizonTheGridShowsTheOtherActivitiesInWiderColumnsUntilSwitchedBack()
 		{
-			using (frmMainSS24 oForm = GanttTests.ShowView())
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 			{
 				DataGridView dgPane = oForm.dbGrdViewUnassinged;
 				// A horizon ending in two days leaves the activities planned later (SO0010) outside.
