@@ -30,7 +30,7 @@ namespace SylaZo.Tests
 					dtDay = dtDay.AddDays(1);
 				string[] arrRows = null;
 				UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESOURCE", Param1 = "E003" };
-				Assert.Equal(1, SampleDatabase.MessagesShownBy(() => Click(oForm, "mnuDebugShowCalendar"), oDialog =>
+				Assert.Equal(1, Dialogs.Answer(() => Click(oForm, "mnuDebugShowCalendar"), oDialog =>
 				{
 					DataGridView dgvCalendar = SampleDatabase.Get<DataGridView>(oDialog, "dgvCalendar");
 					arrRows = dgvCalendar.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
@@ -51,7 +51,7 @@ namespace SylaZo.Tests
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				List<object> lstStyles = null;
-				Assert.Equal(1, SampleDatabase.MessagesShownBy(() => Click(oForm, "mnuDebugShowBarStyles"), oDialog => lstStyles = (List<object>)((ActivityBarStylesDialog)oDialog).Styles));
+				Assert.Equal(1, Dialogs.Answer(() => Click(oForm, "mnuDebugShowBarStyles"), oDialog => lstStyles = (List<object>)((ActivityBarStylesDialog)oDialog).Styles));
 				Assert.NotEmpty(lstStyles);
 				Assert.Equal(oForm.ScheduleChart.ActivityBarStyles.Cast<object>(), lstStyles);
 			}

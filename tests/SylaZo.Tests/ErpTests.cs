@@ -101,7 +101,7 @@ namespace SylaZo.Tests
 			Bar()["emno"] = "nobody";
 			string sBefore = string.Join("|", Activity().ItemArray);
 
-			Assert.Equal(1, SampleDatabase.MessagesShownBy(() => UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN)));
+			Assert.Equal(1, Dialogs.Answer(() => UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN)));
 			Assert.Equal(sBefore, string.Join("|", Activity().ItemArray));
 			Assert.Single(General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows);
 		}

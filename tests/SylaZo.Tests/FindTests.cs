@@ -23,7 +23,7 @@ namespace SylaZo.Tests
 					{
 						SampleDatabase.Get<TextBox>(oFind, "textBoxOrder").Text = sOrder;
 						SampleDatabase.Get<TextBox>(oFind, "textBoxActivity").Text = sActivity;
-						return SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oFind, "btnOK_Click"));
+						return Dialogs.Answer(() => SampleDatabase.Call(oFind, "btnOK_Click"));
 					};
 					Func<string[]> Results = () => dgResults.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "/" + r.Cells[2].Value).ToArray();
 

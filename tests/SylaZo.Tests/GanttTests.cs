@@ -299,7 +299,7 @@ namespace SylaZo.Tests
 					});
 					Assert.Equal(1, iLines);
 					Assert.Empty(General.ExecuteQueryForDataTable("SELECT ustm FROM tcccp030 WHERE ccal = 'CAL2' AND ract = 'HOLI' AND ustm = ?", dtStart).Rows);
-					Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click")));
+					Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click")));
 				}
 				finally
 				{

@@ -74,36 +74,5 @@ namespace SylaZo.Tests
 				.First(m => m.Name == sMethod && m.GetParameters().Length == arArgs.Length);
 			oMethod.Invoke(oMethod.IsStatic ? null : oForm, arArgs);
 		}
-
-		/// <summary>
-		/// Runs the action and closes the message boxes and dialogs it shows; returns how many there were.
-		/// aAnswer, when given, first sees each dialog (it may fill it in and press its OK).
-		/// </summary>
-		public static int MessagesShownBy(Action aAction, Action<Form> aAnswer = null)
-		{
-			int iShown = 0;
-			using (Timer oTimer = new Timer { Interval = 200 })
-			{
-				oTimer.Tick += (s, e) =>
-				{
-					foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
-					{
-						iShown++;
-						try
-						{
-							aAnswer?.Invoke(oDialog);
-						}
-						finally
-						{
-							if (oDialog.DialogResult == DialogResult.None)
-								oDialog.Close();
-						}
-					}
-				};
-				oTimer.Start();
-				aAction();
-			}
-			return iShown;
-		}
 	}
 }

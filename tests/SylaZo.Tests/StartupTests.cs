@@ -80,12 +80,12 @@ namespace SylaZo.Tests
 				File.Delete(sBSSFile);
 				TextBox txtPassword = SampleDatabase.Get<TextBox>(oForm, "txtPassword");
 				txtPassword.Text = "wrong";
-				Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "btnOK_Click")));
+				Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "btnOK_Click")));
 				Assert.NotEqual(DialogResult.OK, oForm.DialogResult);
 				Assert.False(File.Exists(sBSSFile));
 
 				txtPassword.Text = "sylazo";
-				Assert.Equal(0, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "btnOK_Click")));
+				Assert.Equal(0, Dialogs.Answer(() => SampleDatabase.Call(oForm, "btnOK_Click")));
 				Assert.Equal(DialogResult.OK, oForm.DialogResult);
 			}
 			Assert.Contains("PLANNER", DBInteractions.GetUserSettingIDs().Rows.Cast<DataRow>().Select(r => r["seco"].ToString().Trim()));
@@ -106,7 +106,7 @@ namespace SylaZo.Tests
 				SampleDatabase.Get<ListView>(oForm, "lvUserSettings").Items.Cast<ListViewItem>().Single(i => i.Text == "PLANNER").Selected = true;
 				TextBox txtPassword = SampleDatabase.Get<TextBox>(oForm, "txtPassword");
 				txtPassword.Text = "wrong";
-				Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "btnOK_Click")));
+				Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "btnOK_Click")));
 				Assert.Null(oForm.SelectedUserSettingID);
 
 				txtPassword.Text = "planner";
@@ -160,7 +160,7 @@ namespace SylaZo.Tests
 					General.bUserSettingsChanged = false;
 					oForm.Show();
 					File.Delete(sBSSFile);
-					Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuGeneralExit_Click"), f => f.DialogResult = DialogResult.Yes));
+					Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuGeneralExit_Click"), f => f.DialogResult = DialogResult.Yes));
 				}
 				Assert.False(InUse());
 				Assert.Contains("login=sylazo", File.ReadAllLines(sBSSFile));

@@ -120,7 +120,7 @@ namespace SylaZo.Tests
 				try
 				{
 					// Two weeks from the chosen day, ticks every 6 hours labelled "HH".
-					Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuTimeScaleCustomTimescale_Click"), oDialog =>
+					Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuTimeScaleCustomTimescale_Click"), oDialog =>
 					{
 						SampleDatabase.Get<DateTimePicker>(oDialog, "dtPickerStart").Value = dtStart;
 						SampleDatabase.Get<ComboBox>(oDialog, "cbMajorUnit").SelectedIndex = 3;
