@@ -1663,6 +1663,7 @@ namespace SylaZo
             this.mnuAssignedOrderStopFlashing.Visible = false;
             this.mnuAssignedOrderRefresh.Name = "mnuAssignedOrderRefresh";
             this.mnuAssignedOrderRefresh.Text = General.GetI18NText("LBL00456");
+            this.mnuAssignedOrderRefresh.Visible = false;
             this.mnuAssignedOrderActivitiesByOrder.Name = "mnuAssignedOrderActivitiesByOrder";
             this.mnuAssignedOrderActivitiesByOrder.Text = General.GetI18NText("LBL00276");
             this.mnuAssignedOrderActivitiesByOrder.Click += new System.EventHandler(this.mnuViewActivitiesByOrder_Click);
@@ -1784,6 +1785,7 @@ namespace SylaZo
             this.mnuActByEngAssignedStopFlashing.Visible = false;
             this.mnuActByEngAssignedRefresh.Name = "mnuActByEngAssignedRefresh";
             this.mnuActByEngAssignedRefresh.Text = General.GetI18NText("LBL00456");
+            this.mnuActByEngAssignedRefresh.Visible = false;
             this.mnuActByEngAssignedActivitiesByOrder.Name = "mnuActByEngAssignedActivitiesByOrder";
             this.mnuActByEngAssignedActivitiesByOrder.Text = General.GetI18NText("LBL00276");
             this.mnuActByEngAssignedActivitiesByOrder.Click += new System.EventHandler(this.mnuViewActivitiesByOrder_Click);
@@ -1931,8 +1933,10 @@ namespace SylaZo
             this.mnuActByEngUnassignedPaste.Click += new System.EventHandler(this.mnuPaste_Click);
             this.mnuActByEngUnassignedInterrupt.Name = "mnuActByEngUnassignedInterrupt";
             this.mnuActByEngUnassignedInterrupt.Text = General.GetI18NText("LBL00393");
+            this.mnuActByEngUnassignedInterrupt.Visible = false;
             this.mnuActByEngUnassignedRemoveInterruption.Name = "mnuActByEngUnassignedRemoveInterruption";
             this.mnuActByEngUnassignedRemoveInterruption.Text = General.GetI18NText("LBL00394");
+            this.mnuActByEngUnassignedRemoveInterruption.Visible = false;
             this.mnuActByEngUnassignedAppointment.Name = "mnuActByEngUnassignedAppointment";
             this.mnuActByEngUnassignedAppointment.Text = General.GetI18NText("LBL00022");
             this.mnuActByEngUnassignedAppointment.Click += new System.EventHandler(this.mnuActByEngAssignedAppointment_Click);

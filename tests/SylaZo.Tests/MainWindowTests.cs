@@ -43,6 +43,11 @@ namespace SylaZo.Tests
 				string[] arrMissing = typeof(frmMainSS24).GetMethods(Instance | BindingFlags.DeclaredOnly).Select(m => m.Name)
 					.Where(s => s.EndsWith("_Click") && !attached.Contains(s) && !arrNotOnAControl.Contains(s)).ToArray();
 				Assert.Empty(arrMissing);
+				// Every menu item offered does something: a handler or a drop-down of its own (the telephone items only show the
+				// number; Copy in the planned views is never enabled).
+				string[] arrIdle = typeof(frmMainSS24).GetFields(Instance).Select(f => f.GetValue(oForm)).OfType<ToolStripMenuItem>()
+					.Where(m => m.Available && !m.HasDropDownItems && !m.Name.EndsWith("Telephone") && m.Name != "mnuPlannedActivitiesCopy" && !HandlerNames(m).Any()).Select(m => m.Name).ToArray();
+				Assert.Empty(arrIdle);
 			}
 		}
 
