@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,7 +13,8 @@ namespace SylaZo.Tests
 {
 	/// <summary>
 	/// ERP jobs through UIInteractions' own chains on the activities-by-engineer chart. Each test works on a copy
-	/// ("T" + order) of a sample order that has a bar, removed afterwards.
+	/// ("T" + order, a week later so that its bar lies alone) of a sample order that has a bar, removed afterwards.
+	/// The ERP stand-in keeps its records in the planning tables and lists the screens asked for in Requests.
 	/// </summary>
 	public class ErpTests : IDisposable
 	{
@@ -27,7 +30,7 @@ namespace SylaZo.Tests
 			sASLN = oSample["asln"].ToString();
 			RemoveCopy();
 			foreach (string sTable in new[] { "tssoc200", "tssoc210", "tssoc206" })
-				General.ExecuteNonQuery("CREATE TEMP TABLE tcopy AS SELECT * FROM " + sTable + " WHERE orno = '" + oSample["orno"].ToString().Trim() + "'; UPDATE tcopy SET orno = '" + sORNO + "'; INSERT INTO " + sTable + " SELECT * FROM tcopy; DROP TABLE tcopy");
+				General.ExecuteNonQuery("CREATE TEMP TABLE tcopy AS SELECT * FROM " + sTable + " WHERE orno = '" + oSample["orno"].ToString().Trim() + "'; UPDATE tcopy SET orno = '" + sORNO + "', pstm = pstm + interval '7 days', pftm = pftm + interval '7 days'; INSERT INTO " + sTable + " SELECT * FROM tcopy; DROP TABLE tcopy");
 			SampleDatabase.ShowChart();
 		}
 
@@ -53,12 +56,38 @@ namespace SylaZo.Tests
 			return General.ExecuteQueryForDataTable("SELECT * FROM tssoc210 WHERE orno = '" + sORNO + "' AND acln = " + sACLN).Rows[0];
 		}
 
-		Hashtable ErpActivity()
+		List<string> Requests()
 		{
-			Hashtable htActivity;
-			string sCode;
-			General.ERPInteractor.GetFullActivityData(sORNO, sACLN, sASLN, out htActivity, out sCode);
-			return htActivity;
+			return General.ERPInteractor.Requests;
+		}
+
+		/// <summary>A left click on the sheet just after the bar's start, as the chart passes it on.</summary>
+		void Click(SimpleActivity oBar)
+		{
+			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
+			oForm.ScheduleChart.FirstVisibleTime = oBar.StartTime.AddHours(-2);
+			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(((SimpleReservation)oBar.Reservations[0]).Resource);
+			UIInteractions.GanttSheetClick(null, new Point(oForm.ScheduleChart.GetX(oBar.StartTime) + 2, oForm.ScheduleChart.RowHeight / 2), MouseButtons.Left);
+		}
+
+		/// <summary>Runs the action; the modal dialog T it opens is answered by aAnswer (and closed if still open).</summary>
+		static void Answer<T>(Action aAction, Action<T> aAnswer) where T : Form
+		{
+			using (Timer oTimer = new Timer { Interval = 100 })
+			{
+				oTimer.Tick += (s, e) =>
+				{
+					T oDialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+					if (oDialog == null)
+						return;
+					oTimer.Stop();
+					aAnswer(oDialog);
+					if (oDialog.Visible)
+						oDialog.Close();
+				};
+				oTimer.Start();
+				aAction();
+			}
 		}
 
 		[Fact]
@@ -66,7 +95,6 @@ namespace SylaZo.Tests
 		{
 			UIInteractions.ProcessReleaseAction("SC_RESERVATION", sORNO, sACLN, sASLN);
 
-			Assert.Equal("15", ErpActivity()["asta"]);
 			Assert.Equal("15", Activity()["asta"].ToString());
 			Assert.Equal("15", Bar()["asta"].ToString());
 		}
@@ -74,11 +102,15 @@ namespace SylaZo.Tests
 		[Fact]
 		public void UnassignRemovesTheAssignmentAndMovesTheActivityOffTheChart()
 		{
+			UIInteractions.ShowView(SS24_UserView.ACTIVITIESBYENGINEER, oForm.dbGrdViewUnassinged);
+			Assert.Null(DataGridHelper.GetDataRowWithPropertyValues("orno", sORNO, "acln", sACLN));
+
 			UIInteractions.ProcessUnassignAction(sORNO, sACLN, sASLN);
 
 			Assert.Empty(General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows);
-			Assert.Equal(ErpActivity()["asta"], Activity()["asta"].ToString());
 			Assert.Null(Bar());
+			// The activity is free again: back in the unassigned list with the status the ERP gave it.
+			Assert.Equal("5", DataGridHelper.GetDataRowWithPropertyValues("orno", sORNO, "acln", sACLN)["asta"].ToString());
 		}
 
 		[Fact]
@@ -120,6 +152,204 @@ namespace SylaZo.Tests
 			DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN).Rows.Cast<DataRow>().Single();
 			Assert.Equal(arrAnswer[4], drAssignment["emno"].ToString().Trim());
 			Assert.Equal(arrAnswer[4], GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, drAssignment["asln"].ToString())["emno"].ToString().Trim());
+		}
+
+		[Fact]
+		public void DetailsSessionsOpenTheClickedItemAndWhatWasChangedThereReachesTheBar()
+		{
+			string sEMNO = Bar()["emno"].ToString().Trim();
+			Click(Bar());
+			foreach (string sScreen in new[] { "Activity", "Order" })
+			{
+				// What the user changes in the ERP's screen (the ERP's records are the planning tables).
+				General.ExecuteNonQuery("UPDATE tssoc210 SET dsca = ? WHERE orno = ? AND acln = ?", "Changed in " + sScreen, sORNO, int.Parse(sACLN));
+				SampleDatabase.Call(oForm, sScreen == "Activity" ? "mnuActByEngAssignedDetails_Click" : "mnuActByEngAssignedStartOrderDetails_Click");
+				Assert.Equal("Changed in " + sScreen, Bar()["dsca"].ToString().Trim());
+			}
+			UIInteractions.GanttResourceTableClick(null, new Point(5, oForm.ScheduleChart.RowHeight / 2), MouseButtons.Left);
+			SampleDatabase.Call(oForm, "mnuActByEngGanttDetails_Click");
+
+			Assert.Equal(new[] { "ActivityDetails(" + sORNO + "," + sACLN + "," + sASLN + ")", "OrderDetails(" + sORNO + ")", "EngineerDetails(" + sEMNO + ")" }, Requests());
+		}
+
+		[Fact]
+		public void ListMenusOpenTheErpListsOfTheClickedActivity()
+		{
+			Click(Bar());
+			foreach (string sHandler in new[] { "mnuStartServiceOrders_Click", "mnuStartServiceOrderActivities_Click", "mnuActByEngAssignedStartActivitiesOtherActivities_Click",
+				"mnuActByEngAssignedEngineers_Click", "mnuStartCreateCheckModify_Click", "mnuStartPlannedActivities_Click",
+				"mnuActByEngAssignedStartServiceOrderLines_Click", "mnuActByEngAssignedStartServiceOrderActivityLines_Click" })
+				SampleDatabase.Call(oForm, sHandler);
+
+			// Only the order views name an order for the orders list.
+			Assert.Equal(new[] { "Orders()", "Activities(" + sORNO + ")", "Activities(" + sORNO + ")", "OrderEngineers(" + sORNO + ")", "Calls()", "Plans()",
+				"OrderMMT(" + sORNO + ")", "ActivityMMT(" + sORNO + "," + sACLN + ")" }, Requests());
+		}
+
+		[Fact]
+		public void RequirementLinesOfAnOrderAreEstimatedBeforeReleaseAndActualAfter()
+		{
+			General.SS24CurrentView = SS24_UserView.ORDERSBYENGINEER;
+			DBInteractions.tblEmployees = null;
+			GanttUIInteractions.ShowGanttForView(SS24_UserView.ORDERSBYENGINEER);
+			SimpleActivity[] arrOrders = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().ToArray();
+			foreach (string sStatus in new[] { "10", "15" })
+			{
+				Click(arrOrders.First(a => a["osta"].ToString() == sStatus));
+				foreach (string sKind in new[] { "Material", "Labor", "Other" })
+					SampleDatabase.Call(oForm, "mnuStart" + sKind + "RequirementLines_Click");
+			}
+
+			string sPlanned = arrOrders.First(a => a["osta"].ToString() == "10")["orno"].ToString().Trim(), sReleased = arrOrders.First(a => a["osta"].ToString() == "15")["orno"].ToString().Trim();
+			Assert.Equal(new[] { "EstimatedMaterialLines(" + sPlanned, "EstimatedLaborLines(" + sPlanned, "EstimatedOtherLines(" + sPlanned,
+				"ActualMaterialLines(" + sReleased, "ActualLaborLines(" + sReleased, "ActualOtherLines(" + sReleased }, Requests().Select(r => r.Substring(0, r.IndexOf(','))));
+		}
+
+		[Fact]
+		public void SkillsAndHoursOpenForTheEngineerOfTheClickedRowOrBar()
+		{
+			Click(Bar());
+			string sBarEngineer = UIModel.ClickInfo.Param5;
+			SampleDatabase.Call(oForm, "mnuStartSkills_Click");
+			SampleDatabase.Call(oForm, "mnuActByEngAssignedStartHoursAccouting_Click");
+			// The next row's engineer, clicked in the table.
+			UIInteractions.GanttResourceTableClick(null, new Point(5, oForm.ScheduleChart.RowHeight * 3 / 2), MouseButtons.Left);
+			string sRowEngineer = UIModel.ClickInfo.Param1;
+			foreach (string sHandler in new[] { "mnuStartSkills_Click", "mnuActByEngGanttSkillsByEmployee_Click", "mnuActByEngGanttHoursAccouting_Click", "mnuActByEngGanttGeneralHoursAccounting_Click" })
+				SampleDatabase.Call(oForm, sHandler);
+
+			Assert.Equal(Bar()["emno"].ToString().Trim(), sBarEngineer);
+			Assert.NotEqual(sBarEngineer, sRowEngineer);
+			Assert.Equal(new[] { "SkillsByEngineer(" + sBarEngineer + ")", "HoursAccounting(" + sORNO + ")", "SkillsByEngineer(" + sRowEngineer + ")", "SkillsByEngineer(" + sRowEngineer + ")",
+				"HoursAccountingByEngineer(" + sRowEngineer + ")", "GeneralHoursAccountingByEngineer(" + sRowEngineer + ")" }, Requests());
+		}
+
+		[Fact]
+		public void ErpCalendarOpensAtTheClickedLineAndAsksFirstOffAnyLine()
+		{
+			SimpleResource oRow = oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().First();
+			string sCCAL = oRow["ccal"].ToString().Trim();
+			DateTime dtLine = (DateTime)General.ExecuteQueryForDataTable("SELECT max(ustm) FROM tcccp030 WHERE ccal = ? AND ustm < ?", sCCAL, DateTime.Today.AddDays(14)).Rows[0][0];
+			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
+			oForm.ScheduleChart.FirstVisibleTime = dtLine.Date;
+			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = 0;
+			SampleDatabase.Call(oForm, "mnuStartCalendars_Click");
+
+			UIInteractions.GanttSheetClick(null, new Point(oForm.ScheduleChart.GetX(dtLine.AddHours(1)), 5), MouseButtons.Left);
+			SampleDatabase.Call(oForm, "mnuActByEngGanttOpenERPCalendar_Click");
+			// Off the calendar's lines the user is asked first; no answer, no screen.
+			UIInteractions.GanttSheetClick(null, new Point(oForm.ScheduleChart.GetX(dtLine.Date.AddHours(2)), 5), MouseButtons.Left);
+			Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuActByEngGanttOpenERPCalendar_Click")));
+
+			Assert.Equal(2, Requests().Count);
+			Assert.Equal("Calendars()", Requests()[0]);
+			string[] arrCalendar = Requests()[1].Split('(', ',', ')');
+			Assert.Equal(new[] { "Calendar", sCCAL, General.ExecuteQueryForDataTable("SELECT ract FROM tcccp030 WHERE ccal = ? AND ustm = ?", sCCAL, dtLine).Rows[0][0].ToString().Trim() }, arrCalendar.Take(3));
+			Assert.InRange(General.TryParseDateTime(General.GetDotNetDateTimeFromVCppLong(arrCalendar[3])), dtLine.AddMinutes(59), dtLine.AddMinutes(61));
+		}
+
+		[Fact]
+		public void DemBrowserOpensInTheErpOrFromTheIniFile()
+		{
+			SS24_BACKEND enumBackEnd = General.BackEndVersion;
+			try
+			{
+				General.BackEndVersion = SS24_BACKEND.ERP5c;
+				SampleDatabase.Call(oForm, "mnuStartDEMBrowser_Click");
+				Assert.Equal(new[] { "DEMBrowser()" }, Requests());
+				// Other back ends read the address from DEM.ini; without it the user is told.
+				General.BackEndVersion = SS24_BACKEND.ERPLN;
+				Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuStartDEMBrowser_Click")));
+				Assert.Single(Requests());
+			}
+			finally
+			{
+				General.BackEndVersion = enumBackEnd;
+			}
+		}
+
+		[Fact]
+		public void TransferGivesEachPlannedActivityAFreeServiceOrder()
+		{
+			string[] arrPlans = General.ExecuteQueryForDataTable("SELECT ccfg FROM tsspc200 WHERE orno = ''").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+			try
+			{
+				SampleDatabase.Call(oForm, "mnuActionsTransfer_Click");
+
+				DataTable tblOrders = General.ExecuteQueryForDataTable("SELECT p.ccfg, o.osta FROM tsspc200 p JOIN tssoc200 o ON o.orno = p.orno WHERE p.ccfg IN ('" + string.Join("','", arrPlans) + "')");
+				Assert.Equal(arrPlans.OrderBy(s => s), tblOrders.Rows.Cast<DataRow>().Select(r => r["ccfg"].ToString()).OrderBy(s => s));
+				Assert.All(tblOrders.Rows.Cast<DataRow>(), r => Assert.Equal("5", r["osta"].ToString()));
+			}
+			finally
+			{
+				foreach (string sTable in new[] { "tssoc206", "tssoc210", "tssoc200", "tssoc206_audit", "tssoc210_audit", "tssoc200_audit" })
+					General.ExecuteNonQuery("DELETE FROM " + sTable + " WHERE orno IN (SELECT orno FROM tsspc200 WHERE orno <> '' AND ccfg IN ('" + string.Join("','", arrPlans) + "'))");
+				General.ExecuteNonQuery("UPDATE tsspc200 SET orno = '', acln = NULL WHERE ccfg IN ('" + string.Join("','", arrPlans) + "')");
+			}
+		}
+
+		[Fact]
+		public void ActivityTextSavedInTheDialogSetsItsIndicatorAndAnEmptyOneClearsIt()
+		{
+			string sShown = null;
+			Click(Bar());
+			try
+			{
+				Answer<frmComment>(() => SampleDatabase.Call(oForm, "mnuActByEnggShowActivityText_Click"), f =>
+				{
+					SampleDatabase.Get<TextBox>(f, "txtComment").Text = "Pump \"A\" leaks";
+					SampleDatabase.Call(f, "btnSave_Click");
+				});
+				Assert.Equal("True", Activity()["atyn"].ToString());
+				Assert.Equal("True", Bar()["atyn"].ToString());
+
+				Click(Bar());
+				Answer<frmComment>(() => SampleDatabase.Call(oForm, "mnuActByEnggShowActivityText_Click"), f =>
+				{
+					sShown = SampleDatabase.Get<TextBox>(f, "txtComment").Text;
+					SampleDatabase.Get<TextBox>(f, "txtComment").Text = " ";
+					SampleDatabase.Call(f, "btnSave_Click");
+				});
+				Assert.Equal("Pump \"A\" leaks", sShown);
+				Assert.Equal("False", Activity()["atyn"].ToString());
+				Assert.Equal("False", Bar()["atyn"].ToString());
+			}
+			finally
+			{
+				General.ExecuteNonQuery("DELETE FROM erp_texts WHERE id1 = ?", sORNO);
+			}
+		}
+
+		[Fact]
+		public void SynchronizingTheCheckedEngineerGivesHimTheCentresCalendarAndEndsCompleted()
+		{
+			string sEMNO = General.ExecuteQueryForDataTable("SELECT MIN(emno) FROM tsmdm140 WHERE coalesce(ccal, '') = ''").Rows[0][0].ToString();
+			try
+			{
+				Answer<frmRefreshPlanningData>(() => SampleDatabase.Call(oForm, "mnuGeneralSynchronizePlanningData_Click"), f =>
+				{
+					CheckedListBox lstEngineers = SampleDatabase.Get<CheckedListBox>(f, "lstEngineers");
+					for (int i = 0; i < lstEngineers.Items.Count; i++)
+						lstEngineers.SetItemChecked(i, lstEngineers.Items[i].ToString().StartsWith(sEMNO + " - "));
+					SampleDatabase.Call(f, "btnOK_Click");
+				});
+				Assert.Equal("Synchronization Busy", oForm.lblStatusS3SyncMessages.Text);
+				for (int i = 0; i < 50 && oForm.timerCheckSyncStatus.Enabled; i++)
+				{
+					System.Threading.Thread.Sleep(100);
+					S3Interactions.CheckRemoteJobStatus();
+				}
+				Assert.Equal("Synchronization Completed", oForm.lblStatusS3SyncMessages.Text);
+				Assert.Equal(sEMNO, General.ExecuteQueryForDataTable("SELECT ccal FROM tsmdm140 WHERE emno = ?", sEMNO).Rows[0][0].ToString().Trim());
+				Assert.Equal(General.ExecuteQueryForDataTable("SELECT count(*) FROM tcccp030 c, tsmdm100 s, tsmdm140 e WHERE c.ccal = s.ccal AND s.cwoc = e.cwoc AND e.emno = ?", sEMNO).Rows[0][0].ToString(),
+					General.ExecuteQueryForDataTable("SELECT count(*) FROM tcccp030 WHERE ccal = ?", sEMNO).Rows[0][0].ToString());
+				Assert.Single(General.ExecuteQueryForDataTable("SELECT emno FROM tsmdm140 WHERE ccal = emno").Rows);
+			}
+			finally
+			{
+				General.ExecuteNonQuery("DELETE FROM tcccp030 WHERE ccal = ?", sEMNO);
+				General.ExecuteNonQuery("UPDATE tsmdm140 SET ccal = '' WHERE emno = ?", sEMNO);
+			}
 		}
 
 		[Fact]
