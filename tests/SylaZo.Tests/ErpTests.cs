@@ -43,6 +43,7 @@ namespace SylaZo.Tests
 		public void Dispose()
 		{
 			RemoveCopy();
+			DBInteractions.bsUnassingnedPane = null;
 			oForm.Dispose();
 		}
 
@@ -88,6 +89,14 @@ namespace SylaZo.Tests
 				oTimer.Start();
 				aAction();
 			}
+		}
+
+		/// <summary>The assistant stand-in's wizard, reached through the DSN.</summary>
+		static void UseAssistant()
+		{
+			General.DSN = "SylaZo";
+			DBInteractions.tblUserSettings.Rows[0]["ssapath"] = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ErpTests).Assembly.Location), "../../../../../stubs/bin/Debug/net48"));
+			DBInteractions.tblUserSettings.Rows[0]["ssaEngineMachine"] = "";
 		}
 
 		[Fact]
@@ -141,9 +150,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void AssistantPlansTheActivityAndTheProgramShowsTheEngineerItNamed()
 		{
-			General.DSN = "SylaZo";
-			DBInteractions.tblUserSettings.Rows[0]["ssapath"] = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ErpTests).Assembly.Location), "../../../../../stubs/bin/Debug/net48"));
-			DBInteractions.tblUserSettings.Rows[0]["ssaEngineMachine"] = "";
+			UseAssistant();
 			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESERVATION", Param1 = sORNO, Param2 = sACLN, Param3 = sASLN };
 
 			UIInteractions.PerformAssistantAction(SSAOperations.FindBestEngineerActivity);
@@ -349,6 +356,72 @@ namespace SylaZo.Tests
 			{
 				General.ExecuteNonQuery("DELETE FROM tcccp030 WHERE ccal = ?", sEMNO);
 				General.ExecuteNonQuery("UPDATE tsmdm140 SET ccal = '' WHERE emno = ?", sEMNO);
+			}
+		}
+
+		[Fact]
+		public void GlobalSrpOnAFreeActivitysRowPlansItsOrdersTimesWithoutAnEngineerAndTheRowShowsThem()
+		{
+			// The copy made free, as an order no one has been assigned to.
+			General.ExecuteNonQuery("DELETE FROM tssoc206 WHERE orno = ?; UPDATE tssoc210 SET asta = 5, pstm = NULL, pftm = NULL WHERE orno = ?; UPDATE tssoc200 SET osta = 5, emno = '', pstm = NULL, pftm = NULL WHERE orno = ?", sORNO, sORNO, sORNO);
+			string sOtherFree = General.ExecuteQueryForDataTable("SELECT min(orno) FROM tssoc200 WHERE osta = 5 AND pstm IS NULL AND orno <> ?", sORNO).Rows[0][0].ToString();
+			UIInteractions.ShowView(SS24_UserView.ACTIVITIESBYENGINEER, oForm.dbGrdViewUnassinged);
+			DataGridView dgPane = oForm.dbGrdViewUnassinged;
+			dgPane.Size = new Size(1000, 400);
+			dgPane.CreateControl();
+			int iRow = DataGridHelper.GetGridRowWithPropertyValues("orno", sORNO, "acln", sACLN).Index;
+			dgPane.FirstDisplayedScrollingRowIndex = iRow;
+			Rectangle rCell = dgPane.GetCellDisplayRectangle(DataGridHelper.GetColumnIndex(dgPane, "orno"), iRow, false);
+			UIInteractions.DataGridViewClick(dgPane, new Point(rCell.X + 2, rCell.Y + 2), MouseButtons.Left);
+
+			SampleDatabase.Call(oForm, "mnuStartPlanningGlobalSRP_Click");
+
+			DataRow drActivity = Activity();
+			Assert.IsType<DateTime>(drActivity["pstm"]);
+			Assert.Empty(General.ExecuteQueryForDataTable("SELECT emno FROM tssoc206 WHERE orno = ?", sORNO).Rows);
+			Assert.Equal(General.ConvertUTCToLocalTime(drActivity["pstm"].ToString()).ToString(), General.TryParseDateTime(DataGridHelper.GetDataRowWithPropertyValues("orno", sORNO, "acln", sACLN)["Actpstm"].ToString()).ToString());
+			Assert.Null(Bar());
+			// Only the clicked row's order is planned.
+			Assert.IsType<DBNull>(General.ExecuteQueryForDataTable("SELECT pstm FROM tssoc200 WHERE orno = ?", sOtherFree).Rows[0][0]);
+		}
+
+		[Fact]
+		public void DetailSrpRunsInTheErpAndLeavesTheChartAsItIs()
+		{
+			string sBefore = string.Join("|", Activity().ItemArray);
+			SampleDatabase.Call(oForm, "mnuStartPlanningDetailSRP_Click");
+
+			Assert.Equal(new[] { "DetailSRP()" }, Requests());
+			Assert.Equal(sBefore, string.Join("|", Activity().ItemArray));
+			Assert.NotNull(Bar());
+		}
+
+		[Fact]
+		public void GlobalSchedulingPlansTheFreeActivitiesAndGetLatestDataBringsThemOntoTheChart()
+		{
+			string[] arrTables = { "tssoc200", "tssoc210", "tssoc206", "tssoc200_audit", "tssoc210_audit", "tssoc206_audit" };
+			foreach (string sTable in arrTables)
+				General.ExecuteNonQuery("DROP TABLE IF EXISTS keep_" + sTable + "; CREATE TABLE keep_" + sTable + " AS SELECT * FROM " + sTable);
+			try
+			{
+				UseAssistant();
+				string sFree = "SELECT orno, acln FROM tssoc210 t WHERE asta = 5 AND NOT EXISTS (SELECT 1 FROM tssoc206 a WHERE a.orno = t.orno AND a.acln = t.acln)";
+				int iFree = General.ExecuteQueryForDataTable(sFree).Rows.Count;
+				General.LastSyncTime = DateTime.Now;
+
+				Assert.Equal(0, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuStartServiceSchedulerAssistantGlobalScheduleActivities_Click")));
+				SampleDatabase.Call(oForm, "tbBtnGetLatestData_Click");
+
+				DataRow[] arrPlanned = General.ExecuteQueryForDataTable("SELECT a.orno, a.acln, a.asln, a.emno FROM tssoc206 a JOIN keep_tssoc210 k ON k.orno = a.orno AND k.acln = a.acln WHERE k.asta = 5").Rows.Cast<DataRow>().ToArray();
+				Assert.NotEmpty(arrPlanned);
+				Assert.Equal(iFree - arrPlanned.Length, General.ExecuteQueryForDataTable(sFree).Rows.Count);
+				Assert.All(arrPlanned, r => Assert.Equal(r["emno"].ToString().Trim(),
+					GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, r["orno"].ToString().Trim(), r["acln"].ToString(), r["asln"].ToString())["emno"].ToString().Trim()));
+			}
+			finally
+			{
+				foreach (string sTable in arrTables)
+					General.ExecuteNonQuery("DELETE FROM " + sTable + "; INSERT INTO " + sTable + " SELECT * FROM keep_" + sTable + "; DROP TABLE keep_" + sTable);
 			}
 		}
 
