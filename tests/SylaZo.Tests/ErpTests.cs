@@ -71,26 +71,6 @@ namespace SylaZo.Tests
 			UIInteractions.GanttSheetClick(null, new Point(oForm.ScheduleChart.GetX(oBar.StartTime) + 2, oForm.ScheduleChart.RowHeight / 2), MouseButtons.Left);
 		}
 
-		/// <summary>Runs the action; the modal dialog T it opens is answered by aAnswer (and closed if still open).</summary>
-		static void Answer<T>(Action aAction, Action<T> aAnswer) where T : Form
-		{
-			using (Timer oTimer = new Timer { Interval = 100 })
-			{
-				oTimer.Tick += (s, e) =>
-				{
-					T oDialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
-					if (oDialog == null)
-						return;
-					oTimer.Stop();
-					aAnswer(oDialog);
-					if (oDialog.Visible)
-						oDialog.Close();
-				};
-				oTimer.Start();
-				aAction();
-			}
-		}
-
 		/// <summary>The assistant stand-in's wizard, reached through the DSN.</summary>
 		static void UseAssistant()
 		{
@@ -246,7 +226,7 @@ namespace SylaZo.Tests
 			SampleDatabase.Call(oForm, "mnuActByEngGanttOpenERPCalendar_Click");
 			// Off the calendar's lines the user is asked first; no answer, no screen.
 			UIInteractions.GanttSheetClick(null, new Point(oForm.ScheduleChart.GetX(dtLine.Date.AddHours(2)), 5), MouseButtons.Left);
-			Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuActByEngGanttOpenERPCalendar_Click")));
+			Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttOpenERPCalendar_Click")));
 
 			Assert.Equal(2, Requests().Count);
 			Assert.Equal("Calendars()", Requests()[0]);
@@ -266,7 +246,7 @@ namespace SylaZo.Tests
 				Assert.Equal(new[] { "DEMBrowser()" }, Requests());
 				// Other back ends read the address from DEM.ini; without it the user is told.
 				General.BackEndVersion = SS24_BACKEND.ERPLN;
-				Assert.Equal(1, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuStartDEMBrowser_Click")));
+				Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuStartDEMBrowser_Click")));
 				Assert.Single(Requests());
 			}
 			finally
@@ -302,7 +282,7 @@ namespace SylaZo.Tests
 			Click(Bar());
 			try
 			{
-				Answer<frmComment>(() => SampleDatabase.Call(oForm, "mnuActByEnggShowActivityText_Click"), f =>
+				Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEnggShowActivityText_Click"), f =>
 				{
 					SampleDatabase.Get<TextBox>(f, "txtComment").Text = "Pump \"A\" leaks";
 					SampleDatabase.Call(f, "btnSave_Click");
@@ -311,7 +291,7 @@ namespace SylaZo.Tests
 				Assert.Equal("True", Bar()["atyn"].ToString());
 
 				Click(Bar());
-				Answer<frmComment>(() => SampleDatabase.Call(oForm, "mnuActByEnggShowActivityText_Click"), f =>
+				Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEnggShowActivityText_Click"), f =>
 				{
 					sShown = SampleDatabase.Get<TextBox>(f, "txtComment").Text;
 					SampleDatabase.Get<TextBox>(f, "txtComment").Text = " ";
@@ -333,7 +313,7 @@ namespace SylaZo.Tests
 			string sEMNO = General.ExecuteQueryForDataTable("SELECT MIN(emno) FROM tsmdm140 WHERE coalesce(ccal, '') = ''").Rows[0][0].ToString();
 			try
 			{
-				Answer<frmRefreshPlanningData>(() => SampleDatabase.Call(oForm, "mnuGeneralSynchronizePlanningData_Click"), f =>
+				Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuGeneralSynchronizePlanningData_Click"), f =>
 				{
 					CheckedListBox lstEngineers = SampleDatabase.Get<CheckedListBox>(f, "lstEngineers");
 					for (int i = 0; i < lstEngineers.Items.Count; i++)
@@ -409,7 +389,7 @@ namespace SylaZo.Tests
 				int iFree = General.ExecuteQueryForDataTable(sFree).Rows.Count;
 				General.LastSyncTime = DateTime.Now;
 
-				Assert.Equal(0, SampleDatabase.MessagesShownBy(() => SampleDatabase.Call(oForm, "mnuStartServiceSchedulerAssistantGlobalScheduleActivities_Click")));
+				Assert.Equal(0, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuStartServiceSchedulerAssistantGlobalScheduleActivities_Click")));
 				SampleDatabase.Call(oForm, "tbBtnGetLatestData_Click");
 
 				DataRow[] arrPlanned = General.ExecuteQueryForDataTable("SELECT a.orno, a.acln, a.asln, a.emno FROM tssoc206 a JOIN keep_tssoc210 k ON k.orno = a.orno AND k.acln = a.acln WHERE k.asta = 5").Rows.Cast<DataRow>().ToArray();

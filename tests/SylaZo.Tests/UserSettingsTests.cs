@@ -78,6 +78,7 @@ namespace SylaZo.Tests
 		{
 			SampleDatabase.Connect();
 			string sTarget = "COPYTEST";
+			Hashtable htOld = Settings("eors");
 			RemoveSettings(sTarget);
 			try
 			{
@@ -105,6 +106,7 @@ namespace SylaZo.Tests
 			}
 			finally
 			{
+				DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, htOld);
 				RemoveSettings(sTarget);
 			}
 		}
