@@ -62,7 +62,7 @@ def rewrite(sql):
 		lambda m: m.group(1) + m.group(2) + EMPTY_AS[COLS[m.group(1).lower()]] if m.group(1).lower() in COLS else m.group(0), s, flags=I)
 
 	# SQL Server ignores trailing blanks when it compares text: '' and ' ' are the same empty text
-	s = re.sub(r'(\bWHERE|\bAND|\bOR|\bON|\()(\s*)((?:\w+\.)?(\w+))(\s*(?:=|<>)\s*)N?(%s)' % blank,
+	s = re.sub(r'(\b(?:WHERE|AND|OR|ON)\b|\()(\s*)((?:\w+\.)?(\w+))(\s*(?:=|<>)\s*)N?(%s)' % blank,
 		lambda m: m.group(0) if m.group(4).lower() in COLS else m.group(1) + m.group(2) + 'rtrim(' + m.group(3) + ')' + m.group(5) + "''", s, flags=I)
 
 	def insert_values(m):
