@@ -65,10 +65,7 @@ namespace SylaZo.Tests
 		/// <summary>A left click on the sheet just after the bar's start, as the chart passes it on.</summary>
 		void Click(SimpleActivity oBar)
 		{
-			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
-			oForm.ScheduleChart.FirstVisibleTime = oBar.StartTime.AddHours(-2);
-			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(((SimpleReservation)oBar.Reservations[0]).Resource);
-			UIInteractions.GanttSheetClick(null, new Point(oForm.ScheduleChart.GetX(oBar.StartTime) + 2, oForm.ScheduleChart.RowHeight / 2), MouseButtons.Left);
+			SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, ((SimpleResource)((SimpleReservation)oBar.Reservations[0]).Resource).ID, oBar.StartTime.AddMinutes(2)));
 		}
 
 		/// <summary>The assistant stand-in's wizard, reached through the DSN.</summary>

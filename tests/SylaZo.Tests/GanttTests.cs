@@ -10,21 +10,6 @@ namespace SylaZo.Tests
 {
 	public class GanttTests
 	{
-		/// <summary>Point of the sheet on the engineer's row at the time; the chart shows that day.</summary>
-		static Point SheetPoint(frmMainSS24 oForm, string sEMNO, DateTime dtTime)
-		{
-			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
-			oForm.ScheduleChart.FirstVisibleTime = dtTime.Date;
-			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(GanttHepler.GetResourceWithID(sEMNO));
-			return new Point(oForm.ScheduleChart.GetX(dtTime) + 1, oForm.ScheduleChart.RowHeight / 2);
-		}
-
-		/// <summary>A left click on the sheet, as the chart passes it to the main window.</summary>
-		static void Click(frmMainSS24 oForm, Point pSheet)
-		{
-			SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 1, pSheet.X, pSheet.Y, 0));
-		}
-
 		static SimpleActivity Bar(string sORNO, string sACLN, string sASLN)
 		{
 			return GanttHepler.GetActivityWithID(General.SS24CurrentView, sORNO, sACLN, sASLN);
@@ -112,7 +97,7 @@ namespace SylaZo.Tests
 				KeepingOrder("SO0005", () =>
 				{
 					DateTime dtDrop = DateTime.Today.AddDays(1).AddHours(13);
-					Point pDrop = oForm.ScheduleChart.GanttSheet.PointToScreen(SheetPoint(oForm, "E002", dtDrop));
+					Point pDrop = oForm.ScheduleChart.GanttSheet.PointToScreen(SampleDatabase.SheetPoint(oForm, "E002", dtDrop));
 					// The payload the grid's MouseMove hands to DoDragDrop for the clicked row.
 					DragDropInfo oDragged = new DragDropInfo { DragDropSource = "UN_GRIDROW", enumSS24View = General.SS24CurrentView, sBDId1 = "SO0005", sBDId2 = "10" };
 
@@ -137,9 +122,9 @@ namespace SylaZo.Tests
 					DateTime dtPaste = oFirst.StartTime.Date.AddDays(1).AddHours(15);
 					Action<SimpleActivity, string, DateTime> CutOrCopyAndPaste = (oBar, sMenu, dtAt) =>
 					{
-						Click(oForm, SheetPoint(oForm, "E001", oBar.StartTime.AddMinutes(10)));
+						SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E001", oBar.StartTime.AddMinutes(10)));
 						SampleDatabase.Call(oForm, "mnuCutCopy_Click", SampleDatabase.Get<ToolStripMenuItem>(oForm, sMenu), EventArgs.Empty);
-						Click(oForm, SheetPoint(oForm, "E003", dtAt));
+						SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E003", dtAt));
 						SampleDatabase.Call(oForm, "mnuPaste_Click");
 					};
 
@@ -155,7 +140,7 @@ namespace SylaZo.Tests
 					Assert.Equal("E003|2", string.Join(",", Assignments("SO0001", "20").Select(r => r["emno"].ToString().Trim() + "|" + r["asln"])));
 					Assert.Equal("E003", Engineer(Bar("SO0001", "20", "2")));
 					// The clipboard is emptied: another paste changes nothing.
-					Click(oForm, SheetPoint(oForm, "E002", dtPaste));
+					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E002", dtPaste));
 					SampleDatabase.Call(oForm, "mnuPaste_Click");
 					Assert.Equal(3, General.ExecuteQueryForDataTable("SELECT asln FROM tssoc206 WHERE orno = 'SO0001'").Rows.Count);
 				});
@@ -171,7 +156,7 @@ namespace SylaZo.Tests
 					SampleDatabase.ShowChart();
 					SimpleActivity oBar = Bar("SO0001", "10", "1");
 					DateTime dtStart = oBar.StartTime;
-					Click(oForm, SheetPoint(oForm, "E001", dtStart.AddMinutes(10)));
+					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E001", dtStart.AddMinutes(10)));
 					Assert.True(SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuActByEngAssignedReassign").Enabled);
 
 					Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngAssignedReassign_Click"), f => f.DialogResult = DialogResult.No));
@@ -198,9 +183,9 @@ namespace SylaZo.Tests
 					ToolStripMenuItem oInterrupt = SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuAssignedOrderInterrupt");
 					Func<object> Interrupted = () => General.ExecuteQueryForDataTable("SELECT ityn FROM tssoc200 WHERE orno = 'SO0002'").Rows[0][0];
 					// Only a released order (status 15) can be interrupted.
-					Click(oForm, SheetPoint(oForm, "E001", Bar("SO0001", "", "").StartTime.AddMinutes(10)));
+					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E001", Bar("SO0001", "", "").StartTime.AddMinutes(10)));
 					Assert.False(oInterrupt.Enabled);
-					Click(oForm, SheetPoint(oForm, "E002", Bar("SO0002", "", "").StartTime.AddMinutes(10)));
+					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E002", Bar("SO0002", "", "").StartTime.AddMinutes(10)));
 					Assert.True(oInterrupt.Enabled);
 
 					SampleDatabase.Call(oForm, "mnuAssignedOrderInterrupt_Click");
@@ -222,7 +207,7 @@ namespace SylaZo.Tests
 			{
 				SimpleActivity oFirst = Bar("SO0001", "10", "1"), oSecond = Bar("SO0001", "20", "2");
 				ToolStripMenuItem oMenu = SampleDatabase.Get<ToolStripMenuItem>(oForm, "mnuActByEngAssignedOverlappedActivities");
-				Click(oForm, SheetPoint(oForm, "E001", oFirst.StartTime.AddMinutes(10)));
+				SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E001", oFirst.StartTime.AddMinutes(10)));
 				// The second bar starts where the first ends: no overlap.
 				SampleDatabase.Call(oForm, "mnuActByEngAssignedOverlappedActivities_DropDownOpening", oMenu, EventArgs.Empty);
 				Assert.Empty(oMenu.DropDownItems);
@@ -245,7 +230,7 @@ namespace SylaZo.Tests
 				Func<Point, int> DoubleClick = p => Dialogs.Answer(() => SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetDoubleClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)),
 					f => arrListed = SampleDatabase.Get<DataGridView>(f, "dataGridGanttActivitySubList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value + "/" + r.Cells["acln"].Value).ToArray());
 
-				Assert.Equal(1, DoubleClick(SheetPoint(oForm, "E003", DateTime.Today)));
+				Assert.Equal(1, DoubleClick(SampleDatabase.SheetPoint(oForm, "E003", DateTime.Today)));
 				Assert.NotEmpty(arrListed);
 				Assert.Equal(oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => Engineer(a) == "E003").Select(a => a["orno"].ToString().Trim() + "/" + a["acln"]).OrderBy(s => s), arrListed.OrderBy(s => s));
 				oForm.ScheduleChart.GanttSheet.FirstVisibleRow = 0;
@@ -261,7 +246,7 @@ namespace SylaZo.Tests
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 				try
 				{
-					Click(oForm, SheetPoint(oForm, "E001", dtClick));
+					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E001", dtClick));
 					Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttAddCalendarLines_Click"), f =>
 					{
 						sCalendar = SampleDatabase.Get<TextBox>(f, "txtCalendar").Text;
@@ -289,7 +274,7 @@ namespace SylaZo.Tests
 				try
 				{
 					DBInteractions.InsertCalendarLine("CAL2", "HOLI", "", dtStart, dtStart.AddHours(1), 0);
-					Click(oForm, SheetPoint(oForm, "E003", dtStart.AddMinutes(30)));
+					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E003", dtStart.AddMinutes(30)));
 					Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuActByEngGanttDeleteCalendarLines_Click"), f =>
 					{
 						CheckedListBox chkLines = SampleDatabase.Get<CheckedListBox>(f, "chkLstLines");

@@ -59,6 +59,21 @@ namespace SylaZo.Tests
 			GanttUIInteractions.ShowGanttForView(SS24_UserView.ACTIVITIESBYENGINEER);
 		}
 
+		/// <summary>Point of the sheet on the engineer's row at the time; the chart shows that day.</summary>
+		public static Point SheetPoint(frmMainSS24 oForm, string sEMNO, DateTime dtTime)
+		{
+			oForm.ScheduleChart.VisibleDuration = TimeSpan.FromDays(1);
+			oForm.ScheduleChart.FirstVisibleTime = dtTime.Date;
+			oForm.ScheduleChart.GanttSheet.FirstVisibleRow = oForm.SS24SimpleGanttModel.Resources.IndexOf(GanttHepler.GetResourceWithID(sEMNO));
+			return new Point(oForm.ScheduleChart.GetX(dtTime) + 1, oForm.ScheduleChart.RowHeight / 2);
+		}
+
+		/// <summary>A left click on the sheet, as the chart passes it to the main window.</summary>
+		public static void ClickSheet(frmMainSS24 oForm, Point pSheet)
+		{
+			SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 1, pSheet.X, pSheet.Y, 0));
+		}
+
 		/// <summary>A form's private field (a control of its designer).</summary>
 		public static T Get<T>(object oForm, string sField)
 		{
