@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 
 namespace SylaZo
 {
@@ -137,6 +138,14 @@ namespace SylaZo
 				foreach (DataRow drEmployee in tblEmployees.Rows)
 					sEmployees += (sEmployees.Length > 0 ? "," : "") + m_sqlN + "'" + SQLDELIMIT(drEmployee["emno"].ToString()) + "'";
 			return sEmployees.Length > 0 ? sEmployees : m_sqlN + "' '";
+		}
+
+		/// <summary>
+		/// The calendar of the service centre; "" when it has none.
+		/// </summary>
+		public static string GetServiceCenterCalendar(string sCWOC)
+		{
+			return General.ExecuteQueryForDataTable("SELECT ccal FROM tsmdm100 WHERE cwoc = ?", sCWOC).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "";
 		}
 
 		/// <summary>

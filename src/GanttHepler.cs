@@ -58,10 +58,20 @@ namespace SylaZo
 			return string.Join(General.ID_SEPARATOR.ToString(), values.Select(v => (v ?? "").ToString().Trim()).ToArray());
 		}
 
+		/// <summary>The first bar with the ID; empty trailing parts stand for any.</summary>
 		public static SimpleActivity GetActivityWithID(SS24_UserView enumUserView, string sBDId1, string sBDId2, string sBDId3)
 		{
-			string sID = GetID(new object[] { sBDId1, sBDId2, sBDId3 }.Take(GetActivityKeyColumns(enumUserView).Length));
-			return Model.AllActivities.Cast<SimpleActivity>().FirstOrDefault(a => a.ID == sID);
+			return GetActivitiesWithID(enumUserView, sBDId1, sBDId2, sBDId3).FirstOrDefault();
+		}
+
+		static SimpleActivity[] GetActivitiesWithID(SS24_UserView enumUserView, string sBDId1, string sBDId2, string sBDId3)
+		{
+			string[] arrIDs = new string[] { sBDId1, sBDId2, sBDId3 }.Take(GetActivityKeyColumns(enumUserView).Length).ToArray();
+			int iParts = arrIDs.Length;
+			// Empty trailing parts stand for all: an activity without assignment line is every assignment of it.
+			while (iParts > 1 && (arrIDs[iParts - 1] ?? "").Trim().Length == 0)
+				iParts--;
+			return GetActivitiesStartingWithID(GetID(arrIDs.Take(iParts)));
 		}
 
 		/// <summary>Bars whose ID is sID or starts with sID and the separator.</summary>
@@ -256,12 +266,7 @@ namespace SylaZo
 
 		public static void RemoveFromGantt(SS24_UserView enumUserView, string sBDId1, string sBDId2, string sBDId3)
 		{
-			string[] arrIDs = new string[] { sBDId1, sBDId2, sBDId3 }.Take(GetActivityKeyColumns(enumUserView).Length).ToArray();
-			int iParts = arrIDs.Length;
-			// Empty trailing parts stand for all: an activity without assignment line is every assignment of it.
-			while (iParts > 1 && arrIDs[iParts - 1].Trim().Length == 0)
-				iParts--;
-			RemoveFromGantt(GetActivitiesStartingWithID(GetID(arrIDs.Take(iParts))));
+			RemoveFromGantt(GetActivitiesWithID(enumUserView, sBDId1, sBDId2, sBDId3));
 		}
 
 		public static void RemoveFromGantt(SimpleActivity[] arrActivities)

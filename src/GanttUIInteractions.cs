@@ -74,7 +74,7 @@ namespace SylaZo
 					oResource["name"] = oResource.Name;
 					// An engineer without a calendar of their own works by their service centre's calendar.
 					if (tblResources.Columns.Contains("ccal") && tblResources.Columns.Contains("cwoc") && oResource["ccal"].ToString().Trim().Length == 0)
-						oResource["ccal"] = General.ExecuteQueryForDataTable("SELECT ccal FROM tsmdm100 WHERE cwoc = ?", drResource["cwoc"].ToString()).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault() ?? "";
+						oResource["ccal"] = DBInteractions.GetServiceCenterCalendar(drResource["cwoc"].ToString());
 					oModel.Resources.Add(oResource);
 				}
 			}

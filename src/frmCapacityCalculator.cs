@@ -46,9 +46,10 @@ namespace SylaZo
 
 			foreach (DataRow oEmployee in DBInteractions.tblEmployees.Rows)
 			{
-				// The calendar of the engineer's chart row: the service centre's when the engineer has none.
-				var oResource = GanttHepler.GetResourceWithID(oEmployee["emno"].ToString());
-				string sCCAL = Convert.ToString(oResource == null ? oEmployee["ccal"] : oResource["ccal"]).Trim();
+				// The engineer's own calendar; the service centre's when he has none, as on his chart row.
+				string sCCAL = oEmployee["ccal"].ToString().Trim();
+				if (sCCAL.Length == 0)
+					sCCAL = DBInteractions.GetServiceCenterCalendar(oEmployee["cwoc"].ToString()).Trim();
 				DataTable tblLines = sCCAL.Length == 0 ? null : DBInteractions.LoadCalendarLines(sCCAL, dtFrom, dtTo);
 				if (tblLines == null)
 					continue;

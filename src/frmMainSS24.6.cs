@@ -2314,7 +2314,7 @@ namespace SylaZo
             // 
             // frmMainSS24
             // 
-            this.ClientSize = new System.Drawing.Size(1016, 700);
+            this.ClientSize = new System.Drawing.Size(1200, 800);
             this.Controls.Add(this.SplitContainer);
             this.Controls.Add(this.pnlToolBar2);
             this.Controls.Add(this.pnlToolBar1);

@@ -358,7 +358,7 @@ namespace ERPSchedulerInteractor
 		}
 
 		/// <summary>Global SRP: plans the times of the free order (or of every free order for "") and of its activities from the next full hour;
-		/// engineers are left to assignment. Code "0" planned, "-1" nothing to plan; returns the order's data.</summary>
+		/// engineers are left to assignment. Code "0" planned, returning the order's data; "-1" nothing to plan, returning none.</summary>
 		public void RunGSRP(string sORNO, out Hashtable htOrder, out string sCode)
 		{
 			sCode = "-1";
@@ -368,7 +368,7 @@ namespace ERPSchedulerInteractor
 					oPlanner.Assign(oRow["orno"].ToString(), 0, null, oPlanner.FreeFrom("", DateTime.UtcNow));
 					sCode = "0";
 				}
-			htOrder = sORNO.Length > 0 ? OrderData(sORNO) : null;
+			htOrder = sORNO.Length > 0 && sCode == "0" ? OrderData(sORNO) : null;
 		}
 
 		public void RunDSRP(ref string sLogId)
