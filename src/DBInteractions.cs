@@ -418,7 +418,18 @@ namespace SylaZo {
             tblReturn = General.ExecuteQueryForDataTable(sQuery);
             UpdateCustomEmployeeSequence(tblReturn, rUserSettings["cesq"].ToString());
             // The engineers come in the order chosen in the user settings (esrt): by service centre, by name or in the custom sequence.
-            tblReturn.DefaultView.Sort = new string[] { "cwoc, dsca", "dsca", "cesq" }[General.TryParseInt(rUserSettings["esrt"].ToString())];
+            if (rUserSettings["esrt"].ToString().Trim() == "1")
+            {
+               tblReturn.DefaultView.Sort = "dsca";
+            }
+            else if (rUserSettings["esrt"].ToString().Trim() == "2")
+            {
+               tblReturn.DefaultView.Sort = "cesq";
+            }
+            else
+            {
+               tblReturn.DefaultView.Sort = "cwoc, dsca";
+            }
             tblReturn = tblReturn.DefaultView.ToTable();
          }
          catch (Exception E)

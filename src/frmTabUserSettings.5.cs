@@ -70,8 +70,8 @@ namespace SylaZo
             SetComboItems(cbTimeScale, General.GetI18NText("LBL00354"), General.GetI18NText("LBL00507"), General.GetI18NText("LBL00506"), General.GetI18NText("LBL00505"), General.GetI18NText("LBL00504"));
             SetComboItems(cbColorProcedure, General.TranslateEnum("ColorProcedure", "0"), General.TranslateEnum("ColorProcedure", "1"),
                 General.TranslateEnum("ColorProcedure", "2"));
-            SetComboItems(cbGridIntervalTodayTimescale, "15 min", "30 min", "60 min");
-            SetComboItems(cbPlanningHorizon, General.GetI18NText("LBL00373"), "ERP");
+            SetComboItems(cbGridIntervalTodayTimescale, General.GetI18NText("LBL00514"), General.GetI18NText("LBL00515"), General.GetI18NText("LBL00516"));
+            SetComboItems(cbPlanningHorizon, General.GetI18NText("LBL00373"), General.GetI18NText("LBL00517"));
             UIModel.InitTimescaleSettingsGridColumns(dbGrdTimescaleSettings);
             dtPickerStartDate.Value = DateTime.Today;
             dtPickerEndDate.Value = DateTime.Today;
