@@ -57,28 +57,6 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
-		public void ChangedSettingsAreSavedAndReadBack()
-		{
-			DataRow drSettings = DBInteractions.tblUserSettings.Rows[0];
-			int iEnd = (int)drSettings["rlen"];
-			bool bFlash = (bool)drSettings["flyn"];
-			drSettings["rlen"] = iEnd + 1;
-			drSettings["flyn"] = !bFlash;
-			drSettings["skse"] = "^ELEC";
-			DBInteractions.SaveUserSettings();
-			DBInteractions.FillUserSettings("PLANNER");
-			drSettings = DBInteractions.tblUserSettings.Rows[0];
-			Assert.Equal(iEnd + 1, drSettings["rlen"]);
-			Assert.Equal(!bFlash, drSettings["flyn"]);
-			Assert.Equal("^ELEC", drSettings["skse"]);
-			drSettings["rlen"] = iEnd;
-			drSettings["flyn"] = bFlash;
-			drSettings["skse"] = "";
-			DBInteractions.SaveUserSettings();
-			Assert.Equal(iEnd, DBInteractions.tblUserSettings.Rows[0]["rlen"]);
-		}
-
-		[Fact]
 		public void ANewSettingsIdsPasswordIsEncryptedOnFirstReadAndComesBackDecrypted()
 		{
 			Hashtable htSettings = new Hashtable { { "dsca", "Test" }, { "spwd", "pw'1" }, { "ispe", "0" }, { "vidt", "1" }, { "mclr", "1" }, { "tobe", "" } };

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,37 +40,32 @@ namespace SylaZo.Tests
 		{
 			using (frmMainSS24 oMain = SampleDatabase.ShowActivitiesByEngineer())
 			{
-				// E001 works SO0001's two activities of an hour each; CAL1 gives 540 available minutes a day.
+				// E001 works SO0001's two activities of an hour each; CAL1 gives 540 available minutes a day. The week box
+				// stops at 52, so in the 53rd week of a year the work moves a week on. Week and year are those of the work's Thursday.
 				DateTime dtWork = (DateTime)General.ExecuteQueryForDataTable("SELECT min(pstm) FROM tssoc206 WHERE emno = 'E001'").Rows[0][0];
+				DateTime dtThursday = dtWork.AddDays(3 - ((int)dtWork.DayOfWeek + 6) % 7);
+				int iShift = (dtThursday.DayOfYear - 1) / 7 + 1 == 53 ? 7 : 0;
+				dtThursday = dtThursday.AddDays(iShift);
 				string[][] arrRows = null;
-				Assert.Equal(2, Dialogs.Answer(() => SampleDatabase.Call(oMain, "mnuOptionsOvertimeInfo_Click"), oOvertime =>
+				General.ExecuteNonQuery("UPDATE tssoc206 SET pstm = pstm + ? * interval '1 day', pftm = pftm + ? * interval '1 day' WHERE emno = 'E001'", iShift, iShift);
+				try
 				{
-					SampleDatabase.Get<NumericUpDown>(oOvertime, "numericUpDownYear").Value = dtWork.Year;
-					SampleDatabase.Get<NumericUpDown>(oOvertime, "numericUpDownWeek").Value = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(dtWork, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
-					SampleDatabase.Call(oOvertime, "btnCalculate_Click");
-					SampleDatabase.Call(oOvertime, "btnShow_Click");
-				}, oSpent => arrRows = Rows(oSpent, "dbGrdOvertime")));
+					Assert.Equal(2, Dialogs.Answer(() => SampleDatabase.Call(oMain, "mnuOptionsOvertimeInfo_Click"), oOvertime =>
+					{
+						SampleDatabase.Get<NumericUpDown>(oOvertime, "numericUpDownYear").Value = dtThursday.Year;
+						SampleDatabase.Get<NumericUpDown>(oOvertime, "numericUpDownWeek").Value = (dtThursday.DayOfYear - 1) / 7 + 1;
+						SampleDatabase.Call(oOvertime, "btnCalculate_Click");
+						SampleDatabase.Call(oOvertime, "btnShow_Click");
+					}, oSpent => arrRows = Rows(oSpent, "dbGrdOvertime")));
+				}
+				finally
+				{
+					General.ExecuteNonQuery("UPDATE tssoc206 SET pstm = pstm - ? * interval '1 day', pftm = pftm - ? * interval '1 day' WHERE emno = 'E001'", iShift, iShift);
+				}
 				Assert.Equal(DBInteractions.tblEmployees.Rows.Count, arrRows.Length);
 				string[] arrE001 = arrRows.Single(arrRow => arrRow[0] == "[E001] - Anna Berg");
 				Assert.Equal(2.0, double.Parse(arrE001[1]) + double.Parse(arrE001[2]));
 				Assert.Equal((540.0 * 5).ToString("F02"), arrE001[3]);
-			}
-		}
-
-		[Fact]
-		public void SubListShowsTheEngineersBarsAndDoubleClickFindsOne()
-		{
-			using (frmMainSS24 oMain = SampleDatabase.ShowActivitiesByEngineer())
-			using (frmGanttActivitySubList oForm = new frmGanttActivitySubList())
-			{
-				SimpleActivity[] arrBars = oMain.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(oBar => oBar["emno"].ToString().Trim() == "E004").ToArray();
-				oForm.Initialize(GanttHepler.GetResourceWithID("E004"));
-				oForm.Show();
-				DataGridView dgBars = SampleDatabase.Get<DataGridView>(oForm, "dataGridGanttActivitySubList");
-				Assert.Equal(arrBars.Select(oBar => oBar["orno"] + "/" + oBar["acln"]), dgBars.Rows.Cast<DataGridViewRow>().Select(oRow => oRow.Cells["orno"].Value + "/" + oRow.Cells["acln"].Value));
-
-				SampleDatabase.Call(oForm, "dataGridGanttActivitySubList_CellDoubleClick", dgBars, new DataGridViewCellEventArgs(1, arrBars.Length - 1));
-				Assert.Equal(((int)GanttUserBarStyle.BarStyle_FOUND).ToString(), arrBars.Last()["UserBarStyle"]);
 			}
 		}
 
@@ -122,8 +116,10 @@ namespace SylaZo.Tests
 		[Fact]
 		public void CapacityCountsEngineersWithoutOwnCalendarOnTheirCentresCalendar()
 		{
-			using (frmMainSS24 oMain = SampleDatabase.ShowActivitiesByEngineer())
+			using (frmMainSS24 oMain = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 			{
+				// A view without engineer rows on the chart.
+				SampleDatabase.Call(oMain, "mnuViewServiceOrdersByConfiguration_Click");
 				string[][] arrRows = null;
 				Assert.Equal(2, Dialogs.Answer(() => SampleDatabase.Call(oMain, "mnuOptionsCapacityCalculator_Click"), oCalculator =>
 				{
@@ -172,8 +168,11 @@ namespace SylaZo.Tests
 			General.SS24CurrentView = SS24_UserView.ORDERSBYENGINEER;
 			DataTable tblPane = new DataTable();
 			tblPane.Columns.Add("orno", typeof(string));
-			tblPane.Rows.Add("O1");
-			tblPane.Rows.Add("O2");
+			tblPane.Columns.Add("osta", typeof(int));
+			tblPane.Columns.Add("cwoc", typeof(string));
+			tblPane.Rows.Add("O1", 10, "C'1");
+			tblPane.Rows.Add("O2", 10, "C2");
+			tblPane.Rows.Add("O3", 5, "C'1");
 			DBInteractions.tblUnassignedPaneData = tblPane;
 			DBInteractions.bsUnassingnedPane = new BindingSource { DataSource = tblPane };
 			UIModel.UnassignedFilterColumns = UIModel.InitOrderListInfo().Skip(2).ToArray();
@@ -183,10 +182,14 @@ namespace SylaZo.Tests
 			using (frmFilters oForm = new frmFilters())
 			{
 				oForm.Initialize(1);
-				SampleDatabase.Get<ComboBox>(oForm, "cbField").SelectedIndex = Array.FindIndex(UIModel.UnassignedFilterColumns, oColumn => oColumn.columnID == "orno");
-				SampleDatabase.Get<ComboBox>(oForm, "cbOperator").SelectedIndex = 0;
-				SampleDatabase.Get<TextBox>(oForm, "txtValue").Text = "O2";
-				SampleDatabase.Call(oForm, "btnAdd_Click");
+				// Both conditions must hold: one row has both, each of the others one.
+				foreach (string[] arrCondition in new[] { new[] { "osta", "10" }, new[] { "cwoc", "C'1" } })
+				{
+					SampleDatabase.Get<ComboBox>(oForm, "cbField").SelectedIndex = Array.FindIndex(UIModel.UnassignedFilterColumns, oColumn => oColumn.columnID == arrCondition[0]);
+					SampleDatabase.Get<ComboBox>(oForm, "cbOperator").SelectedIndex = 0;
+					SampleDatabase.Get<TextBox>(oForm, "txtValue").Text = arrCondition[1];
+					SampleDatabase.Call(oForm, "btnAdd_Click");
+				}
 				SampleDatabase.Get<ComboBox>(oForm, "cbFilter").Text = sName;
 				SampleDatabase.Call(oForm, "btnOK_Click");
 				Assert.Equal(DialogResult.OK, oForm.DialogResult);
@@ -197,10 +200,9 @@ namespace SylaZo.Tests
 			try
 			{
 				DataTable tblConditions = DBInteractions.LoadFilterConditions(sCflt);
-				Assert.Equal(1, tblConditions.Rows.Count);
-				Assert.Equal("O2", tblConditions.Rows[0]["valu"].ToString().Trim());
+				Assert.Equal(new[] { "10", "C'1" }, tblConditions.Rows.Cast<DataRow>().Select(oRow => oRow["valu"].ToString().Trim()).OrderBy(sValue => sValue));
 				Assert.True(DataGridHelper.ApplyFilter(sCflt));
-				Assert.Equal(new[] { "O2" }, DBInteractions.bsUnassingnedPane.Cast<DataRowView>().Select(oRow => oRow["orno"].ToString()).ToArray());
+				Assert.Equal(new[] { "O1" }, DBInteractions.bsUnassingnedPane.Cast<DataRowView>().Select(oRow => oRow["orno"].ToString()).ToArray());
 			}
 			finally
 			{

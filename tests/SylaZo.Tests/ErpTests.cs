@@ -68,6 +68,16 @@ namespace SylaZo.Tests
 			SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, ((SimpleResource)((SimpleReservation)oBar.Reservations[0]).Resource).ID, oBar.StartTime.AddMinutes(2)));
 		}
 
+		/// <summary>Checks the synchronizer's job as the status timer does, until it has ended.</summary>
+		void WaitForTheSynchronizer()
+		{
+			for (int i = 0; i < 50 && oForm.timerCheckSyncStatus.Enabled; i++)
+			{
+				System.Threading.Thread.Sleep(100);
+				S3Interactions.CheckRemoteJobStatus();
+			}
+		}
+
 		/// <summary>The assistant stand-in's wizard, reached through the DSN.</summary>
 		static void UseAssistant()
 		{
@@ -318,11 +328,7 @@ namespace SylaZo.Tests
 					SampleDatabase.Call(f, "btnOK_Click");
 				});
 				Assert.Equal("Synchronization Busy", oForm.lblStatusS3SyncMessages.Text);
-				for (int i = 0; i < 50 && oForm.timerCheckSyncStatus.Enabled; i++)
-				{
-					System.Threading.Thread.Sleep(100);
-					S3Interactions.CheckRemoteJobStatus();
-				}
+				WaitForTheSynchronizer();
 				Assert.Equal("Synchronization Completed", oForm.lblStatusS3SyncMessages.Text);
 				Assert.Equal(sEMNO, General.ExecuteQueryForDataTable("SELECT ccal FROM tsmdm140 WHERE emno = ?", sEMNO).Rows[0][0].ToString().Trim());
 				Assert.Equal(General.ExecuteQueryForDataTable("SELECT count(*) FROM tcccp030 c, tsmdm100 s, tsmdm140 e WHERE c.ccal = s.ccal AND s.cwoc = e.cwoc AND e.emno = ?", sEMNO).Rows[0][0].ToString(),
@@ -360,6 +366,18 @@ namespace SylaZo.Tests
 			Assert.Null(Bar());
 			// Only the clicked row's order is planned.
 			Assert.IsType<DBNull>(General.ExecuteQueryForDataTable("SELECT pstm FROM tssoc200 WHERE orno = ?", sOtherFree).Rows[0][0]);
+		}
+
+		[Fact]
+		public void GlobalSrpOnAnAssignedBarPlansNothingAndLeavesTheOrdersBarsOnTheChart()
+		{
+			Func<string[]> OrdersBars = () => oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => a["orno"].ToString().Trim() == sORNO).Select(a => a.ID).ToArray();
+			string[] arrBars = OrdersBars();
+			string sBefore = string.Join("|", Activity().ItemArray);
+			Click(Bar());
+			Assert.Equal(0, Dialogs.Answer(() => SampleDatabase.Call(oForm, "mnuStartPlanningGlobalSRP_Click")));
+			Assert.Equal(sBefore, string.Join("|", Activity().ItemArray));
+			Assert.Equal(arrBars, OrdersBars());
 		}
 
 		[Fact]
@@ -403,28 +421,24 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
-		public void CalendarCopyThroughTheSynchronizerGivesTheEngineerTheCentresLinesAndEndsCompleted()
+		public void UpdateCalendarOnAnEngineersRowGivesHimTheCentresLinesOneByOne()
 		{
 			string sEMNO = General.ExecuteQueryForDataTable("SELECT MIN(emno) FROM tsmdm140 WHERE coalesce(ccal, '') = ''").Rows[0][0].ToString();
+			// As a right click on the engineer's row leaves it.
 			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESOURCE", Param1 = sEMNO };
 			try
 			{
-				S3Interactions.PerformRemoteSyncForCalendar();
-				for (int i = 0; i < 50 && oForm.timerCheckSyncStatus.Enabled; i++)
-				{
-					System.Threading.Thread.Sleep(100);
-					S3Interactions.CheckRemoteJobStatus();
-				}
-				Assert.Equal("Synchronization Completed", oForm.lblStatusS3SyncMessages.Text);
-				string sLines = "SELECT ract, ustm, uftm, avlb FROM tcccp030 WHERE ccal = '{0}' ORDER BY ustm, ract";
-				string sCentre = General.ExecuteQueryForDataTable("SELECT s.ccal FROM tsmdm100 s, tsmdm140 e WHERE s.cwoc = e.cwoc AND e.emno = '" + sEMNO + "'").Rows[0][0].ToString();
-				Assert.Equal(General.ExecuteQueryForDataTable(string.Format(sLines, sCentre)).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)),
-					General.ExecuteQueryForDataTable(string.Format(sLines, sEMNO)).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+				SampleDatabase.Call(oForm, "mnuEmployeeUpdateCalendar_Click");
+				WaitForTheSynchronizer();
+				string sLines = "SELECT ract, ustm, uftm, avlb FROM tcccp030 WHERE ccal = ? ORDER BY ustm, ract";
+				string sCentre = General.ExecuteQueryForDataTable("SELECT s.ccal FROM tsmdm100 s, tsmdm140 e WHERE s.cwoc = e.cwoc AND e.emno = ?", sEMNO).Rows[0][0].ToString();
+				Assert.Equal(General.ExecuteQueryForDataTable(sLines, sCentre).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)),
+					General.ExecuteQueryForDataTable(sLines, sEMNO).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 			}
 			finally
 			{
-				General.ExecuteNonQuery("DELETE FROM tcccp030 WHERE ccal = '" + sEMNO + "'");
-				General.ExecuteNonQuery("UPDATE tsmdm140 SET ccal = '' WHERE emno = '" + sEMNO + "'");
+				General.ExecuteNonQuery("DELETE FROM tcccp030 WHERE ccal = ?", sEMNO);
+				General.ExecuteNonQuery("UPDATE tsmdm140 SET ccal = '' WHERE emno = ?", sEMNO);
 			}
 		}
 	}

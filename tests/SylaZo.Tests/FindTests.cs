@@ -47,6 +47,34 @@ namespace SylaZo.Tests
 			}
 		}
 
+		[Fact]
+		public void AWholeOrderNumberAndActivityFindTheBarWithoutTheAssignmentLine()
+		{
+			// An order number of the field's full length is a whole key, which goes straight to the bar.
+			string[] arrTables = { "tssoc200", "tssoc210", "tssoc206" };
+			foreach (string sTable in arrTables)
+				General.ExecuteNonQuery("UPDATE " + sTable + " SET orno = ? WHERE orno = ?", "SO0000001", "SO0001");
+			try
+			{
+				using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
+				{
+					SampleDatabase.Call(oForm, "mnuActionsFind_Click");
+					using (frmFind oFind = oForm.OwnedForms.OfType<frmFind>().Single())
+					{
+						SampleDatabase.Get<TextBox>(oFind, "textBoxOrder").Text = "SO0000001";
+						SampleDatabase.Get<TextBox>(oFind, "textBoxActivity").Text = "20";
+						Assert.Equal(0, Dialogs.Answer(() => SampleDatabase.Call(oFind, "btnOK_Click")));
+					}
+					Assert.Equal(((int)GanttUserBarStyle.BarStyle_FOUND).ToString(), GanttHepler.GetActivityWithID(General.SS24CurrentView, "SO0000001", "20", "2")["UserBarStyle"].ToString());
+				}
+			}
+			finally
+			{
+				foreach (string sTable in arrTables)
+					General.ExecuteNonQuery("UPDATE " + sTable + " SET orno = ? WHERE orno = ?", "SO0001", "SO0000001");
+			}
+		}
+
 		static string[] Engineers(frmMainSS24 oForm)
 		{
 			return oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().Select(r => r.ID).ToArray();
@@ -101,8 +129,9 @@ namespace SylaZo.Tests
 					Assert.Equal(2, ChangeDate("dtPickerAvailableFrom", oForm.dtPickerAvailableTo.Value.AddDays(1)));
 					Assert.Same(bsShown, DBInteractions.bsUnassingnedPane);
 
-					Assert.Equal(1, ChangeDate("dtPickerAvailableFrom", DateTime.Today));
-					Assert.Equal(1, ChangeDate("dtPickerAvailableTo", DateTime.Today));
+					// E003 is sick on the day the sample data was loaded: from that day to a week after the shown week's end.
+					Assert.Equal(1, ChangeDate("dtPickerAvailableTo", oForm.dtPickerAvailableTo.Value.AddDays(7)));
+					Assert.Equal(1, ChangeDate("dtPickerAvailableFrom", SampleDatabase.Day));
 					Assert.NotSame(bsShown, DBInteractions.bsUnassingnedPane);
 					Assert.Equal(new[] { "E003" }, Engineers(oForm));
 				}

@@ -44,49 +44,16 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
-		public void ShowGanttForViewBuildsOneRowPerEngineerAndOneBarPerAssignment()
+		public void ActivitiesByEngineerShowEachAssignmentAsABarOnItsEngineersRow()
 		{
-			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
+			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
 			{
-				DataRow drSetting = DBInteractions.tblUserSettings.Rows[0];
-				SimpleResource[] arrRows = oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().ToArray();
-				Assert.Equal(DBInteractions.tblEmployees.Rows.Cast<DataRow>().Select(r => r["emno"].ToString().Trim()), arrRows.Select(r => r.ID));
-				int iAssignments = arrRows.Sum(r => DBInteractions.LoadAssignedServiceActivities(r.ID, General.TryParseDateTime(drSetting["pbst"].ToString()), General.TryParseDateTime(drSetting["pbet"].ToString())).Rows.Count);
-				SimpleActivity[] arrBars = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().ToArray();
-				Assert.True(iAssignments > 0);
-				Assert.Equal(iAssignments, arrBars.Length);
-				Assert.All(arrBars, a => Assert.Equal(a["emno"].ToString().Trim(), Engineer(a)));
-				Assert.Equal(iAssignments, arrBars.Select(a => a.ID).Distinct().Count());
-			}
-		}
-
-		[Fact]
-		public void RescheduleMovesTheAssignmentToTheOtherEngineerAndTimeInTheDatabase()
-		{
-			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
-			{
-				SimpleActivity oActivity = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().First();
-				string sORNO = oActivity["orno"].ToString().Trim(), sACLN = oActivity["acln"].ToString(), sASLN = oActivity["asln"].ToString();
-				string sOther = oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().First(r => r.ID != oActivity["emno"].ToString().Trim()).ID;
-				DateTime dtStart = DateTime.Today.AddDays(2).AddHours(9);
-
-				string sEngineer = oActivity["emno"].ToString().Trim();
-				DateTime dtOldStart = oActivity.StartTime, dtOldEnd = oActivity.EndTime;
-
-				GanttHepler.RescheduleActivityEx("", sORNO, sACLN, sASLN, sOther, dtStart, dtStart.Add(oActivity.Duration));
-				try
-				{
-					DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, pstm FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN + " AND asln = " + sASLN).Rows[0];
-					Assert.Equal(sOther, drAssignment["emno"].ToString().Trim());
-					Assert.Equal(dtStart, General.TryParseDateTime(General.ConvertUTCToLocalTime(drAssignment["pstm"].ToString()).ToString()));
-					SimpleActivity oMoved = GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, sORNO, sACLN, sASLN);
-					Assert.Equal(sOther, Engineer(oMoved));
-					Assert.Equal(dtStart, oMoved.StartTime);
-				}
-				finally
-				{
-					GanttHepler.RescheduleActivityEx("", sORNO, sACLN, sASLN, sEngineer, dtOldStart, dtOldEnd);
-				}
+				// Every assignment of the sample data lies in the settings' horizon.
+				string[] arrAssignments = General.ExecuteQueryForDataTable("SELECT orno, acln, asln, emno FROM tssoc206").Rows.Cast<DataRow>()
+					.Select(r => r["orno"].ToString().Trim() + "/" + r["acln"] + "/" + r["asln"] + " " + r["emno"].ToString().Trim()).OrderBy(s => s).ToArray();
+				Assert.NotEmpty(arrAssignments);
+				Assert.Equal(arrAssignments, oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>()
+					.Select(a => a["orno"].ToString().Trim() + "/" + a["acln"] + "/" + a["asln"] + " " + Engineer(a)).OrderBy(s => s));
 			}
 		}
 
@@ -139,6 +106,8 @@ namespace SylaZo.Tests
 					CutOrCopyAndPaste(oSecond, "mnuActByEngAssignedCut", dtPaste.AddHours(2));
 					Assert.Equal("E003|2", string.Join(",", Assignments("SO0001", "20").Select(r => r["emno"].ToString().Trim() + "|" + r["asln"])));
 					Assert.Equal("E003", Engineer(Bar("SO0001", "20", "2")));
+					// The database holds the bar's new start in UTC.
+					Assert.Equal(Bar("SO0001", "20", "2").StartTime, General.TryParseDateTime(General.ConvertUTCToLocalTime(Assignments("SO0001", "20")[0]["pstm"].ToString()).ToString()));
 					// The clipboard is emptied: another paste changes nothing.
 					SampleDatabase.ClickSheet(oForm, SampleDatabase.SheetPoint(oForm, "E002", dtPaste));
 					SampleDatabase.Call(oForm, "mnuPaste_Click");
@@ -227,12 +196,19 @@ namespace SylaZo.Tests
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				string[] arrListed = null;
-				Func<Point, int> DoubleClick = p => Dialogs.Answer(() => SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetDoubleClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)),
-					f => arrListed = SampleDatabase.Get<DataGridView>(f, "dataGridGanttActivitySubList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value + "/" + r.Cells["acln"].Value).ToArray());
+				Func<Point, int> DoubleClick = p => Dialogs.Answer(() => SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetDoubleClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0)), f =>
+				{
+					DataGridView dgBars = SampleDatabase.Get<DataGridView>(f, "dataGridGanttActivitySubList");
+					arrListed = dgBars.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["orno"].Value + "/" + r.Cells["acln"].Value).ToArray();
+					// A double-click on the list's last row finds its bar.
+					SampleDatabase.Call(f, "dataGridGanttActivitySubList_CellDoubleClick", dgBars, new DataGridViewCellEventArgs(1, arrListed.Length - 1));
+				});
 
 				Assert.Equal(1, DoubleClick(SampleDatabase.SheetPoint(oForm, "E003", DateTime.Today)));
 				Assert.NotEmpty(arrListed);
-				Assert.Equal(oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => Engineer(a) == "E003").Select(a => a["orno"].ToString().Trim() + "/" + a["acln"]).OrderBy(s => s), arrListed.OrderBy(s => s));
+				SimpleActivity[] arrBars = oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Where(a => Engineer(a) == "E003").ToArray();
+				Assert.Equal(arrBars.Select(a => a["orno"].ToString().Trim() + "/" + a["acln"]).OrderBy(s => s), arrListed.OrderBy(s => s));
+				Assert.Equal(((int)GanttUserBarStyle.BarStyle_FOUND).ToString(), arrBars.Single(a => a["orno"].ToString().Trim() + "/" + a["acln"] == arrListed.Last())["UserBarStyle"]);
 				oForm.ScheduleChart.GanttSheet.FirstVisibleRow = 0;
 				Assert.Equal(0, DoubleClick(new Point(10, oForm.ScheduleChart.RowHeight * (oForm.SS24SimpleGanttModel.Resources.Count + 1))));
 			}
@@ -268,7 +244,7 @@ namespace SylaZo.Tests
 		[Fact]
 		public void MakeWorkingHoursAvailableDeletesTheCheckedUnavailableLineAtTheClickOrSaysThereIsNone()
 		{
-			DateTime dtStart = DateTime.Today.AddDays(1).AddHours(10);
+			DateTime dtStart = SampleDatabase.Day.AddDays(1).AddHours(10);
 			int iLines = 0;
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 				try

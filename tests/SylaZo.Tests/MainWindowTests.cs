@@ -52,6 +52,22 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
+		public void TheWindowAtItsDesignSizeHoldsTheWholeToolbar()
+		{
+			using (frmMainSS24 oForm = new frmMainSS24())
+			{
+				// Without a window manager, as under Xvfb, the window is not maximized; Mono shows no overflow button, and
+				// lays the items that don't fit out from the left again, as in the overflow's drop-down.
+				oForm.WindowState = FormWindowState.Normal;
+				ToolStrip oToolBar = SampleDatabase.Get<ToolStrip>(oForm, "SS24ToolBar");
+				oForm.PerformLayout();
+				oToolBar.PerformLayout();
+				ToolStripItem[] arrItems = oToolBar.Items.Cast<ToolStripItem>().ToArray();
+				Assert.Empty(arrItems.Where((oItem, i) => (i > 0 && oItem.Bounds.Left < arrItems[i - 1].Bounds.Right) || oItem.Bounds.Right > oToolBar.Width).Select(oItem => oItem.Name));
+			}
+		}
+
+		[Fact]
 		public void CutAndUnassignFollowTheOrderStatusOfTheClickedBar()
 		{
 			DataTable tblSettings = DBInteractions.tblUserSettings;

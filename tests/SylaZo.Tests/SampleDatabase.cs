@@ -74,6 +74,24 @@ namespace SylaZo.Tests
 			SampleDatabase.Call(oForm, "ScheduleChart_GanttSheetClick", oForm.ScheduleChart.GanttSheet, new MouseEventArgs(MouseButtons.Left, 1, pSheet.X, pSheet.Y, 0));
 		}
 
+		/// <summary>Runs the action that reads the clock and returns the day it ran on; a run across midnight is run again.</summary>
+		public static DateTime Today(Action aAction)
+		{
+			DateTime dtDay;
+			do
+			{
+				dtDay = DateTime.Today;
+				aAction();
+			} while (DateTime.Today != dtDay);
+			return dtDay;
+		}
+
+		/// <summary>The day the sample data was loaded, which its times count from (yesterday when a run crossed midnight).</summary>
+		public static DateTime Day
+		{
+			get { return ((DateTime)General.ExecuteQueryForDataTable("SELECT ustm FROM tcccp030 WHERE ccal = 'CAL2' AND ract = 'SICK'").Rows[0][0]).Date; }
+		}
+
 		/// <summary>A form's private field (a control of its designer).</summary>
 		public static T Get<T>(object oForm, string sField)
 		{

@@ -74,40 +74,46 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
-		public void ANewSettingsIdReceivesTheSettingsCopiedOntoIt()
+		public void ANewSettingsIdStartsAsTheCurrentOneAndReceivesTheSettingsCopiedOntoIt()
 		{
-			SampleDatabase.Connect();
 			string sTarget = "COPYTEST";
-			Hashtable htOld = Settings("eors");
-			RemoveSettings(sTarget);
-			try
+			using (frmMainSS24 oMain = SampleDatabase.ShowActivitiesByEngineer())
 			{
-				using (frmTabUserSettings oForm = new frmTabUserSettings())
-				{
-					oForm.SetUserSettingsAction(2);
-					oForm.Show();
-					oForm.cbUserSettings.Text = sTarget;
-					SampleDatabase.Call(oForm, "btnOK_Click");
-				}
-				Assert.Equal(Setting(General.CurrentUser, "vidt"), Setting(sTarget, "vidt"));
-
-				string sEors = "S" + DateTime.Now.Ticks % 1000;
-				General.ExecuteNonQuery("UPDATE " + General.GetUserSettingsTableName("eors") + " SET eors = '" + sEors + "' WHERE seco = '" + General.CurrentUser + "'");
-				DBInteractions.ReloadUserSettingsTable();
-				using (frmCopyUserSettings oForm = new frmCopyUserSettings())
-				{
-					oForm.Show();
-					CheckedListBox chkTargets = SampleDatabase.Get<CheckedListBox>(oForm, "chkLstToUserSettings");
-					chkTargets.SetItemChecked(chkTargets.Items.IndexOf(sTarget), true);
-					SampleDatabase.Call(oForm, "btnOK_Click");
-					Assert.False(oForm.IsLoggedInUserSettingsChanged);
-				}
-				Assert.Equal(sEors, Setting(sTarget, "eors"));
-			}
-			finally
-			{
-				DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, htOld);
+				Hashtable htOld = Settings("eors", "vidt", "cfro");
 				RemoveSettings(sTarget);
+				try
+				{
+					// The current ID opens in another view and shows free orders in a colour of its own, neither a new ID's default.
+					DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, new Hashtable { { "vidt", "5" }, { "cfro", "-65536" } });
+					using (frmUserSelection oSelection = new frmUserSelection())
+					{
+						oSelection.Show();
+						Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oSelection, "btnNew_Click"), oSettings =>
+						{
+							((frmTabUserSettings)oSettings).cbUserSettings.Text = sTarget;
+							SampleDatabase.Call(oSettings, "btnOK_Click");
+						}));
+						Assert.Contains(sTarget, SampleDatabase.Get<ListView>(oSelection, "lvUserSettings").Items.Cast<ListViewItem>().Select(oItem => oItem.Text));
+					}
+					Assert.Equal("5", Setting(sTarget, "vidt"));
+					Assert.Equal("-65536", Setting(sTarget, "cfro"));
+
+					string sEors = "S" + DateTime.Now.Ticks % 1000;
+					General.ExecuteNonQuery("UPDATE " + General.GetUserSettingsTableName("eors") + " SET eors = ? WHERE seco = ?", sEors, General.CurrentUser);
+					DBInteractions.ReloadUserSettingsTable();
+					Assert.Equal(1, Dialogs.Answer(() => SampleDatabase.Call(oMain, "mnuCopyUserSettings_Click"), oCopy =>
+					{
+						CheckedListBox chkTargets = SampleDatabase.Get<CheckedListBox>(oCopy, "chkLstToUserSettings");
+						chkTargets.SetItemChecked(chkTargets.Items.IndexOf(sTarget), true);
+						SampleDatabase.Call(oCopy, "btnOK_Click");
+					}));
+					Assert.Equal(sEors, Setting(sTarget, "eors"));
+				}
+				finally
+				{
+					DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, htOld);
+					RemoveSettings(sTarget);
+				}
 			}
 		}
 
@@ -176,18 +182,25 @@ namespace SylaZo.Tests
 		{
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
-				Hashtable htOld = Settings("crla");
-				// As the colour-procedure menu leaves them.
-				DBInteractions.tblUserSettings.Rows[0]["crla"] = 2;
+				Hashtable htOld = Settings("crla", "skse");
+				DataRow drSettings = DBInteractions.tblUserSettings.Rows[0];
+				bool bFlash = (bool)drSettings["flyn"];
+				// As the colour-procedure menu leaves them, with a flag and a selection of two other settings tables.
+				drSettings["crla"] = 2;
+				drSettings["flyn"] = !bFlash;
+				drSettings["skse"] = "^ELEC";
 				General.bUserSettingsChanged = true;
 				try
 				{
 					SampleDatabase.Call(oForm, "mnuGeneralUserSettingsSave_Click");
 					Assert.Equal("2", Setting(General.CurrentUser, "crla"));
+					Assert.Equal((!bFlash).ToString(), Setting(General.CurrentUser, "flyn"));
+					Assert.Equal("^ELEC", Setting(General.CurrentUser, "skse"));
 					Assert.False(General.bUserSettingsChanged);
 				}
 				finally
 				{
+					htOld["flyn"] = bFlash ? "1" : "0";
 					DBInteractions.GetUpdateUserSettingsStatement(General.CurrentUser, htOld);
 				}
 			}

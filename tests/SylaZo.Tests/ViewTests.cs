@@ -89,17 +89,18 @@ namespace SylaZo.Tests
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
 				ScheduleChart oChart = oForm.ScheduleChart;
-				DateTime dtToday = DateTime.Today, dtMonth = new DateTime(dtToday.Year, dtToday.Month, 1), dtQuarter = new DateTime(dtToday.Year, (dtToday.Month - 1) / 3 * 3 + 1, 1);
-				foreach (Tuple<string, DateTime, DateTime, bool, bool> oCase in new[] {
-					Tuple.Create("Today", dtToday, dtToday.AddDays(1), true, true),
-					Tuple.Create("CurrentMonth", dtMonth, dtMonth.AddMonths(1), false, true),
-					Tuple.Create("CurrentQuarter", dtQuarter, dtQuarter.AddMonths(3), false, false),
-					Tuple.Create("CurrentYear", new DateTime(dtToday.Year, 1, 1), new DateTime(dtToday.Year + 1, 1, 1), false, false),
-					Tuple.Create("CurrentWeek", dtToday.AddDays(-(((int)dtToday.DayOfWeek + 6) % 7)), dtToday.AddDays(7 - (((int)dtToday.DayOfWeek + 6) % 7)), true, true) })
+				Func<DateTime, DateTime> Month = dtDay => new DateTime(dtDay.Year, dtDay.Month, 1), Quarter = dtDay => new DateTime(dtDay.Year, (dtDay.Month - 1) / 3 * 3 + 1, 1);
+				Func<DateTime, DateTime> Monday = dtDay => dtDay.AddDays(-(((int)dtDay.DayOfWeek + 6) % 7)), Year = dtDay => new DateTime(dtDay.Year, 1, 1);
+				foreach (Tuple<string, Func<DateTime, DateTime>, Func<DateTime, DateTime>, bool, bool> oCase in new[] {
+					Tuple.Create("Today", (Func<DateTime, DateTime>)(d => d), (Func<DateTime, DateTime>)(d => d.AddDays(1)), true, true),
+					Tuple.Create("CurrentMonth", Month, (Func<DateTime, DateTime>)(d => Month(d).AddMonths(1)), false, true),
+					Tuple.Create("CurrentQuarter", Quarter, (Func<DateTime, DateTime>)(d => Quarter(d).AddMonths(3)), false, false),
+					Tuple.Create("CurrentYear", Year, (Func<DateTime, DateTime>)(d => Year(d).AddYears(1)), false, false),
+					Tuple.Create("CurrentWeek", Monday, (Func<DateTime, DateTime>)(d => Monday(d).AddDays(7)), true, true) })
 				{
-					SampleDatabase.Call(oForm, "mnuTimeScale" + oCase.Item1 + "_Click");
-					Assert.Equal(oCase.Item2, oChart.FirstVisibleTime);
-					Assert.Equal(oCase.Item3, oChart.FirstVisibleTime + oChart.VisibleDuration);
+					DateTime dtToday = SampleDatabase.Today(() => SampleDatabase.Call(oForm, "mnuTimeScale" + oCase.Item1 + "_Click"));
+					Assert.Equal(oCase.Item2(dtToday), oChart.FirstVisibleTime);
+					Assert.Equal(oCase.Item3(dtToday), oChart.FirstVisibleTime + oChart.VisibleDuration);
 					Assert.True(Get<ToolStripMenuItem>(oForm, "mnuTimeScale" + oCase.Item1).Checked);
 					Assert.Equal(oCase.Item4, Get<ToolStripMenuItem>(oForm, "mnuTimeScaleGotoNextDay").Enabled);
 					Assert.Equal(oCase.Item5, Get<ToolStripMenuItem>(oForm, "mnuTimeScaleGotoPreviousWeek").Enabled);
@@ -155,14 +156,19 @@ namespace SylaZo.Tests
 			{
 				SampleDatabase.Call(oForm, "mnuTimeScaleCurrentWeek_Click");
 				DateTime dtWeek = oForm.ScheduleChart.FirstVisibleTime;
+				// A month on and back lands earlier where the next month is shorter (31 January, 28 February, 28 January).
+				DateTime dtMonth = dtWeek.AddMonths(1), dtBack = dtMonth.AddMonths(-1);
 				foreach (Tuple<string, DateTime> oStep in new[] {
-					Tuple.Create("NextMonth", dtWeek.AddMonths(1)), Tuple.Create("NextWeek", dtWeek.AddMonths(1).AddDays(7)), Tuple.Create("NextDay", dtWeek.AddMonths(1).AddDays(8)),
-					Tuple.Create("PreviousDay", dtWeek.AddMonths(1).AddDays(7)), Tuple.Create("PreviousWeek", dtWeek.AddMonths(1)), Tuple.Create("PreviousMonth", dtWeek),
-					Tuple.Create("PreviousDay", dtWeek.AddDays(-1)), Tuple.Create("CurrentDatetime", dtWeek) })
+					Tuple.Create("NextMonth", dtMonth), Tuple.Create("NextWeek", dtMonth.AddDays(7)), Tuple.Create("NextDay", dtMonth.AddDays(8)),
+					Tuple.Create("PreviousDay", dtMonth.AddDays(7)), Tuple.Create("PreviousWeek", dtMonth), Tuple.Create("PreviousMonth", dtBack),
+					Tuple.Create("PreviousDay", dtBack.AddDays(-1)) })
 				{
 					SampleDatabase.Call(oForm, "mnuTimeScaleGoto" + oStep.Item1 + "_Click");
 					Assert.Equal(oStep.Item2, oForm.ScheduleChart.FirstVisibleTime);
 				}
+				// Current goes back to the preset's week (of the day it is clicked on, should the run cross midnight).
+				DateTime dtToday = SampleDatabase.Today(() => SampleDatabase.Call(oForm, "mnuTimeScaleGotoCurrentDatetime_Click"));
+				Assert.Equal(dtToday.AddDays(-(((int)dtToday.DayOfWeek + 6) % 7)), oForm.ScheduleChart.FirstVisibleTime);
 				Assert.Equal(TimeSpan.FromDays(7), oForm.ScheduleChart.VisibleDuration);
 			}
 		}
