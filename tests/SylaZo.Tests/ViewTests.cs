@@ -24,6 +24,11 @@ namespace SylaZo.Tests
 			return oForm.SS24SimpleGanttModel.Resources.Cast<SimpleResource>().Select(r => r.ID).ToArray();
 		}
 
+		static DateTime MondayOf(DateTime dtDay)
+		{
+			return dtDay.AddDays(-(((int)dtDay.DayOfWeek + 6) % 7));
+		}
+
 		static string[] BarOrders(frmMainSS24 oForm)
 		{
 			return oForm.SS24SimpleGanttModel.AllActivities.Cast<SimpleActivity>().Select(a => a["orno"].ToString().Trim()).Distinct().OrderBy(s => s).ToArray();
@@ -90,13 +95,13 @@ namespace SylaZo.Tests
 			{
 				ScheduleChart oChart = oForm.ScheduleChart;
 				Func<DateTime, DateTime> Month = dtDay => new DateTime(dtDay.Year, dtDay.Month, 1), Quarter = dtDay => new DateTime(dtDay.Year, (dtDay.Month - 1) / 3 * 3 + 1, 1);
-				Func<DateTime, DateTime> Monday = dtDay => dtDay.AddDays(-(((int)dtDay.DayOfWeek + 6) % 7)), Year = dtDay => new DateTime(dtDay.Year, 1, 1);
+				Func<DateTime, DateTime> Year = dtDay => new DateTime(dtDay.Year, 1, 1);
 				foreach (Tuple<string, Func<DateTime, DateTime>, Func<DateTime, DateTime>, bool, bool> oCase in new[] {
 					Tuple.Create("Today", (Func<DateTime, DateTime>)(d => d), (Func<DateTime, DateTime>)(d => d.AddDays(1)), true, true),
 					Tuple.Create("CurrentMonth", Month, (Func<DateTime, DateTime>)(d => Month(d).AddMonths(1)), false, true),
 					Tuple.Create("CurrentQuarter", Quarter, (Func<DateTime, DateTime>)(d => Quarter(d).AddMonths(3)), false, false),
 					Tuple.Create("CurrentYear", Year, (Func<DateTime, DateTime>)(d => Year(d).AddYears(1)), false, false),
-					Tuple.Create("CurrentWeek", Monday, (Func<DateTime, DateTime>)(d => Monday(d).AddDays(7)), true, true) })
+					Tuple.Create("CurrentWeek", (Func<DateTime, DateTime>)MondayOf, (Func<DateTime, DateTime>)(d => MondayOf(d).AddDays(7)), true, true) })
 				{
 					DateTime dtToday = SampleDatabase.Today(() => SampleDatabase.Call(oForm, "mnuTimeScale" + oCase.Item1 + "_Click"));
 					Assert.Equal(oCase.Item2(dtToday), oChart.FirstVisibleTime);
@@ -168,7 +173,7 @@ namespace SylaZo.Tests
 				}
 				// Current goes back to the preset's week (of the day it is clicked on, should the run cross midnight).
 				DateTime dtToday = SampleDatabase.Today(() => SampleDatabase.Call(oForm, "mnuTimeScaleGotoCurrentDatetime_Click"));
-				Assert.Equal(dtToday.AddDays(-(((int)dtToday.DayOfWeek + 6) % 7)), oForm.ScheduleChart.FirstVisibleTime);
+				Assert.Equal(MondayOf(dtToday), oForm.ScheduleChart.FirstVisibleTime);
 				Assert.Equal(TimeSpan.FromDays(7), oForm.ScheduleChart.VisibleDuration);
 			}
 		}
