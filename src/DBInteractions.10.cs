@@ -459,7 +459,7 @@ namespace SylaZo
                     }
                     else
                     {
-                        sql = sql + " tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL AND EXISTS ( SELECT * FROM tssoc210 WHERE";
+                        sql = sql + " ( tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL ) AND EXISTS ( SELECT * FROM tssoc210 WHERE";
                         sql += " tssoc210.orno = ";
                     }
                     // Transferred plans are those whose linked activity status is below 20. The
@@ -675,7 +675,7 @@ namespace SylaZo
                     }
                     else
                     {
-                        sql = sql + " tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL AND EXISTS ( SELECT * FROM tssoc210 WHERE ";
+                        sql = sql + " ( tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL ) AND EXISTS ( SELECT * FROM tssoc210 WHERE ";
                         sql += " tssoc210.orno ";
                     }
                     // The shared tail starts with "=", so both branches above must end right after
