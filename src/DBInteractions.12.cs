@@ -511,15 +511,15 @@ namespace SylaZo
                 }
             }
 
-            sColumnNameTable1 = "seco," + sColumnNameTable1.Remove(sColumnNameTable1.Length - 1);
-            sColumnNameTable2 = "seco," + sColumnNameTable2.Remove(sColumnNameTable2.Length - 1);
-            sColumnNameTable3 = "seco," + sColumnNameTable3.Remove(sColumnNameTable3.Length - 1);
-            sColumnNameTable4 = "seco," + sColumnNameTable4.Remove(sColumnNameTable4.Length - 1);
+            sColumnNameTable1 = ("seco," + sColumnNameTable1).TrimEnd(',');
+            sColumnNameTable2 = ("seco," + sColumnNameTable2).TrimEnd(',');
+            sColumnNameTable3 = ("seco," + sColumnNameTable3).TrimEnd(',');
+            sColumnNameTable4 = ("seco," + sColumnNameTable4).TrimEnd(',');
 
-            sValueTable1 = "'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable1.Remove(sValueTable1.Length - 1);
-            sValueTable2 = "'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable2.Remove(sValueTable2.Length - 1);
-            sValueTable3 = "'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable3.Remove(sValueTable3.Length - 1);
-            sValueTable4 = "'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable4.Remove(sValueTable4.Length - 1);
+            sValueTable1 = ("'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable1).TrimEnd(',');
+            sValueTable2 = ("'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable2).TrimEnd(',');
+            sValueTable3 = ("'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable3).TrimEnd(',');
+            sValueTable4 = ("'" + SQLDELIMIT(sUserSettingsID) + "'," + sValueTable4).TrimEnd(',');
 
             sInsertStatement = "INSERT INTO tsbss001 (" + sColumnNameTable1 + ") VALUES (" + sValueTable1 + ");" + System.Environment.NewLine;
             sInsertStatement = sInsertStatement + "INSERT INTO tsbss002 (" + sColumnNameTable2 + ") VALUES (" + sValueTable2 + ");" + System.Environment.NewLine;
