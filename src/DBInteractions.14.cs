@@ -322,18 +322,19 @@ namespace SylaZo
                 }
             }
 
-            // This end-of-day bound is appended whether or not ETime was valid. When ETime is not
-            // valid, sETime is empty, so only the time literal and closing quote are appended to
-            // the statement.
-            sSQLStatement = sSQLStatement + sETime;
+            // This end-of-day bound is appended only when ETime is valid.
+            if (General.IsValidDate(ETime.ToString()))
+            {
+                sSQLStatement = sSQLStatement + sETime;
 
-            if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
-            {
-                sSQLStatement = sSQLStatement + " 23:59:59'";
-            }
-            else
-            {
-                sSQLStatement = sSQLStatement + " 23:59:59'" + m_sqlCloseBraces;
+                if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
+                {
+                    sSQLStatement = sSQLStatement + " 23:59:59'";
+                }
+                else
+                {
+                    sSQLStatement = sSQLStatement + " 23:59:59'" + m_sqlCloseBraces;
+                }
             }
 
             // Exclude Service Order Series
@@ -753,7 +754,7 @@ namespace SylaZo
                     sSQL = sSQL + "FROM tcccp030 WHERE ccal = :p1 AND avlb = 0 AND :p2 BETWEEN ustm AND uftm";
 
                     oCommand = new OracleCommand(sSQL);
-                    oCommand.Connection = General.GetDatabaseConnection() as OdbcConnection;
+                    oCommand.Connection = General.GetDatabaseConnection() as OracleConnection;
                     oAdatper = new OracleDataAdapter(oCommand as OracleCommand);
 
                     oParameter1 = oCommand.CreateParameter();
@@ -762,9 +763,8 @@ namespace SylaZo
                     oParameter2.ParameterName = "p2";
                 }
 
-                // New parameters are created here and replace the ones made above. The Oracle
-                // names p1 and p2 set above are therefore not carried onto the parameters that are
-                // added.
+                // New parameters are created here and replace the ones made above. On Oracle the
+                // names p1 and p2 are set again on the parameters that are added.
                 oParameter1 = oCommand.CreateParameter();
                 oParameter1.DbType = DbType.String;
                 oParameter1.Value = sCCAL;
@@ -772,6 +772,12 @@ namespace SylaZo
                 oParameter2 = oCommand.CreateParameter();
                 oParameter2.DbType = DbType.DateTime;
                 oParameter2.Value = dtAtClickPoint;
+
+                if (General.Platform != SS24_PLATFORM.SqlServer)
+                {
+                    oParameter1.ParameterName = "p1";
+                    oParameter2.ParameterName = "p2";
+                }
 
                 oCommand.Parameters.Add(oParameter1);
                 oCommand.Parameters.Add(oParameter2);
@@ -785,11 +791,9 @@ namespace SylaZo
             }
             finally
             {
-                // The finally block assumes both objects were created. If the connection lookup
-                // throws before that, Dispose is called on null, and that exception replaces the
-                // logged one.
-                oAdatper.Dispose();
-                oCommand.Dispose();
+                // The finally block disposes only the objects that were created.
+                if (oAdatper != null) oAdatper.Dispose();
+                if (oCommand != null) oCommand.Dispose();
             }
 
             return bResult;
