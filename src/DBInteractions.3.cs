@@ -545,20 +545,12 @@ namespace SylaZo
             }
 
             // For type 30 the date block is wrapped in an extra group so that the closing ") "
-            // added in the type switch balances it; with both dates it opens "AND ((", with one
-            // date "AND (".
+            // added in the type switch balances it; it opens "AND ((" with one or both dates.
             if (General.IsValidDate(STime.ToString()) || General.IsValidDate(ETime.ToString()))
             {
                 if (type == 30)
                 {
-                    if (General.IsValidDate(STime.ToString()) && General.IsValidDate(ETime.ToString()))
-                    {
-                        sSQL1 += " AND (( ";
-                    }
-                    else
-                    {
-                        sSQL1 += " AND ( ";
-                    }
+                    sSQL1 += " AND (( ";
                 }
             }
 
@@ -599,8 +591,8 @@ namespace SylaZo
                     sSQL1 += " 00:00:00'";
                 }
 
-                // With only a start date in type 30, this closes the "AND (" group here; the next
-                // line closes the "pstm IS NULL or" group.
+                // With only a start date in type 30, this closes the inner group of "AND ((" here;
+                // the next line closes the "pstm IS NULL or" group.
                 if (type == 30 && !General.IsValidDate(ETime.ToString()))
                 {
                     sSQL1 += ") ";
@@ -621,7 +613,7 @@ namespace SylaZo
                 // unplanned activities still show.
                 if (type == 30)
                 {
-                    sSQL1 += " and ( tssoc210.pstm IS NULL  or ";
+                    sSQL1 += (General.IsValidDate(STime.ToString()) ? " and" : "") + " ( tssoc210.pstm IS NULL  or ";
 
                     if (General.Platform == SS24_PLATFORM.Oracle)
                     {
