@@ -832,7 +832,7 @@ namespace SylaZo
                     }
                     else
                     {
-                        sql += " tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL AND EXISTS ( SELECT * FROM tssoc210 WHERE ";
+                        sql += " ( tsspc200.orno <> " + m_sqlN + "' ' AND tsspc200.orno IS NOT NULL) AND EXISTS ( SELECT * FROM tssoc210 WHERE ";
                         sql += " tssoc210.orno ";
                     }
                     sql += " = tsspc200.orno AND tssoc210.acln = tsspc200.acln AND tssoc210.asta < 20) ";
