@@ -476,13 +476,13 @@ namespace SylaZo
             sql += " LEFT OUTER JOIN tssoc206_audit ON (tssoc206_audit.orno = tssoc210.orno ";
             sql += " AND tssoc206_audit.acln = tssoc210.acln) ";
 
-            sql += " WHERE 1 = 1 AND (tssoc210_audit.action IN (" + m_sqlN + "'U'," + m_sqlN + "'I') ";
+            sql += " WHERE 1 = 1 AND ((tssoc210_audit.action IN (" + m_sqlN + "'U'," + m_sqlN + "'I') ";
             sql += " AND tssoc210_audit.time >= " + m_sqlTs + "'";
             sql += m_lst + "'" + m_sqlCloseBraces + ")";
             sql += " OR (tssoc206_audit.action IN (" + m_sqlN + "'U'," + m_sqlN + "'I') AND ";
             sql += " tssoc206_audit.time >= " + m_sqlTs + "'";
-            sql += m_lst + "'" + m_sqlCloseBraces + ") AND (tssoc200.emno IN (" + empStr + ") OR ";
-            sql += "tssoc206.emno IN (" + empStr + ") ";
+            sql += m_lst + "'" + m_sqlCloseBraces + ")) AND (tssoc200.emno IN (" + empStr + ") OR ";
+            sql += "tssoc206.emno IN (" + empStr + ")) ";
             //if activity owner is selected filter all associated and all my activities
             if (General.TryParseBool(dr["vfro"].ToString()) || General.TryParseBool(dr["vplo"].ToString()) || General.TryParseBool(dr["vrlo"].ToString()) || General.TryParseBool(dr["vcmo"].ToString()) || General.TryParseBool(dr["vcoo"].ToString()) || General.TryParseBool(dr["vcao"].ToString()) || General.TryParseBool(dr["vclo"].ToString()))
             {
@@ -622,13 +622,21 @@ namespace SylaZo
                     }
                 }
             }
-            sql += eDate;
-            if (General.Platform == SS24_PLATFORM.Oracle)
-                sql += " 23:59:59'))";
-            else
-                sql += " 23:59:59'" + m_sqlCloseBraces + "))";
-            sql += " OR (tssoc210.pstm IS NULL OR NOT EXISTS(SELECT tssoc206.orno FROM tssoc206 WHERE ";
-            sql += " tssoc206.orno = tssoc200.orno AND tssoc206.acln = tssoc210.acln ))))";
+            if (General.IsValidDate(dr["pbet"].ToString()))
+            {
+                sql += eDate;
+                if (General.Platform == SS24_PLATFORM.Oracle)
+                    sql += " 23:59:59'))";
+                else
+                    sql += " 23:59:59'" + m_sqlCloseBraces + "))";
+            }
+            else if (General.IsValidDate(dr["pbst"].ToString()))
+                sql += "))";
+            if (General.IsValidDate(dr["pbst"].ToString()) || General.IsValidDate(dr["pbet"].ToString()))
+            {
+                sql += " OR (tssoc210.pstm IS NULL OR NOT EXISTS(SELECT tssoc206.orno FROM tssoc206 WHERE ";
+                sql += " tssoc206.orno = tssoc200.orno AND tssoc206.acln = tssoc210.acln )))";
+            }
             string sOrders = GetExcludeServiceOrderSeriesCondition("tssoc210.orno");
             if (sOrders.Length > 0)
             {
