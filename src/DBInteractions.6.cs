@@ -276,10 +276,7 @@ namespace SylaZo
 
             if ((General.IsValidDate(STime.ToString()) || General.IsValidDate(ETime.ToString())) && type == 30)
             {
-                if (General.IsValidDate(STime.ToString()) && General.IsValidDate(ETime.ToString()))
-                    sfCmd += " AND (( ";
-                else
-                    sfCmd += " AND ( ";
+                sfCmd += " AND (( ";
             }
             else if (General.IsValidDate(drUSETT["pbst"].ToString()) || General.IsValidDate(drUSETT["pbet"].ToString()))
             {
@@ -317,7 +314,7 @@ namespace SylaZo
 
                 if (type == 30)
                 {
-                    sfCmd += " AND ( tssoc200.pstm IS NULL OR ";
+                    sfCmd += (General.IsValidDate(STime.ToString()) ? " AND" : "") + " ( tssoc200.pstm IS NULL OR ";
                     if (General.Platform != SS24_PLATFORM.SqlServer)
                         sfCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') <= '";
                     else
