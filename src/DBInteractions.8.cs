@@ -330,7 +330,7 @@ namespace SylaZo
                 sSQLCmd += "tccom130.pstc, tssoc200.logon, ";
                 // These empty columns give the table the same columns as the activity and
                 // assigned-order loaders.
-                sSQLCmd += "'' as aeng, '' as cprj, '' as csco, '' as csqu, '' as desc, '' as hono, '' as namc, ";
+                sSQLCmd += "'' as aeng, '' as cprj, '' as csco, '' as csqu, '' as \"desc\", '' as hono, '' as namc, ";
                 sSQLCmd += "'' as peng, '' as peng1, '' as peng2, '' as reng, '' as stbp ";
                 sSQLCmd += "FROM tssoc200 LEFT JOIN tccom130 ON tccom130.cadr = tssoc200.lcad WHERE ";
                 sSQLCmd = sSQLCmd + "tssoc200.orno = " + m_sqlN + "'";
@@ -338,7 +338,7 @@ namespace SylaZo
             else
             {
                 sSQLCmd += "tccom130.pstc, tssoc200.logon, ";
-                sSQLCmd += "'' as aeng, '' as cprj, '' as csco, '' as csqu, '' as desc, '' as hono, '' as namc, ";
+                sSQLCmd += "'' as aeng, '' as cprj, '' as csco, '' as csqu, '' as \"desc\", '' as hono, '' as namc, ";
                 sSQLCmd += "'' as peng, '' as peng1, '' as peng2, '' as reng, '' as stbp ";
                 // On Oracle this is an inner join, so an order whose location address has no
                 // matching row returns no rows; on SQL Server the left join still returns the
