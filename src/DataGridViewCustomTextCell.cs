@@ -13,6 +13,7 @@ namespace SylaZo
     {
         private string sCellText;
         private Color oColor = Color.Empty;
+        private static readonly Image imgActByEngShared = global::SylaZo.Properties.Resources.imgActByEng;
         public DataGridViewCustomTextCell()
         {
         }
@@ -98,7 +99,7 @@ namespace SylaZo
         {
             Brush brushI;
 
-            Image imgPhase= global::SylaZo.Properties.Resources.imgActByEng;
+            Image imgPhase= imgActByEngShared;
 
             DataRowView oRow2;
             oRow2 = oRow2 = this.DataGridView.Rows[rowIndex].DataBoundItem as DataRowView;
