@@ -65,18 +65,22 @@ namespace SylaZo
             }
             catch (Exception)
             {
-                // This repeats the same drawing calls outside any try, so an exception raised here
-                // leaves OnDrawItem.
-                if (e.Index != -1)
+                // This repeats the same drawing calls inside a nested try, so an exception raised
+                // here does not leave OnDrawItem.
+                try
                 {
-                    img = (Image)(this.ownerCell.ImageList[e.Index]);
-                    e.Graphics.DrawImage(img, e.Bounds.X, e.Bounds.Y);
+                    if (e.Index != -1)
+                    {
+                        img = (Image)(this.ownerCell.ImageList[e.Index]);
+                        e.Graphics.DrawImage(img, e.Bounds.X, e.Bounds.Y);
+                    }
+                    else
+                    {
+                        img = (Image)(this.ownerCell.ImageList[ownerCell.SelectedIndex]);
+                        e.Graphics.DrawImage(img, e.Bounds.X, e.Bounds.Y);
+                    }
                 }
-                else
-                {
-                    img = (Image)(this.ownerCell.ImageList[ownerCell.SelectedIndex]);
-                    e.Graphics.DrawImage(img, e.Bounds.X, e.Bounds.Y);
-                }
+                catch (Exception) { }
             }
         }
     }
