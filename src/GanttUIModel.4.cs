@@ -772,6 +772,8 @@ namespace SylaZo
             barStyle.BarColor = Color.FromArgb(General.TryParseInt(DBInteractions.tblUserSettings.Rows[0]["catm"].ToString()));
             barStyle.StartSymbolColor = barStyle.BarColor;
             barStyle.EndSymbolColor = barStyle.BarColor;
+            barStyle.CanEditToProperty = false;
+            barStyle.CanEditFromProperty = false;
             activityBarStylesArraySYA[index++] = barStyle;
 
             barStyle = new ActivityBarStyleInfo();
