@@ -611,6 +611,7 @@ namespace SylaZo
             ActivityBarStyleInfo ActivityBarStyle;
             // New styles are written starting after the last existing one. For example, four base
             // styles, one of them ending in "MS", give seven styles in the end.
+            if (oActivityBarStyles == null) return null;
             int iActivityBarStylesIndex = oActivityBarStyles.Length;
             //<<TSOBUG
 
