@@ -2291,7 +2291,7 @@ namespace SylaZo
 			bool bResult = false;
 			// The start time is passed to the assistant in the fixed "yyyy/MM/dd HH:mm:ss" format,
 			// independent of culture.
-			string sStartTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+			string sStartTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
 			SSAHelper oSSAHelper = new SSAHelper();
 
