@@ -110,7 +110,8 @@ namespace SylaZo
                         {
                             case "System.Date":
                             case "System.DateTime":
-                                sValue = ((DateTime)dbRowCurUserSettings[dbColumn.ColumnName]).ToString(DBInteractions.m_dtFormat);
+                                if (dbRowCurUserSettings[dbColumn.ColumnName] != DBNull.Value)
+                                    sValue = ((DateTime)dbRowCurUserSettings[dbColumn.ColumnName]).ToString(DBInteractions.m_dtFormat);
                                 break;
                             case "System.Boolean":
                                 if (sValue.ToLower() == "true")
