@@ -670,7 +670,7 @@ namespace SylaZo {
                }
                else
                {
-                  sQuery = sQuery + " tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL AND EXISTS ( SELECT * FROM tssoc210 WHERE";
+                  sQuery = sQuery + " ( tsspc200.orno <> " + m_sqlN + "' ' OR tsspc200.orno IS NULL ) AND EXISTS ( SELECT * FROM tssoc210 WHERE";
                   sQuery = sQuery + " tssoc210.orno = ";
                }
                sQuery = sQuery + "tsspc200.orno AND tssoc210.acln = tsspc200.acln AND tssoc210.asta < 20) ";
