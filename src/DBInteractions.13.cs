@@ -370,11 +370,10 @@ namespace SylaZo
                 // For type 30 the date range and the interoffice/unscheduled test are wrapped
                 // together; the extra opening parenthesis here is closed by the " ) " in case 30
                 // of the switch below, so these two places must change together.
-                if (type == 30 && (General.IsValidDate(STime.ToString()) && General.IsValidDate(ETime.ToString())))
+                if (type == 30)
                 {
                     sSQLCmd += " AND (( ";
                 }
-                else if (type == 30) sSQLCmd += " AND ( ";
                 else if (General.IsValidDate(STime.ToString()) || General.IsValidDate(ETime.ToString())) sSQLCmd += " AND ";
             }
 
@@ -407,7 +406,7 @@ namespace SylaZo
                 sEndTime = ETime.ToString(m_dFormat);
                 if (type == 30)
                 {
-                    sSQLCmd += " OR ( ";
+                    sSQLCmd += (General.IsValidDate(STime.ToString()) ? " OR" : "") + " ( ";
                     if (General.Platform != SS24_PLATFORM.SqlServer)
                         sSQLCmd += m_sqld + " tssoc200.pstm, 'yyyy-mm-dd') > '";
                     else sSQLCmd += " tssoc200.pstm > " + m_sqld + " '";
