@@ -524,13 +524,13 @@ namespace SylaZo
                     else
                         sSql += " tssoc206.pstm <= " + m_sqlTs + "'";
                 }
-            }
-            sSql += sEndDate;
+                sSql += sEndDate;
 
-            if (General.Platform == SS24_PLATFORM.Oracle)
-                sSql += " 23:59:59'";
-            else
-                sSql += " 23:59:59'" + m_sqlCloseBraces;
+                if (General.Platform == SS24_PLATFORM.Oracle)
+                    sSql += " 23:59:59'";
+                else
+                    sSql += " 23:59:59'" + m_sqlCloseBraces;
+            }
 
             // filter out NULL planned start dates
             sSql += " AND tssoc206.pstm IS NOT NULL  ";
