@@ -250,15 +250,26 @@ namespace SylaZo
                 }
             }
 
-            sql += endTime;       //between PBST and PBET
-
-            if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+            if ((General.IsValidDate(dr["pbet"].ToString())))
             {
-                sql += " 23:59:59')))";
+                sql += endTime;       //between PBST and PBET
+
+                if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+                {
+                    sql += " 23:59:59')))";
+                }
+                else
+                {
+                    sql += " 23:59:59'" + m_sqlCloseBraces + ")))";
+                }
+            }
+            else if ((General.IsValidDate(dr["pbst"].ToString())))
+            {
+                sql += ")))";
             }
             else
             {
-                sql += " 23:59:59'" + m_sqlCloseBraces + ")))";
+                sql += ")";
             }
 
             excludedorders = GetExcludeServiceOrderSeriesCondition("tssoc200.orno");
