@@ -659,7 +659,8 @@ namespace SylaZo
                                 {
                                     case "System.Date":
                                     case "System.DateTime":
-                                        sValue = ((DateTime)fromDR[field]).ToString(DBInteractions.m_dtFormat);
+                                        if (fromDR[field] != DBNull.Value)
+                                            sValue = ((DateTime)fromDR[field]).ToString(DBInteractions.m_dtFormat);
                                         break;
                                     case "System.Boolean":
                                         if (sValue.ToUpper() == "TRUE") { sValue = "1"; } else { sValue = "0"; }
