@@ -140,7 +140,17 @@ namespace SylaZo.Tests
 			UseAssistant();
 			UIModel.ClickInfo = new ClickInfo { ClickedOn = "SC_RESERVATION", Param1 = sORNO, Param2 = sACLN, Param3 = sASLN };
 
-			UIInteractions.PerformAssistantAction(SSAOperations.FindBestEngineerActivity);
+			// The program runs where dates are written with dots.
+			System.Globalization.CultureInfo oCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(oCulture.Name) { DateTimeFormat = { DateSeparator = "." } };
+			try
+			{
+				UIInteractions.PerformAssistantAction(SSAOperations.FindBestEngineerActivity);
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = oCulture;
+			}
 
 			string[] arrAnswer = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "SSAAPI", "updates.txt"))[0].Split(';');
 			DataRow drAssignment = General.ExecuteQueryForDataTable("SELECT emno, asln FROM tssoc206 WHERE orno = '" + sORNO + "' AND acln = " + sACLN).Rows.Cast<DataRow>().Single();

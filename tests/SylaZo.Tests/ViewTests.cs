@@ -288,6 +288,29 @@ namespace SylaZo.Tests
 		}
 
 		[Fact]
+		public void GetLatestDataLeavesOutAChangedActivityOfAStatusTheSettingsHide()
+		{
+			SampleDatabase.Connect();
+			General.ExecuteNonQuery("UPDATE tsbss002 SET vcmo = false WHERE seco = 'PLANNER'");
+			try
+			{
+				using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
+				{
+					// SO0004 is completed, which PLANNER now hides; another window changes one of its activities.
+					Assert.True(DBInteractions.SetActivityAudit("SO0004", 10, DateTime.Now));
+					General.LastSyncTime = DateTime.Now.AddMinutes(-1);
+					SampleDatabase.Call(oForm, "tbBtnGetLatestData_Click");
+					Assert.Null(GanttHepler.GetActivityWithID(SS24_UserView.ACTIVITIESBYENGINEER, "SO0004", "10", ""));
+				}
+			}
+			finally
+			{
+				General.ExecuteNonQuery("UPDATE tsbss002 SET vcmo = true WHERE seco = 'PLANNER'");
+				General.ExecuteNonQuery("DELETE FROM tssoc210_audit WHERE orno = 'SO0004'");
+			}
+		}
+
+		[Fact]
 		public void ReloadCalendarShowsANewCalendarLine()
 		{
 			using (frmMainSS24 oForm = SampleDatabase.ShowMainWindow(SS24_UserView.ACTIVITIESBYENGINEER))
