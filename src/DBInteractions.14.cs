@@ -270,7 +270,7 @@ namespace SylaZo
                 // Server side reads the date part of tssoc206.pstm, while the Oracle side compares
                 // pstm with a timestamp literal whose closing is appended after the time.
                 sSTime = STime.ToString(m_dFormat);
-                if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
+                if (General.Platform == SS24_PLATFORM.SqlServer)
                 {
                     sSQLStatement = sSQLStatement + m_sqld + "tssoc206.pstm" + m_sqlCloseBraces + " >= '";
                 }
@@ -281,7 +281,7 @@ namespace SylaZo
 
                 sSQLStatement = sSQLStatement + sSTime;
 
-                if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
+                if (General.Platform == SS24_PLATFORM.SqlServer)
                 {
                     // With a start bound of 2024-03-05, the day is written as '2024-03-05
                     // 00:00:00', so the whole first day is included. The end bound below uses
@@ -300,7 +300,7 @@ namespace SylaZo
                 sETime = ETime.ToString(m_dFormat);
                 if (General.IsValidDate(STime.ToString()))
                 {
-                    if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
+                    if (General.Platform == SS24_PLATFORM.SqlServer)
                     {
                         sSQLStatement = sSQLStatement + " AND " + m_sqld + "tssoc206.pstm" + m_sqlCloseBraces + " <= '";
                     }
@@ -311,7 +311,7 @@ namespace SylaZo
                 }
                 else
                 {
-                    if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
+                    if (General.Platform == SS24_PLATFORM.SqlServer)
                     {
                         sSQLStatement = sSQLStatement + m_sqld + "tssoc206.pstm" + m_sqlCloseBraces + " <= '";
                     }
@@ -327,7 +327,7 @@ namespace SylaZo
             {
                 sSQLStatement = sSQLStatement + sETime;
 
-                if ((int)General.Platform == (int)(SS24_PLATFORM.SqlServer))
+                if (General.Platform == SS24_PLATFORM.SqlServer)
                 {
                     sSQLStatement = sSQLStatement + " 23:59:59'";
                 }

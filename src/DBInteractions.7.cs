@@ -28,7 +28,7 @@ namespace SylaZo
             dateTime = dtLastSyncTime.ToUniversalTime().ToString(m_dtFormat);
 
             //Load data from TSSOC200
-            if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+            if (General.Platform == SS24_PLATFORM.SqlServer)
             {
                 sql = "SELECT tssoc200.orno, tssoc200.ccfg, tssoc200.lcad, tssoc200.cprj, tssoc200.ordt, ";
                 sql += "tssoc200.osta, tssoc200.cwoc, tssoc200.csar, tssoc200.emno, tssoc200.ccar, tssoc200.blyn, ";
@@ -202,7 +202,7 @@ namespace SylaZo
             {
                 DateTime dtPBST = DateTime.Parse(dr["pbst"].ToString());
                 startTime = dtPBST.ToString(m_dFormat);
-                if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+                if (General.Platform == SS24_PLATFORM.SqlServer)
                 {
                     sql += "tssoc200.pstm IS NULL OR " + m_sqld + "tssoc200.pstm" + m_sqlCloseBraces + " >= '";
                 }
@@ -212,7 +212,7 @@ namespace SylaZo
                 }
 
                 sql += startTime;
-                if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+                if (General.Platform == SS24_PLATFORM.SqlServer)
                 {
                     sql += " 00:00:00'";
                 }
@@ -228,7 +228,7 @@ namespace SylaZo
 
                 if ((General.IsValidDate(dr["pbst"].ToString())))
                 {
-                    if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+                    if (General.Platform == SS24_PLATFORM.SqlServer)
                     {
                         sql += " AND " + m_sqld + "tssoc200.pstm" + m_sqlCloseBraces + " <= '";
                     }
@@ -239,7 +239,7 @@ namespace SylaZo
                 }
                 else
                 {
-                    if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+                    if (General.Platform == SS24_PLATFORM.SqlServer)
                     {
                         sql += "tssoc200.pstm IS NULL OR " + m_sqld + "tssoc200.pstm" + m_sqlCloseBraces + " <= '";
                     }
@@ -254,7 +254,7 @@ namespace SylaZo
             {
                 sql += endTime;       //between PBST and PBET
 
-                if ((int)General.Platform == (int)SS24_PLATFORM.SqlServer)
+                if (General.Platform == SS24_PLATFORM.SqlServer)
                 {
                     sql += " 23:59:59')))";
                 }

@@ -49,7 +49,7 @@ namespace SylaZo
         {
             // An empty string is passed in place of the formatted value, so the editor never
             // starts with the item text.
-            base.InitializeEditingControl(rowIndex, (object)"",
+            base.InitializeEditingControl(rowIndex, "",
             dataGridViewCellStyle);
 
             try

@@ -148,7 +148,7 @@ namespace SylaZo
 
                 // Hashtable.Add throws on a duplicate key. If the service returns a task ID that
                 // is still pending, the catch below stops the timer.
-                General.htRemoteRequestCollection.Add((object)lCopyCalendarTaskID, (object)lCopyCalendarTaskID);
+                General.htRemoteRequestCollection.Add(lCopyCalendarTaskID, lCopyCalendarTaskID);
                 General.ofrmMainSS24.timerCheckSyncStatus.Enabled = true;
                
             }
