@@ -102,7 +102,7 @@ namespace SylaZo
             Image imgPhase= imgActByEngShared;
 
             DataRowView oRow2;
-            oRow2 = oRow2 = this.DataGridView.Rows[rowIndex].DataBoundItem as DataRowView;
+            oRow2 = this.DataGridView.Rows[rowIndex].DataBoundItem as DataRowView;
             // The base text box paint runs first, so the bar, icon and text below are drawn over
             // it.
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);

@@ -613,7 +613,6 @@ namespace SylaZo
             // styles, one of them ending in "MS", give seven styles in the end.
             if (oActivityBarStyles == null) return null;
             int iActivityBarStylesIndex = oActivityBarStyles.Length;
-            //<<TSOBUG
 
             switch (enumUserView)
             {
