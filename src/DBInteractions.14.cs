@@ -621,10 +621,8 @@ namespace SylaZo
                     // into ('A','B' ).
                     sToSeco = sToSeco + General.DELIMITER + sSeco.Trim().Replace("'", "''");
                 }
-                // This assumes General.DELIMITER is '^'. With any other delimiter the IN list
-                // would not be built correctly.
-                sToSeco = sToSeco.TrimStart('^');
-                sToSeco = sToSeco.Replace("^", "','");
+                sToSeco = sToSeco.TrimStart(General.DELIMITER);
+                sToSeco = sToSeco.Replace(General.DELIMITER.ToString(), "','");
 
                 sSettingsTable = dsCommonData.Tables["usersettings"];
                 fromDR = sSettingsTable.Select("seco = '" + sFromSECO.Replace("'", "''") + "'").FirstOrDefault();

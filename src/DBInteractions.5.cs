@@ -89,7 +89,7 @@ namespace SylaZo
         {
             string sCwoc = "";
             string sSql = "(";
-            string[] arrCwoc = sCwocs.Trim().Split(new char[] { '^' });
+            string[] arrCwoc = sCwocs.Trim().Split(General.DELIMITER);
 
             if (arrCwoc.Length <= 1) return "";
             for (int i = 1; i <= arrCwoc.Length - 1; i++)
@@ -120,7 +120,7 @@ namespace SylaZo
         {
             string sCwoc = "";
             string sSql = "(";
-            string[] arrCwoc = sCwocs.Trim().Split(new char[] { '^' });
+            string[] arrCwoc = sCwocs.Trim().Split(General.DELIMITER);
 
             if (arrCwoc.Length <= 1) return "";
             for (int i = 1; i <= arrCwoc.Length - 1; i++)
@@ -163,7 +163,7 @@ namespace SylaZo
         {
             if (sSkills.Trim().Length == 0) return "";
 
-            return (sSkills.Substring(1).Split(new char[] { '^' }).Length).ToString();
+            return (sSkills.Substring(1).Split(General.DELIMITER).Length).ToString();
         }
         /// <summary>
         /// Method to delete the engineer from assignment view and update the audit table.

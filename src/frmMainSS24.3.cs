@@ -724,11 +724,10 @@ namespace SylaZo
                     }
                     else
                     {
-                        // Appending "^" ends the list with a delimiter so the last stored code can
-                        // match the delimiter-code-delimiter pattern below. This only works if
-                        // General.DELIMITER is "^" and the stored list already starts with it;
-                        // otherwise the first code is never found.
-                        sUserSelection += "^";
+                        // Appending the delimiter ends the list with one so the last stored code can
+                        // match the delimiter-code-delimiter pattern below. This only works if the
+                        // stored list already starts with it; otherwise the first code is never found.
+                        sUserSelection += General.DELIMITER;
                         foreach (DataRow dr in objDataTable.Rows)
                         {
                             if (dr[strDisplayColumnName].ToString() != null)
