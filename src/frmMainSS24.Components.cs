@@ -9,7 +9,7 @@ namespace SylaZo
     {
         /// <summary>
         /// Enables the menu and toolbar items for the clicked item (ClickedOn as in ClickInfo; "" when
-        /// nothing is selected) from the rules in frmMainSS24.3.cs.
+        /// nothing is selected) from the rules in frmMainSS24.MenuInitializers.cs.
         /// </summary>
         public void EnableDisableContextMenuAndToolBarItems(string sParam1, string sParam2, string sParam3, string sClickedOn)
         {
