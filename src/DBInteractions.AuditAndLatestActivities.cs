@@ -622,18 +622,17 @@ namespace SylaZo
                     }
                 }
             }
-            if (General.IsValidDate(dr["pbet"].ToString()))
-            {
-                sql += eDate;
-                if (General.Platform == SS24_PLATFORM.Oracle)
-                    sql += " 23:59:59'))";
-                else
-                    sql += " 23:59:59'" + m_sqlCloseBraces + "))";
-            }
-            else if (General.IsValidDate(dr["pbst"].ToString()))
-                sql += "))";
             if (General.IsValidDate(dr["pbst"].ToString()) || General.IsValidDate(dr["pbet"].ToString()))
             {
+                if (General.IsValidDate(dr["pbet"].ToString()))
+                {
+                    sql += eDate;
+                    if (General.Platform == SS24_PLATFORM.Oracle)
+                        sql += " 23:59:59'";
+                    else
+                        sql += " 23:59:59'" + m_sqlCloseBraces;
+                }
+                sql += "))";
                 sql += " OR (tssoc210.pstm IS NULL OR NOT EXISTS(SELECT tssoc206.orno FROM tssoc206 WHERE ";
                 sql += " tssoc206.orno = tssoc200.orno AND tssoc206.acln = tssoc210.acln )))";
             }

@@ -320,11 +320,7 @@ namespace SylaZo
                         sSQLStatement = sSQLStatement + " tssoc206.pstm <= " + m_sqlTs + "'";
                     }
                 }
-            }
 
-            // This end-of-day bound is appended only when ETime is valid.
-            if (General.IsValidDate(ETime.ToString()))
-            {
                 sSQLStatement = sSQLStatement + sETime;
 
                 if (General.Platform == SS24_PLATFORM.SqlServer)
