@@ -133,9 +133,10 @@ namespace SylaZo
 
 			if (sCommandLine.Length == 0) return "";
 
-			// The first argument holds the fields joined by "{}": view name at index 0, the value
-			// passed to BuildConnectionString at 1, the user view name at 2, and the ID passed to
-			// SetCurrentUser at 3. Only a sub-view argument is read on; with fewer than four fields it throws.
+			// The first argument holds the fields joined by "{}": view name at index 0, an empty
+			// field at 1 (the password passed to BuildConnectionString comes on standard input),
+			// the user view name at 2, and the ID passed to SetCurrentUser at 3. Only a sub-view
+			// argument is read on; with fewer than four fields it throws.
 			ssArguments = sCommandLine[0].Split(sStringSeperator, StringSplitOptions.None);
 			if (ssArguments[0] != "S24SubView") return ssArguments[0];
 
@@ -148,7 +149,7 @@ namespace SylaZo
 			iPlatform = (SS24_PLATFORM)int.Parse(htLoginInfo["platform"].ToString());
 			sDBServerName = htLoginInfo["dbservername"].ToString();
 
-			string connectionString = General.BuildConnectionString(iPlatform, sDSN, sUser, ssArguments[1], sDBServerName);
+			string connectionString = General.BuildConnectionString(iPlatform, sDSN, sUser, Console.In.ReadLine(), sDBServerName);
 
 			// Enum.Parse is case-sensitive and throws on a name that SS24_UserView does not
 			// define.

@@ -3167,7 +3167,6 @@ namespace SylaZo
 			General.GetDBUserAndPassword(ref sDBUser, ref sDBPassword);
 			sbArgs.Append("S24SubView");
 			sbArgs.Append("{}");
-			sbArgs.Append(sDBPassword);
 			sbArgs.Append("{}");
 			sbArgs.Append(enumUserView.ToString());
 			sbArgs.Append("{}");
@@ -3176,13 +3175,17 @@ namespace SylaZo
 			sbArgs.Append("ExtraInfo");
 
 			ProcessStartInfo oStartInfo = new ProcessStartInfo();
-			oStartInfo.UseShellExecute = true;
+			// The password goes to the sub-view on its standard input, not on the command line.
+			oStartInfo.UseShellExecute = false;
+			oStartInfo.RedirectStandardInput = true;
 			oStartInfo.Arguments = sbArgs.ToString();
 			oStartInfo.WorkingDirectory = General.ApplicationPath;
 			sFilePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
 			oStartInfo.FileName = sFilePath;
 
 			oProc = Process.Start(oStartInfo);
+			oProc.StandardInput.WriteLine(sDBPassword);
+			oProc.StandardInput.Close();
 			oProc.EnableRaisingEvents = true;
 			oProc.Exited += new EventHandler(General.ofrmMainSS24.frmMainSS24_SubViewClosed);
 			General.htSubViewProcesses.Add(oProc.Id, oProc.ProcessName);

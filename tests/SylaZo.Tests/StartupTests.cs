@@ -33,11 +33,13 @@ namespace SylaZo.Tests
 			General.TryLogin(SS24_PLATFORM.SqlServer, "SylaZo", "sylazo", "sylazo", "sylazo", "127.0.0.1");
 			string sSeco = DBInteractions.GetUserSettingIDs().Rows[0]["seco"].ToString().Trim();
 			General.Platform = SS24_PLATFORM.Oracle;
-			General.ConnectionString = General.Database = General.DSN = null;
+			General.ConnectionString = General.Database = General.DSN = General.CurrentUser = null;
+			DBInteractions.tblUserSettings = null;
 
-			Assert.Equal("S24SubView", CallProgram("ParseCommandLine", "S24SubView{}sylazo{}ACTIVITIESBYENGINEER{}" + sSeco + "{}ExtraInfo"));
+			Console.SetIn(new StringReader("sylazo" + Environment.NewLine));
+			Assert.Equal("S24SubView", CallProgram("ParseCommandLine", "S24SubView{}{}ACTIVITIESBYENGINEER{}" + sSeco + "{}ExtraInfo"));
 			Assert.Equal(SS24_PLATFORM.SqlServer, General.Platform);
-			// The password comes only from the argument: the settings ID loads through this connection.
+			// The password comes only from standard input: the settings ID loads through this connection.
 			Assert.NotNull(General.ConnectionString);
 			Assert.Equal("sylazo", General.Database);
 			Assert.Equal("SylaZo", General.DSN);

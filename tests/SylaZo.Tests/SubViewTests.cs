@@ -20,15 +20,27 @@ namespace SylaZo.Tests
 		{
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
-				object oInUse = General.ExecuteQueryForDataTable("SELECT iuse FROM tsbss001 WHERE seco = ?", General.CurrentUser).Rows[0][0];
+				Func<bool> InUse = () => (bool)General.ExecuteQueryForDataTable("SELECT iuse FROM tsbss001 WHERE seco = ?", General.CurrentUser).Rows[0][0];
+				bool bInUse = InUse();
+				General.ExecuteNonQuery("UPDATE tsbss001 SET iuse = ? WHERE seco = ?", false, General.CurrentUser);
+				// The sub-view reads the stored login from the user's bss.ini.
+				string sConfig = Path.Combine(Path.GetTempPath(), "sylazo-subview-config");
+				Directory.CreateDirectory(Path.Combine(sConfig, "SylaZo"));
+				File.WriteAllLines(Path.Combine(sConfig, "SylaZo", "bss.ini"), new[] { "login=sylazo", "dsn=SylaZo", "database=sylazo", "platform=1" });
+				string sOldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", sConfig);
 				int[] arrBefore = General.htSubViewProcesses.Keys.Cast<int>().ToArray();
 				SampleDatabase.Call(oForm, "mnuGeneralNewViewActivitiesByObjects_Click");
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", sOldConfig);
 				int iPID = General.htSubViewProcesses.Keys.Cast<int>().Except(arrBefore).Single();
 				try
 				{
-					// The database password travels on the command line (job J1 of the notes).
-					Assert.EndsWith(" S24SubView{}sylazo{}ACTIVITIESBYOBJECTS{}" + General.CurrentUser + "{}ExtraInfo",
+					// The database password is not on the command line; the sub-view connects with the one on its input.
+					Assert.EndsWith(" S24SubView{}{}ACTIVITIESBYOBJECTS{}" + General.CurrentUser + "{}ExtraInfo",
 						File.ReadAllText("/proc/" + iPID + "/cmdline").Replace('\0', ' ').TrimEnd());
+					for (int i = 0; i < 300 && !InUse(); i++)
+						System.Threading.Thread.Sleep(100);
+					Assert.True(InUse());
 				}
 				finally
 				{
@@ -39,7 +51,7 @@ namespace SylaZo.Tests
 					System.Threading.Thread.Sleep(100);
 					Application.DoEvents();
 				}
-				General.ExecuteNonQuery("UPDATE tsbss001 SET iuse = ? WHERE seco = ?", oInUse, General.CurrentUser);
+				General.ExecuteNonQuery("UPDATE tsbss001 SET iuse = ? WHERE seco = ?", bInUse, General.CurrentUser);
 				Assert.False(General.htSubViewProcesses.ContainsKey(iPID));
 			}
 		}
