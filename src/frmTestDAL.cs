@@ -147,7 +147,7 @@ namespace SylaZo
                     break;
 
                 case "DeleteEngineer(sORNO, iACLN, sEMNO)":
-                    bRetValue = DBInteractions.Delete(txtBox.Text, txtACLN.Text, txtASLN.Text);
+                    bRetValue = DBInteractions.DeleteEngineer(txtBox.Text, txtACLN.Text, txtASLN.Text);
                     General.ShowMessageBox(bRetValue.ToString());
                     break;
 

@@ -104,6 +104,16 @@ namespace SylaZo.Tests
 					SampleDatabase.Get<ComboBox>(oDialog, "cmbQueryList").SelectedItem = "LoadAssignedServiceActivities(Emp, DateTime, DateTime)";
 					DataTable tblShown = (DataTable)SampleDatabase.Get<DataGridView>(oDialog, "dtGridView").DataSource;
 					Assert.Equal(new[] { "SO0001|10", "SO0001|20" }, tblShown.Rows.Cast<DataRow>().Select(r => r["orno"].ToString().Trim() + "|" + r["acln"]).OrderBy(s => s));
+
+					// DeleteEngineer takes the third box as the engineer and removes his assignment to that activity.
+					GanttTests.KeepingOrder("SO0003", () =>
+					{
+						SampleDatabase.Get<TextBox>(oDialog, "txtBox").Text = "SO0003";
+						SampleDatabase.Get<TextBox>(oDialog, "txtACLN").Text = "10";
+						SampleDatabase.Get<TextBox>(oDialog, "txtASLN").Text = "E003";
+						Dialogs.Answer(() => SampleDatabase.Get<ComboBox>(oDialog, "cmbQueryList").SelectedItem = "DeleteEngineer(sORNO, iACLN, sEMNO)");
+						Assert.Equal(new object[] { 20 }, General.ExecuteQueryForDataTable("SELECT acln FROM tssoc206 WHERE orno = 'SO0003'").Rows.Cast<DataRow>().Select(r => r[0]));
+					});
 				}
 			}
 		}

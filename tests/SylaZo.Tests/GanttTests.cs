@@ -26,7 +26,7 @@ namespace SylaZo.Tests
 		}
 
 		/// <summary>Runs the action and puts the order's rows back as the sample data has them (its audit rows go).</summary>
-		static void KeepingOrder(string sORNO, Action aAction)
+		internal static void KeepingOrder(string sORNO, Action aAction)
 		{
 			string[] arrTables = { "tssoc200", "tssoc210", "tssoc206" };
 			foreach (string sTable in arrTables)
