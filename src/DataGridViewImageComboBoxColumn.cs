@@ -10,7 +10,7 @@ namespace SylaZo
     {
         public DataGridViewImageComboBoxColumn()
         {
-            this.CellTemplate = new DataGridViewComboBoxCell();
+            this.CellTemplate = new DataGridViewImageComboCell();
         }
     }
 }
