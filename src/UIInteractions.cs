@@ -2513,7 +2513,7 @@ namespace SylaZo
 
 				case "Remove":
 					oFilterForm = new frmFilters();
-					oFilterForm.Initialize(1);
+					oFilterForm.Initialize(2);
 					oFilterForm.ShowDialog();
 					break;
 			}
