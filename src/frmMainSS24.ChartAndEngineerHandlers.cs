@@ -178,9 +178,8 @@ namespace SylaZo
         private void dbGrdViewUnassinged_DragOver(object sender, DragEventArgs e)
         {
             // Items dragged from "SC_RESERVATION" may not be dropped on the unassigned grid; other
-            // sources keep whatever effect was already set. The cast assumes the data always
-            // carries a DragDropInfo.
-            if (((DragDropInfo)e.Data.GetData(typeof(DragDropInfo))).DragDropSource.Equals("SC_RESERVATION"))
+            // sources, and data without a DragDropInfo, keep whatever effect was already set.
+            if (e.Data.GetDataPresent(typeof(DragDropInfo)) && ((DragDropInfo)e.Data.GetData(typeof(DragDropInfo))).DragDropSource.Equals("SC_RESERVATION"))
             {
                 e.Effect = DragDropEffects.None;
             }
