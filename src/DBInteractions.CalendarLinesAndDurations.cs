@@ -33,7 +33,7 @@ namespace SylaZo
 		/// <summary>Sums of the durations (adur) and travel times (trtm) of the planned activities without an order starting between STime and ETime.</summary>
 		public static double[] GetCumulativePlannedActivityDurations(DateTime STime, DateTime ETime)
 		{
-			return GetSumsBetween("SELECT adur, trtm FROM tsspc200 WHERE (orno = '' OR orno IS NULL) AND psct >= ? AND psct <= ?", STime, ETime);
+			return GetSumsBetween("SELECT adur, trtm FROM tsspc200 WHERE (orno = ' ' OR orno IS NULL) AND psct >= ? AND psct <= ?", STime, ETime);
 		}
 
 		/// <summary>Per selected column the sum of its values (numbers or numeric text); zeros if the query fails.</summary>

@@ -444,7 +444,7 @@ namespace SylaZo
                     sSQLCmd += " AND ( ";
                     if (General.Platform == SS24_PLATFORM.SqlServer)
                         sSQLCmd += " tssoc200.ityn = 1 OR (tssoc200.emno = " + m_sqlN + "' ' OR tssoc200.emno IS NULL) )";
-                    else sSQLCmd += " tssoc200.ityn = 1 OR tssoc200.emno = '')";
+                    else sSQLCmd += " tssoc200.ityn = 1 OR tssoc200.emno = ' ' OR tssoc200.emno IS NULL)";
                     break;
                 /// All Non Interoffice
                 default: break;

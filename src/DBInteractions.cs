@@ -323,7 +323,7 @@ namespace SylaZo {
                }
                else //ORACLE
                {
-                  sWhere = sWhere + " ( tsmdm100.ccal = tcccp030.ccal and tsmdm140.ccal = '' )) and ";
+                  sWhere = sWhere + " ( tsmdm100.ccal = tcccp030.ccal and (tsmdm140.ccal = ' ' OR tsmdm140.ccal IS NULL) )) and ";
                   sWhere = sWhere + "tcccp030.ract in " + sCalendars;
                   sWhere = sWhere + " AND tcccp030.stdt <= " + m_sqlTs + " '";
                }
