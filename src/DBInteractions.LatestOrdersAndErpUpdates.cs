@@ -311,7 +311,7 @@ namespace SylaZo
             string sql;
             DateTime dt;
 
-            DataRow dr = tblActivity.Select("orno = " + sORNO + " AND acln = " + sACLN + " AND asln = " + sASLN)[0];
+            DataRow dr = tblActivity.Select("orno = '" + SQLDELIMIT(sORNO) + "' AND acln = " + sACLN + " AND asln = " + sASLN)[0];
 
             sql = "DELETE FROM tssoc206 WHERE tssoc206.orno = " + m_sqlN + "'";
             sql = sql + SQLDELIMIT(sORNO) + "'";
@@ -342,7 +342,7 @@ namespace SylaZo
                 sql = sql + "',";
 
                 dt = General.TryParseDateTime(dr["dltm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -355,7 +355,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["actm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -368,7 +368,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["rjtm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -381,7 +381,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["pstm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -393,7 +393,7 @@ namespace SylaZo
                     sql = sql + "'" + m_sqlCloseBraces + ",";
                 }
                 dt = General.TryParseDateTime(dr["pftm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -406,7 +406,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["astm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -419,7 +419,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["aftm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -432,7 +432,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["jctm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -445,7 +445,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["ltct"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL";
                 }
@@ -476,16 +476,16 @@ namespace SylaZo
             string sql;
             DateTime dt;
 
-            DataRow drActivity = tblActivity.Select("orno = " + sORNO + " AND acln = " + sACLN)[0];
+            DataRow drActivity = tblActivity.Select("orno = '" + SQLDELIMIT(sORNO) + "' AND acln = " + sACLN)[0];
 
             try
             {
                 sql = "UPDATE tssoc210 SET ";
 
                 dt = General.TryParseDateTime(drActivity["estm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
-                    sql = sql + " NULL,";
+                    sql = sql + " tssoc210.estm = NULL,";
                 }
                 else
                 {
@@ -496,9 +496,9 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(drActivity["Actpstm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
-                    sql = sql + " NULL,";
+                    sql = sql + " tssoc210.pstm = NULL,";
                 }
                 else
                 {
@@ -509,9 +509,9 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(drActivity["Actpftm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
-                    sql = sql + " NULL,";
+                    sql = sql + " tssoc210.pftm = NULL,";
                 }
                 else
                 {
@@ -522,9 +522,9 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(drActivity["lftm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
-                    sql = sql + " NULL,";
+                    sql = sql + " tssoc210.lftm = NULL,";
                 }
                 else
                 {
@@ -570,6 +570,7 @@ namespace SylaZo
 
             sql = "DELETE tssoc206 WHERE tssoc206.orno = " + m_sqlN + "'";
             sql = sql + SQLDELIMIT(sORNO) + "'";
+            sql = sql + " AND tssoc206.acln = " + ToSqlInteger(sACLN);
             sql = sql + " AND tssoc206.asln = ";
             sql = sql + ToSqlInteger(sASLN);
 
@@ -592,7 +593,7 @@ namespace SylaZo
                 sql = sql + ",";
 
                 dt = General.TryParseDateTime(dr["Actpstm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
@@ -605,7 +606,7 @@ namespace SylaZo
                 }
 
                 dt = General.TryParseDateTime(dr["Actpftm"].ToString());
-                if (dt.Equals(DBNull.Value))
+                if (dt.Equals(DateTime.MinValue))
                 {
                     sql = sql + " NULL,";
                 }
