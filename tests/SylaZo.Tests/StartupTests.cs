@@ -68,7 +68,7 @@ namespace SylaZo.Tests
 			General.ConnectionString = sConnection;
 		}
 
-		static bool InUse()
+		internal static bool InUse()
 		{
 			return (bool)General.ExecuteQueryForDataTable("SELECT iuse FROM tsbss001 WHERE seco = 'PLANNER'").Rows[0][0];
 		}

@@ -20,8 +20,7 @@ namespace SylaZo.Tests
 		{
 			using (frmMainSS24 oForm = SampleDatabase.ShowActivitiesByEngineer())
 			{
-				Func<bool> InUse = () => (bool)General.ExecuteQueryForDataTable("SELECT iuse FROM tsbss001 WHERE seco = ?", General.CurrentUser).Rows[0][0];
-				bool bInUse = InUse();
+				bool bInUse = StartupTests.InUse();
 				General.ExecuteNonQuery("UPDATE tsbss001 SET iuse = ? WHERE seco = ?", false, General.CurrentUser);
 				// The sub-view reads the stored login from the user's bss.ini.
 				string sConfig = Path.Combine(Path.GetTempPath(), "sylazo-subview-config");
@@ -38,9 +37,9 @@ namespace SylaZo.Tests
 					// The database password is not on the command line; the sub-view connects with the one on its input.
 					Assert.EndsWith(" S24SubView{}{}ACTIVITIESBYOBJECTS{}" + General.CurrentUser + "{}ExtraInfo",
 						File.ReadAllText("/proc/" + iPID + "/cmdline").Replace('\0', ' ').TrimEnd());
-					for (int i = 0; i < 300 && !InUse(); i++)
+					for (int i = 0; i < 300 && !StartupTests.InUse(); i++)
 						System.Threading.Thread.Sleep(100);
-					Assert.True(InUse());
+					Assert.True(StartupTests.InUse());
 				}
 				finally
 				{
